@@ -1,0 +1,113 @@
+namespace QuabeLix
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class DORDANOR900LanguagesListSelector : DORDANOR900UserControl
+    {
+        private ListView lbLanguages;
+        private Container components;
+        private DORDANOR900LanguageControl[] m_Languages;
+        private short m_iLanguageNumberConfigured;
+        private string[] m_asLingueConfigurate;
+
+        /// <summary>
+        /// If InitializeComponent throws, the flag stays false and the finally block disposes the
+        /// half-built control so its window handle and child controls are released.
+        /// </summary>
+        public DORDANOR900LanguagesListSelector()
+        {
+            bool flag = false;
+            try
+            {
+                this.InitializeComponent();
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+  private void InitializeComponent()
+        {
+            this.lbLanguages = new System.Windows.Forms.ListView();
+            this.SuspendLayout();
+            // 
+            // lbLanguages
+            // 
+            this.lbLanguages.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right));
+            this.lbLanguages.BackColor = System.Drawing.Color.Black;
+            this.lbLanguages.Font = new System.Drawing.Font("HandelGotDLig", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbLanguages.ForeColor = System.Drawing.Color.White;
+            this.lbLanguages.FullRowSelect = true;
+            this.lbLanguages.Location = new System.Drawing.Point(1, 1);
+            this.lbLanguages.Margin = new System.Windows.Forms.Padding(1);
+            this.lbLanguages.Name = "lbLanguages";
+            this.lbLanguages.Size = new System.Drawing.Size(423, 276);
+            this.lbLanguages.TabIndex = 0;
+            this.lbLanguages.UseCompatibleStateImageBehavior = false;
+            // 
+            // DORDANOR900LanguagesListSelector
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+           
+           this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0))))); 
+            this.Controls.Add(this.lbLanguages);
+            this.ForeColor = System.Drawing.Color.White;
+            this.Location = new System.Drawing.Point(10, 10);
+            this.Name = "DORDANOR900LanguagesListSelector";
+            this.Size = new System.Drawing.Size(425, 278);
+            this.Load += new System.EventHandler(this.DORDANOR900LanguagesListSelector_Load);
+            this.ResumeLayout(false);
+
+        }
+        public void DORDANOR900Close()
+        {
+            Dispose();
+        }
+
+        private void lbLanguages_Click(object sender, EventArgs e)
+        {
+            if (this.lbLanguages.SelectedItems.Count > 0)
+            {
+                string text = this.lbLanguages.SelectedItems[0].Text;
+            }
+        }
+
+        private void DORDANOR900LanguagesListSelector_Load(object sender, EventArgs e)
+        {
+            if (this.m_Languages == null)
+            {
+                // Both arrays are created only on first load with 255 slots, so a repeated Load
+                // keeps earlier contents; the list-reading and list-building calls below rely on
+                // them being non-null.
+                this.m_Languages = new DORDANOR900LanguageControl[0xff];
+            }
+            if (this.m_asLingueConfigurate == null)
+            {
+                this.m_asLingueConfigurate = new string[0xff];
+            }
+            // Configured languages are read before the list view is built, so the list shows what
+            // was just read.
+            this.DORDANOR900LeggeLingueConfigurate();
+            this.CreateMyListView();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

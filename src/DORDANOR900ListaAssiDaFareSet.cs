@@ -1,0 +1,349 @@
+namespace QuabeLix
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Windows.Forms;
+
+    public partial class DORDANOR900ListaAssiDaFareSet : DORDANOR900UserControl
+    {
+        private ListBox lbAssiDaSettare;
+        private DORDANOR900Pulsante btnConfermaSelezione;
+        private DORDANOR900Pulsante btnAnnulla;
+        private TableLayoutPanel tableLayoutPanel1;
+        private TableLayoutPanel tableLayoutPanel2;
+        private IContainer components;
+        private int IDMessaggi;
+        private CGestioneMessaggi Messaggi;
+        private int NumeroAssiDaFareSet;
+        private int NumeroAssiConfigurati;
+        private ushort m_uModoPrecedente;
+        private short m_iOldNumeroDiAssiDaFareSet;
+
+        /// <summary>
+        /// Messages are loaded before InitializeComponent because it reads the two button captions
+        /// through IDMessaggi.
+        /// </summary>
+        public DORDANOR900ListaAssiDaFareSet()
+        {
+            bool flag = false;
+            try
+            {
+                this.IDMessaggi = this.Messaggi.DORDANOR900LoadMessages("DORDANOR900", "LISTAASSISET");
+                this.InitializeComponent();
+                this.m_iOldNumeroDiAssiDaFareSet = 0;
+                this.m_uModoPrecedente = 0;
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the panel only while the control is neither running nor alarmed and bit 0x10 is
+        /// set in the mode; in every other case it is hidden.
+        /// </summary>
+        public void Aggiorna()
+        {
+            bool flag = true;
+            ushort num2;
+            bool flag3;
+            bool flag2 = false;
+            int numeroAssiDaFareSet = 0;
+            ushort num;
+            flag3 = false;
+            try
+            {
+                num2 = Module1.modocnc();
+                num = (ushort) Module1.GesFormAutomatici();
+                flag2 = Module1.cn_inrun() == 1;
+                flag3 = Module1.cn_inalt() == 1;
+            }
+            catch (Exception)
+            {
+                num2 = 0x10;
+                num = 0;
+            }
+            if (flag2 != flag)
+            {
+                if (flag3 != flag)
+                {
+                    // Bit 0x10 clear: hide, but store the mode so the next pass with the bit set
+                    // counts as a fresh entry and reopens the panel.
+                    if ((num2 & 0x10) == 0)
+                    {
+                        this.m_uModoPrecedente = num2;
+                        this.Visible = false;
+                    }
+                    else
+                    {
+                        // The count is saved before the list is rebuilt so a change in the number
+                        // of axes can be detected below.
+                        this.m_iOldNumeroDiAssiDaFareSet = (short) this.NumeroAssiDaFareSet;
+                        this.CompilaListaAssiDaFareSet(num2);
+                        numeroAssiDaFareSet = this.NumeroAssiDaFareSet;
+                        if (numeroAssiDaFareSet > 0)
+                        {
+                            // Reopen only when entering the 0x10 mode, when the value equals 0x93,
+                            // or when the count changed; otherwise a panel the operator closed
+                            // stays closed while nothing changes. Example: 3 axes both before and
+                            // after, still in the mode, so it is not reopened.
+                            if ((((this.m_uModoPrecedente & 0x10) == 0) || (num == 0x93)) || (((int) this.m_iOldNumeroDiAssiDaFareSet) != numeroAssiDaFareSet))
+                            {
+                                if (!this.Visible)
+                                {
+                                    this.Visible = true;
+                                }
+                            }
+                        }
+                        else if (this.Visible)
+                        {
+                            this.Hide();
+                        }
+                        this.m_uModoPrecedente = num2;
+                    }
+                }
+                else
+                {
+                    // Alarm state: both the stored count and mode are cleared so the panel reopens
+                    // once the alarm ends.
+                    this.m_iOldNumeroDiAssiDaFareSet = 0;
+                    this.m_uModoPrecedente = 0;
+                    this.Visible = false;
+                }
+            }
+            else if (flag3 == flag)
+            {
+                // Running and alarmed: stored state is cleared as for an alarm.
+                this.m_iOldNumeroDiAssiDaFareSet = 0;
+                this.m_uModoPrecedente = 0;
+                this.Visible = false;
+            }
+            else
+            {
+                // Running without an alarm: hidden, but the stored mode and count are kept.
+                this.Visible = false;
+            }
+        }
+
+        public void AggiungiAsseAllaLista(string NomeAsse)
+        {
+            this.lbAssiDaSettare.Items.Add(NomeAsse);
+        }
+
+        private void All_MouseDown(object sender, MouseEventArgs e)
+        {
+            base.DORDANOR900UserControl_MouseDown(sender, e);
+        }
+
+        private void BlendForm(PaintEventArgs e, Color col1, Color col2)
+        {
+            // The gradient runs from the bottom edge to the top, so col1 is at the bottom.
+            PointF p = new PointF(0f, (float) base.Height);
+            PointF tf2 = new PointF(0f, 0f);
+            float[] numArray = new float[6];
+            numArray[0] = 0f;
+            numArray[1] = 0.2f;
+            numArray[2] = 0.4f;
+            numArray[3] = 0.6f;
+            numArray[4] = 0.8f;
+            numArray[5] = 1f;
+            Blend blend = new Blend();
+            blend.Positions = numArray;
+            LinearGradientBrush brush1 = new LinearGradientBrush(p, tf2, col1, col2);
+            brush1.Blend = blend;
+            e.Graphics.FillRectangle(brush1, 0, 0, base.Width, base.Height);
+        }
+
+        private void btnAnnulla_DORDANOR900MouseClick(object sender, MouseEventArgs e)
+        {
+            this.Hide();
+        }
+  private void InitializeComponent()
+        {
+            this.lbAssiDaSettare = new System.Windows.Forms.ListBox();
+            this.btnConfermaSelezione = new QuabeLix.DORDANOR900Pulsante();
+            this.btnAnnulla = new QuabeLix.DORDANOR900Pulsante();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lbAssiDaSettare
+            // 
+            this.lbAssiDaSettare.BackColor = System.Drawing.Color.Black;
+            this.lbAssiDaSettare.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbAssiDaSettare.ForeColor = System.Drawing.Color.White;
+            this.lbAssiDaSettare.FormattingEnabled = true;
+            this.lbAssiDaSettare.Location = new System.Drawing.Point(13, 13);
+            this.lbAssiDaSettare.Name = "lbAssiDaSettare";
+            this.lbAssiDaSettare.Size = new System.Drawing.Size(157, 212);
+            this.lbAssiDaSettare.TabIndex = 0;
+            this.lbAssiDaSettare.MouseDown += new System.Windows.Forms.MouseEventHandler(this.All_MouseDown);
+            // 
+            // btnConfermaSelezione
+            // 
+            this.btnConfermaSelezione.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnConfermaSelezione.AutoSize = true;
+            
+            this.btnConfermaSelezione.BackColor = System.Drawing.Color.Black;
+            this.btnConfermaSelezione.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btnConfermaSelezione.ComandoDaEseguire = QuabeLix.DORDANOR900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
+            this.btnConfermaSelezione.DimensionePulsante = QuabeLix.DORDANOR900Pulsante.eDimensione.MEDIO;
+            this.btnConfermaSelezione.DORDANOR900IdentificationControlString = "";
+            this.btnConfermaSelezione.DORDANOR900Moveable = false;
+            this.btnConfermaSelezione.DORDANOR900PasswordLockable = false;
+            this.btnConfermaSelezione.DORDANOR900Resizeable = false;
+            this.btnConfermaSelezione.Font = new System.Drawing.Font("HandelGotDLig", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnConfermaSelezione.ForeColor = System.Drawing.Color.Black;
+            this.btnConfermaSelezione.Location = new System.Drawing.Point(0, 4);
+            this.btnConfermaSelezione.Margin = new System.Windows.Forms.Padding(0);
+            this.btnConfermaSelezione.Name = "btnConfermaSelezione";
+            this.btnConfermaSelezione.Size = new System.Drawing.Size(78, 33);
+            this.btnConfermaSelezione.TabIndex = 0x2c;
+            this.btnConfermaSelezione.TestoPulsante = this.Messaggi.DORDANOR900ReadMessage(this.IDMessaggi, 0xbb7);
+            this.btnConfermaSelezione.DORDANOR900MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnConfermaSelezione_DORDANOR900MouseClick);
+            // 
+            // btnAnnulla
+            // 
+            this.btnAnnulla.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnAnnulla.AutoSize = true;
+            this.btnAnnulla.BackColor = System.Drawing.Color.Black;
+            this.btnAnnulla.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btnAnnulla.ComandoDaEseguire = QuabeLix.DORDANOR900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
+            this.btnAnnulla.DimensionePulsante = QuabeLix.DORDANOR900Pulsante.eDimensione.MEDIO;
+            this.btnAnnulla.DORDANOR900IdentificationControlString = "";
+            this.btnAnnulla.DORDANOR900Moveable = false;
+            this.btnAnnulla.DORDANOR900PasswordLockable = false;
+            this.btnAnnulla.DORDANOR900Resizeable = false;
+            this.btnAnnulla.Font = new System.Drawing.Font("HandelGotDLig", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAnnulla.ForeColor = System.Drawing.Color.Black;
+            this.btnAnnulla.Location = new System.Drawing.Point(78, 4);
+            this.btnAnnulla.Margin = new System.Windows.Forms.Padding(0);
+            this.btnAnnulla.Name = "btnAnnulla";
+            this.btnAnnulla.Size = new System.Drawing.Size(78, 33);
+            this.btnAnnulla.TabIndex = 0x2d;
+            this.btnAnnulla.TestoPulsante = this.Messaggi.DORDANOR900ReadMessage(this.IDMessaggi, 0xbb8);
+            this.btnAnnulla.DORDANOR900MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnAnnulla_DORDANOR900MouseClick);
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.tableLayoutPanel1.ColumnCount = 3;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 10F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 10F));
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 1, 2);
+            this.tableLayoutPanel1.Controls.Add(this.lbAssiDaSettare, 1, 1);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 3;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 10F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 82.75862F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 17.24138F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(183, 286);
+            this.tableLayoutPanel1.TabIndex = 46;
+            this.tableLayoutPanel1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.All_MouseDown);
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.BackColor = System.Drawing.Color.Transparent;
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel2.Controls.Add(this.btnAnnulla, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.btnConfermaSelezione, 0, 0);
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(13, 241);
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.RowCount = 1;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(157, 42);
+            this.tableLayoutPanel2.TabIndex = 0;
+            this.tableLayoutPanel2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.All_MouseDown);
+            // 
+            // DORDANOR900ListaAssiDaFareSet
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Black;
+            this.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.DORDANOR900IdentificationControlString = "SET_AXES_LIST";
+            this.DORDANOR900Moveable = true;
+            this.DORDANOR900PasswordLockable = true;
+            this.DORDANOR900Resizeable = true;
+            this.Name = "DORDANOR900ListaAssiDaFareSet";
+            this.Size = new System.Drawing.Size(183, 286);
+            this.Load += new System.EventHandler(this.DORDANOR900ListaAssiDaFareSet_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.DORDANOR900ListaAssiDaFareSet_Paint);
+            this.Resize += new System.EventHandler(this.DORDANOR900ListaAssiDaFareSet_Resize);
+            this.Enter += new System.EventHandler(this.DORDANOR900ListaAssiDaFareSet_Enter);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel2.ResumeLayout(false);
+            this.tableLayoutPanel2.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+
+        private void DORDANOR900ListaAssiDaFareSet_Enter(object sender, EventArgs e)
+        {
+            if (this.Visible)
+            {
+                this.BringToFront();
+                DORDANOR900DebugConsole.DORDANOR900ConsoleDebugWriteLine("Oggetto " + base.Name + " ha richiesto il BringToFront()");
+            }
+        }
+
+        private void DORDANOR900ListaAssiDaFareSet_Load(object sender, EventArgs e)
+        {
+            this.lbAssiDaSettare.Font = new Font("OCRATTRegular", 24f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.BackColor = Color.Black;
+            // The list is only filled at run time; the designer has no controller to query.
+            if (!base.DesignMode)
+            {
+                this.CompilaListaAssiDaFareSet(0);
+            }
+        }
+
+        private void DORDANOR900ListaAssiDaFareSet_Paint(object sender, PaintEventArgs e)
+        {
+            Color blue = Color.DarkOrange;
+            Color col2 = Color.Black;
+            // Black goes to col1, so the gradient is black at the bottom and dark orange at the
+            // top.
+            this.BlendForm(e, col2, blue);
+        }
+
+        private void DORDANOR900ListaAssiDaFareSet_Resize(object sender, EventArgs e)
+        {
+            // Forces a repaint so the gradient is stretched to the new size.
+            base.Invalidate();
+        }
+
+
+        public void SvuotaLista()
+        {
+            this.lbAssiDaSettare.Items.Clear();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,159 @@
+namespace QuabeLix
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Timers;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    public partial class DORDANOR900MDI : UserControl
+    {
+        private RichTextBox rtbMDI;
+        private Container components;
+        private int InizioRigaAttuale;
+        private int LunghezzaStringa;
+        private int IndiceCarattere;
+        private int NumeroLinea;
+        private bool m_bActive;
+        private int VecchioInizioRigaAttuale;
+        private int VecchiaLunghezzaStringa;
+
+        public DORDANOR900MDI()
+        {
+            bool flag = false;
+            try
+            {
+                this.InitializeComponent();
+                this.InizioRigaAttuale = 0;
+                this.LunghezzaStringa = 0;
+                this.IndiceCarattere = 0;
+                this.NumeroLinea = 0;
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        [Category("DORDANOR900")]
+        public void Aggiorna()
+        {
+            // An inactive panel is hidden whatever the display state is.
+            if (!this.isActive())
+            {
+                base.Visible = false;
+                this.rtbMDI.Visible = false;
+            }
+            else
+            {
+                ushort num = 0;
+                try
+                {
+                    num = Module1.GesFormVisualizzazione();
+                }
+                catch (Exception)
+                {
+                }
+                // Bit 0x2000 of the display state hides the entry box.
+                if ((num & 0x2000) != 0)
+                {
+                    base.Visible = false;
+                    this.rtbMDI.Visible = false;
+                }
+                else
+                {
+                    base.Visible = true;
+                    this.rtbMDI.Visible = true;
+                }
+            }
+        }
+
+        public void DORDANOR900ImpostaSizeFont(float dFontSize)
+        {
+            this.rtbMDI.Font = new Font("OCRATTRegular", dFontSize, FontStyle.Regular, GraphicsUnit.Point, 0);
+        }
+
+        private void InitializeComponent()
+        {
+            this.rtbMDI = new RichTextBox();
+            base.SuspendLayout();
+            this.rtbMDI.BackColor = Color.Black;
+            this.rtbMDI.Dock = DockStyle.Fill;
+            this.rtbMDI.ForeColor = Color.White;
+            this.rtbMDI.Location = new Point(0, 0);
+            this.rtbMDI.Name = "rtbMDI";
+            this.rtbMDI.Size = new Size(0x1a2, 0x79);
+            this.rtbMDI.TabIndex = 0x76;
+            this.rtbMDI.Text = "";
+            this.rtbMDI.WordWrap = false;
+            this.rtbMDI.MouseUp += new MouseEventHandler(this.rtbMDI_MouseUp);
+            this.rtbMDI.VisibleChanged += new EventHandler(this.rtbMDI_VisibleChanged);
+            this.rtbMDI.KeyUp += new KeyEventHandler(this.rtbMDI_KeyUp);
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.rtbMDI);
+            this.Name = "DORDANOR900MDI";
+            this.Size = new Size(0x1a2, 0x79);
+            base.Load += new EventHandler(this.DORDANOR900MDI_Load);
+            base.ResumeLayout(false);
+        }
+
+        private void rtbMDI_MouseUp(object sender, MouseEventArgs e)
+        {
+            this.InviaLineaComandoMDI();
+        }
+
+        /// <summary>
+        /// Every show or hide adds text: a newline when the last line is unterminated, otherwise
+        /// the literal text, and then takes the focus.
+        /// </summary>
+        private void rtbMDI_VisibleChanged(object sender, EventArgs e)
+        {
+            if (this.rtbMDI.Text.Length <= 0)
+            {
+                this.rtbMDI.AppendText("\0x08");
+                this.rtbMDI.ScrollToCaret();
+            }
+            else if (this.rtbMDI.Text[this.rtbMDI.Text.Length - 1] != '\n')
+            {
+                this.rtbMDI.AppendText("\n");
+                this.rtbMDI.ScrollToCaret();
+            }
+            else
+            {
+                this.rtbMDI.AppendText("\0x08");
+                this.rtbMDI.ScrollToCaret();
+            }
+            this.rtbMDI.Focus();
+            DORDANOR900DebugConsole.DORDANOR900ConsoleDebugWriteLine("Oggetto " + base.Name + " ha richiesto il Focus()");
+        }
+
+        /// <summary>
+        /// U1 marshalling sends the bool as one byte to native callers.
+        /// </summary>
+        public void setActive([MarshalAs(UnmanagedType.U1)] bool bVal)
+        {
+            this.m_bActive = bVal;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool isActive()
+        {
+            return this.m_bActive;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,206 @@
+#pragma warning disable 1591
+
+namespace QuabeLix
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    public partial class ECS900GraficaRealTimeConPulsanti : UserControl
+    {
+        private ECS900GraficaRealTime ecS900GraficaRealTime1;
+        private TableLayoutPanel tableLayoutPanel1;
+        private ECS900ComandiRTG ComandiRTG;
+        private IContainer components;
+        public CDimensioneRTG DimRTGGrande;
+        public CDimensioneRTG DimRTGPiccola;
+        private int IDMessaggi;
+        private CGestioneMessaggi Messaggi;
+        private unsafe HWND__* RTGhWnd;
+        private int PuntoInizioX;
+        private int PuntoInizioY;
+        private int DimensioneX;
+        private int DimensioneY;
+        private int xi;
+        private int yi;
+        private int xf;
+        private int yf;
+        private bool SelezioneAreaAbilitata;
+        private bool TastiRTGVisibili;
+        private Form pfTasti;
+        private Form pfNavigatore;
+        private ushort oldModoCNC;
+        private ushort ModoCNC;
+        private static bool NoSaveWinInfo;
+        private bool m_bRTGGrande;
+
+        /// <summary>
+        /// If InitializeComponent or the size capture throws, flag stays false and the base part is
+        /// disposed, so partly built child controls are released before the exception propagates.
+        /// </summary>
+        public ECS900GraficaRealTimeConPulsanti()
+        {
+            bool flag = false;
+            try
+            {
+                InitializeComponent();
+                // NoSaveWinInfo is static, so setting it here affects every instance, including
+                // ones created earlier.
+                NoSaveWinInfo = true;
+                // The size is captured right after InitializeComponent, so it holds the designer
+                // values (548 by 305), not where a parent later places or sizes the control.
+                DimRTGPiccola = new CDimensioneRTG(Top, Left, Width, Height);
+                DimRTGGrande = new CDimensioneRTG();
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                    base.Dispose(true);
+            }
+        }
+
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    DisposeManaged();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+
+        private void DisposeManaged()
+        {
+            // This is cleared before the settings are saved, so
+            // ECS900RestituisceStatoDimensioneFinestra returns false from here on.
+            m_bRTGGrande = false;
+            ECS900SalvaImpostazioneFinestra();
+            var disposing = components;
+            if (disposing == null)
+                return;
+            disposing.Dispose();
+        }
+
+        private void InitializeComponent()
+        {
+            ecS900GraficaRealTime1 = new ECS900GraficaRealTime();
+            tableLayoutPanel1 = new TableLayoutPanel();
+            ComandiRTG = new ECS900ComandiRTG();
+            tableLayoutPanel1.SuspendLayout();
+            SuspendLayout();
+            var color1 = Color.Black;
+            ecS900GraficaRealTime1.BackColor = color1;
+            ecS900GraficaRealTime1.BorderStyle = BorderStyle.Fixed3D;
+            ecS900GraficaRealTime1.Cursor = Cursors.Cross;
+            ecS900GraficaRealTime1.Dock = DockStyle.Fill;
+            var color2 = Color.White;
+            ecS900GraficaRealTime1.ForeColor = color2;
+            var point1 = new Point(83, 3);
+            ecS900GraficaRealTime1.Location = point1;
+            ecS900GraficaRealTime1.Name = "ecS900GraficaRealTime1";
+            var size1 = new Size(462, 299);
+            ecS900GraficaRealTime1.Size = size1;
+            ecS900GraficaRealTime1.TabIndex = 0;
+            var colorPanel = Color.Black;
+            tableLayoutPanel1.BackColor = colorPanel;
+            tableLayoutPanel1.ColumnCount = 2;
+            tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80f));
+            tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+            tableLayoutPanel1.Controls.Add(ecS900GraficaRealTime1, 1, 0);
+            tableLayoutPanel1.Controls.Add(ComandiRTG, 0, 0);
+            tableLayoutPanel1.Dock = DockStyle.Fill;
+            var point2 = new Point(0, 0);
+            tableLayoutPanel1.Location = point2;
+            tableLayoutPanel1.Name = "tableLayoutPanel1";
+            tableLayoutPanel1.RowCount = 1;
+            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+            var size2 = new Size(548, 305);
+            tableLayoutPanel1.Size = size2;
+            tableLayoutPanel1.TabIndex = 1;
+            ComandiRTG.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            var color3 = Color.Black;
+            ComandiRTG.BackColor = color3;
+            var point3 = new Point(3, 3);
+            ComandiRTG.Location = point3;
+            ComandiRTG.Name = "ComandiRTG";
+            var size3 = new Size(74, 299);
+            ComandiRTG.Size = size3;
+            ComandiRTG.TabIndex = 1;
+            var sizeF = new SizeF(6f, 13f);
+            AutoScaleDimensions = sizeF;
+            AutoScaleMode = AutoScaleMode.Font;
+            BorderStyle = BorderStyle.Fixed3D;
+            Controls.Add(tableLayoutPanel1);
+            Name = "ECS900GraficaRealTimeConPulsanti";
+            var size4 = new Size(548, 305);
+            Size = size4;
+            Load += ECS900GraficaRealTimeConPulsanti_Load;
+            VisibleChanged += ECS900GraficaRealTimeConPulsanti_VisibleChanged;
+            Resize += ECS900GraficaRealTimeConPulsanti_Resize;
+            Enter += ECS900GraficaRealTimeConPulsanti_Enter;
+            tableLayoutPanel1.ResumeLayout(false);
+            ResumeLayout(false);
+        }
+
+        [Category("CALMERIO")]
+        public void Aggiorna()
+        {
+            ComandiRTG.Aggiorna();
+        }
+
+        [Category("CALMERIO")]
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool ECS900RestituisceStatoDimensioneFinestra()
+        {
+            return m_bRTGGrande;
+        }
+
+        [Category("CALMERIO")]
+        public void ECS900PremutoTastoFind()
+        {
+            ecS900GraficaRealTime1.oldModoCNC = 0;
+        }
+
+        private void ECS900GraficaRealTimeConPulsanti_Load(object sender, EventArgs e)
+        {
+            // The designer also raises Load. Message loading and the window settings are skipped
+            // there.
+            if (DesignMode)
+                return;
+            IDMessaggi = Messaggi.ECS900LoadMessages("CALMERIO", "RTG");
+            ECS900SLeggeImpostazioneFinestra();
+            ComandiRTG.RTGFormHandle = ecS900GraficaRealTime1;
+        }
+
+        private void ECS900GraficaRealTimeConPulsanti_Resize(object sender, EventArgs e)
+        {
+            if (DesignMode)
+                return;
+            // Every size change saves the window settings, so dragging a resize saves once per
+            // step.
+            ECS900SalvaImpostazioneFinestra();
+        }
+
+        private void ECS900GraficaRealTimeConPulsanti_Enter(object sender, EventArgs e)
+        {
+            if (DesignMode)
+                return;
+            BringToFront();
+            ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Oggetto " + Name + " ha richiesto il BringToFront()");
+        }
+    }
+}

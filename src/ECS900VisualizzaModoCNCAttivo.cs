@@ -1,0 +1,345 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+
+namespace QuabeLix
+{
+	public partial class ECS900VisualizzaModoCNCAttivo : UserControl
+	{
+		private IntPtr RTGhWnd;
+
+		private bool RTGCicloaAttivo;
+
+		private short ModoCNC;
+
+		private ushort SottoModoJogAttivo;
+
+		private TableLayoutPanel tlpModiCnc;
+
+		private Bitmap pVol;
+
+		private Bitmap pNotVol;
+
+		private Bitmap pRapido;
+
+		private Bitmap pVelocita;
+
+		private Bitmap pLavoro;
+
+		private Bitmap pStep;
+
+		private Bitmap pRTG;
+
+		public ECS900Label lblModo;
+
+		public ECS900Label lblSottoModi;
+
+		private ECS900Label lblValoreStep;
+
+		private ECS900Label lblValoreStepVolantino;
+
+		private TableLayoutPanel tableLayoutPanel2;
+
+		private PictureBox pbVolantino;
+
+		private TableLayoutPanel tableLayoutPanel1;
+
+		private PictureBox pbStepVelocita;
+
+		private PictureBox pbRapidoLavoro;
+
+		private ECS900Label lblRTG;
+
+		private System.ComponentModel.Container components;
+
+		public void ImpostaStatoRTGAttiva(bool Stato)
+		{
+			this.RTGCicloaAttivo = Stato;
+		}
+
+		[Category("ECS900")]
+		public bool RestitusceStatoRTGAttiva()
+		{
+			return this.RTGCicloaAttivo;
+		}
+
+		public ECS900VisualizzaModoCNCAttivo()
+		{
+			try
+			{
+				this.InitializeComponent();
+				this.RTGCicloaAttivo = false;
+			}
+			catch
+			{
+				base.Dispose(true);
+				throw;
+			}
+		}
+
+		[Category("ECS900")]
+		public void Aggiorna()
+		{
+			ushort num = 0;
+			try
+			{
+				num = Module1.GesFormVisualizzazione();
+			}
+			catch (Exception)
+			{
+			}
+			// Bit 64 (0x40) of the display flags hides the control. If reading the flags fails,
+			// they stay 0, so the control remains visible.
+			if ((num & 64) == 0)
+			{
+				this.Visible = true;
+				this.VisualizzaModoCncAttivo();
+				return;
+			}
+			this.Visible = false;
+		}
+
+		private void ECS900MostraStatoSingolaContinuaEsecuzioneTest()
+		{
+			// Bit 512 of the mode word selects CNT over SNG, and bit 256 selects EXE over TST. For
+			// example, 0x300 shows "CNT.EXE" and 0 shows "SNG.TST".
+			if ((this.ModoCNC & 512) == 0)
+			{
+				this.lblSottoModi.label1.Text = "SNG";
+			}
+			else
+			{
+				this.lblSottoModi.label1.Text = "CNT";
+			}
+			if ((this.ModoCNC & 256) == 0)
+			{
+				this.lblSottoModi.label1.Text = string.Concat(this.lblSottoModi.label1.Text, ".TST");
+				return;
+			}
+			Label text = this.lblSottoModi.label1;
+			text.Text = string.Concat(text.Text, ".EXE");
+		}
+
+		private void ECS900VisualizzaModoCNCAttivo_Load(object sender, EventArgs e)
+		{
+			this.lblModo.label1.Text = "";
+			this.lblValoreStep.label1.Text = "";
+			// All three indicators start with the same image until the first refresh.
+			this.pbStepVelocita.BackgroundImage = this.pNotVol;
+			this.pbVolantino.BackgroundImage = this.pNotVol;
+			this.pbRapidoLavoro.BackgroundImage = this.pNotVol;
+			this.lblValoreStepVolantino.label1.Text = "";
+			this.lblSottoModi.label1.Text = "";
+			this.VisualizzaModoCncAttivo();
+		}
+
+		private void InitializeComponent()
+		{
+			this.tlpModiCnc = new TableLayoutPanel();
+			this.tableLayoutPanel2 = new TableLayoutPanel();
+			this.pbVolantino = new PictureBox();
+			this.tableLayoutPanel1 = new TableLayoutPanel();
+			this.pbStepVelocita = new PictureBox();
+			this.pbRapidoLavoro = new PictureBox();
+			this.lblRTG = new ECS900Label();
+			this.lblSottoModi = new ECS900Label();
+			this.lblModo = new ECS900Label();
+			this.lblValoreStep = new ECS900Label();
+			this.lblValoreStepVolantino = new ECS900Label();
+			this.tlpModiCnc.SuspendLayout();
+			this.tableLayoutPanel2.SuspendLayout();
+			((ISupportInitialize)this.pbVolantino).BeginInit();
+			this.tableLayoutPanel1.SuspendLayout();
+			((ISupportInitialize)this.pbStepVelocita).BeginInit();
+			((ISupportInitialize)this.pbRapidoLavoro).BeginInit();
+			base.SuspendLayout();
+			TableLayoutPanel tableLayoutPanel = this.tlpModiCnc;
+			Color black = Color.Black;
+			tableLayoutPanel.BackColor = black;
+			this.tlpModiCnc.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
+			this.tlpModiCnc.ColumnCount = 3;
+			this.tlpModiCnc.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
+			this.tlpModiCnc.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
+			this.tlpModiCnc.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
+			this.tlpModiCnc.Controls.Add(this.tableLayoutPanel2, 1, 1);
+			this.tlpModiCnc.Controls.Add(this.lblSottoModi, 0, 1);
+			this.tlpModiCnc.Controls.Add(this.lblModo, 0, 0);
+			this.tlpModiCnc.Controls.Add(this.lblValoreStep, 2, 0);
+			this.tlpModiCnc.Controls.Add(this.lblValoreStepVolantino, 2, 1);
+			this.tlpModiCnc.Controls.Add(this.tableLayoutPanel1, 1, 0);
+			this.tlpModiCnc.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tlpModiCnc.GrowStyle = TableLayoutPanelGrowStyle.FixedSize;
+			this.tlpModiCnc.Location = new Point(0, 0);
+			this.tlpModiCnc.Name = "tlpModiCnc";
+			this.tlpModiCnc.RowCount = 2;
+			this.tlpModiCnc.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
+			this.tlpModiCnc.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
+			this.tlpModiCnc.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
+			this.tlpModiCnc.Size = new Size(622, 106);
+			this.tlpModiCnc.TabIndex = 0;
+			this.tableLayoutPanel2.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
+			this.tableLayoutPanel2.ColumnCount = 2;
+			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+			this.tableLayoutPanel2.Controls.Add(this.pbVolantino, 1, 0);
+			this.tableLayoutPanel2.Controls.Add(this.lblRTG, 0, 0);
+			this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tableLayoutPanel2.Location = new Point(208, 53);
+			this.tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
+			this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+			this.tableLayoutPanel2.RowCount = 1;
+			this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+			this.tableLayoutPanel2.Size = new Size(206, 52);
+			this.tableLayoutPanel2.TabIndex = 8;
+			this.pbVolantino.BackgroundImageLayout = ImageLayout.Zoom;
+			this.pbVolantino.Cursor = Cursors.Hand;
+			this.pbVolantino.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pbVolantino.Location = new Point(106, 4);
+			this.pbVolantino.Name = "pbVolantino";
+			this.pbVolantino.Size = new Size(96, 44);
+			this.pbVolantino.TabIndex = 1;
+			this.pbVolantino.TabStop = false;
+			this.pbVolantino.MouseDown += new MouseEventHandler(this.pbVolantino_MouseDown);
+			this.pbVolantino.MouseUp += new MouseEventHandler(this.pbVolantino_MouseUp);
+			this.tableLayoutPanel1.ColumnCount = 2;
+			this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+			this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+			this.tableLayoutPanel1.Controls.Add(this.pbStepVelocita, 1, 0);
+			this.tableLayoutPanel1.Controls.Add(this.pbRapidoLavoro, 0, 0);
+			this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tableLayoutPanel1.Location = new Point(211, 4);
+			this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+			this.tableLayoutPanel1.RowCount = 1;
+			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
+			this.tableLayoutPanel1.Size = new Size(200, 45);
+			this.tableLayoutPanel1.TabIndex = 7;
+			this.pbStepVelocita.BackgroundImageLayout = ImageLayout.Zoom;
+			this.pbStepVelocita.Cursor = Cursors.Hand;
+			this.pbStepVelocita.Location = new Point(103, 3);
+			this.pbStepVelocita.Name = "pbStepVelocita";
+			this.pbStepVelocita.Size = new Size(94, 39);
+			this.pbStepVelocita.TabIndex = 1;
+			this.pbStepVelocita.TabStop = false;
+			this.pbStepVelocita.MouseDown += new MouseEventHandler(this.pbStepVelocita_MouseDown);
+			this.pbStepVelocita.MouseUp += new MouseEventHandler(this.pbStepVelocita_MouseUp);
+			this.pbRapidoLavoro.Cursor = Cursors.Hand;
+			this.pbRapidoLavoro.Location = new Point(3, 3);
+			this.pbRapidoLavoro.Name = "pbRapidoLavoro";
+			this.pbRapidoLavoro.Size = new Size(94, 39);
+			this.pbRapidoLavoro.TabIndex = 0;
+			this.pbRapidoLavoro.TabStop = false;
+			this.pbRapidoLavoro.MouseDown += new MouseEventHandler(this.pbRapidoLavoro_MouseDown);
+			this.pbRapidoLavoro.MouseUp += new MouseEventHandler(this.pbRapidoLavoro_MouseUp);
+			ECS900Label eCS900Label = this.lblRTG;
+			Color color = Color.Black;
+			eCS900Label.BackColor = color;
+			this.lblRTG.Cursor = Cursors.Hand;
+			this.lblRTG.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblRTG.Location = new Point(4, 4);
+			this.lblRTG.Name = "lblRTG";
+			this.lblRTG.Size = new Size(95, 44);
+			this.lblRTG.TabIndex = 2;
+			this.lblRTG.ECS900Click += new EventHandler(this.lblRTG_ECS900Click);
+			this.lblRTG.ECS900MouseDown += new MouseEventHandler(this.lblRTG_ECS900MouseDown);
+			this.lblRTG.ECS900MouseUp += new MouseEventHandler(this.lblRTG_ECS900MouseUp);
+			ECS900Label eCS900Label1 = this.lblSottoModi;
+			Color black1 = Color.Black;
+			eCS900Label1.BackColor = black1;
+			this.lblSottoModi.Cursor = Cursors.Hand;
+			this.lblSottoModi.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblSottoModi.Location = new Point(4, 56);
+			this.lblSottoModi.Name = "lblSottoModi";
+			this.lblSottoModi.Size = new Size(200, 46);
+			this.lblSottoModi.TabIndex = 4;
+			this.lblSottoModi.ECS900MouseDown += new MouseEventHandler(this.lblSottoModi_ECS900MouseDown);
+			this.lblSottoModi.ECS900MouseUp += new MouseEventHandler(this.lblSottoModi_ECS900MouseUp);
+			ECS900Label eCS900Label2 = this.lblModo;
+			Color color1 = Color.Black;
+			eCS900Label2.BackColor = color1;
+			this.lblModo.Cursor = Cursors.Hand;
+			this.lblModo.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblModo.Location = new Point(4, 4);
+			this.lblModo.Name = "lblModo";
+			this.lblModo.Size = new Size(200, 45);
+			this.lblModo.TabIndex = 0;
+			this.lblModo.ECS900MouseDown += new MouseEventHandler(this.lblModo_ECS900MouseDown);
+			this.lblModo.ECS900MouseUp += new MouseEventHandler(this.lblModo_ECS900MouseUp);
+			ECS900Label eCS900Label3 = this.lblValoreStep;
+			Color black2 = Color.Black;
+			eCS900Label3.BackColor = black2;
+			this.lblValoreStep.Cursor = Cursors.Hand;
+			this.lblValoreStep.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblValoreStep.Location = new Point(418, 4);
+			this.lblValoreStep.Name = "lblValoreStep";
+			this.lblValoreStep.Size = new Size(200, 45);
+			this.lblValoreStep.TabIndex = 5;
+			this.lblValoreStep.ECS900MouseDown += new MouseEventHandler(this.lblValoreStep_ECS900MouseDown);
+			this.lblValoreStep.ECS900MouseUp += new MouseEventHandler(this.lblValoreStep_ECS900MouseUp);
+			ECS900Label eCS900Label4 = this.lblValoreStepVolantino;
+			Color black3 = Color.Black;
+			eCS900Label4.BackColor = black3;
+			this.lblValoreStepVolantino.Cursor = Cursors.Hand;
+			this.lblValoreStepVolantino.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblValoreStepVolantino.Location = new Point(418, 56);
+			this.lblValoreStepVolantino.Name = "lblValoreStepVolantino";
+			this.lblValoreStepVolantino.Size = new Size(200, 46);
+			this.lblValoreStepVolantino.TabIndex = 6;
+			this.lblValoreStepVolantino.ECS900MouseDown += new MouseEventHandler(this.lblValoreStepVolantino_ECS900MouseDown);
+			this.lblValoreStepVolantino.ECS900MouseUp += new MouseEventHandler(this.lblValoreStepVolantino_ECS900MouseUp);
+			SizeF sizeF = new SizeF(6f, 13f);
+			base.AutoScaleDimensions = sizeF;
+			base.AutoScaleMode = AutoScaleMode.Font;
+			base.Controls.Add(this.tlpModiCnc);
+			base.Name = "ECS900VisualizzaModoCNCAttivo";
+			base.Size = new Size(622, 106);
+			base.Load += new EventHandler(this.ECS900VisualizzaModoCNCAttivo_Load);
+			this.tlpModiCnc.ResumeLayout(false);
+			this.tableLayoutPanel2.ResumeLayout(false);
+			((ISupportInitialize)this.pbVolantino).EndInit();
+			this.tableLayoutPanel1.ResumeLayout(false);
+			((ISupportInitialize)this.pbStepVelocita).EndInit();
+			((ISupportInitialize)this.pbRapidoLavoro).EndInit();
+			base.ResumeLayout(false);
+		}
+
+		private void lblRTG_ECS900Click(object sender, EventArgs e)
+		{
+			bool rTGCicloaAttivo;
+			// Clicking the RTG label flips only the local flag; nothing is sent to the controller
+			// here.
+			rTGCicloaAttivo = (!this.RTGCicloaAttivo ? true : false);
+			this.RTGCicloaAttivo = rTGCicloaAttivo;
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					this.DisposeComponents();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+
+		private void DisposeComponents()
+		{
+			IContainer component = this.components;
+			if (component != null)
+			{
+				component.Dispose();
+			}
+		}
+	}
+}

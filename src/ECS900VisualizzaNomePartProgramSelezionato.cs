@@ -1,0 +1,199 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+
+namespace QuabeLix
+{
+	public partial class ECS900VisualizzaNomePartProgramSelezionato : ECS900UserControl
+	{
+		/// <summary>
+		/// Chooses which part of the selected program's identity the control is meant to show:
+		/// name, path, full path, or the subprogram number being executed.
+		/// </summary>
+		public enum eTipoInfoPP
+		{
+			MOSTRANOMEPP,
+			MOSTRAPATHPP,
+			MOSTRAPERCORSOCOMPLETO,
+			MOSTRA_SOTTOPROGRAMMA_N_IN_ESECUZIONE
+		}
+
+		private eTipoInfoPP m_TipoInfoPP;
+
+		private int IDMessaggi;
+
+		private CGestioneMessaggi Messaggi;
+
+		private ECS900OpenFile fODPP;
+
+		private ECS900VisualizzazionePartProgram VisPP;
+
+		private string m_dNomePPPrecedente;
+
+		private string NomePPAttuale;
+
+		private Label lblNomePP;
+
+		private IContainer components = null;
+
+		[Category("ECS900")]
+		public ECS900VisualizzaNomePartProgramSelezionato.eTipoInfoPP TipoInfoPP
+		{
+			get
+			{
+				return this.m_TipoInfoPP;
+			}
+			set
+			{
+				this.m_TipoInfoPP = value;
+			}
+		}
+
+		public ECS900VisualizzaNomePartProgramSelezionato()
+		{
+			try
+			{
+				// If building the child controls throws, the partly built control is disposed
+				// before the exception is passed on, so no handles are left behind.
+				this.InitializeComponent();
+			}
+			catch
+			{
+				base.Dispose(true);
+				throw;
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			// Only an explicit dispose releases the designer container; the finalizer path goes
+			// straight to the base class.
+			if (disposing)
+			{
+				try
+				{
+					DisposeComponents();
+				}
+				finally
+				{
+					// The base class is disposed even when releasing the child components fails.
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+
+		private void DisposeComponents()
+		{
+			IContainer component = this.components;
+			if (component != null)
+			{
+				component.Dispose();
+			}
+		}
+
+		private void InitializeComponent()
+		{
+			this.lblNomePP = new Label();
+			base.SuspendLayout();
+			Label label = this.lblNomePP;
+			Color black = Color.Black;
+			label.BackColor = black;
+			this.lblNomePP.Dock = DockStyle.Fill;
+			Label label1 = this.lblNomePP;
+			Color white = Color.White;
+			label1.ForeColor = white;
+			this.lblNomePP.Location = new System.Drawing.Point(0, 0);
+			this.lblNomePP.Name = "lblNomePP";
+			this.lblNomePP.Size = new System.Drawing.Size(261, 33);
+			this.lblNomePP.TabIndex = 18;
+			this.lblNomePP.Text = "nomedelpartprogram";
+			this.lblNomePP.TextAlign = ContentAlignment.MiddleLeft;
+			this.lblNomePP.MouseDoubleClick += new MouseEventHandler(this.lblNomePP_MouseDoubleClick);
+			this.lblNomePP.MouseClick += new MouseEventHandler(this.lblNomePP_MouseDoubleClick);
+			this.lblNomePP.Resize += new EventHandler(this.lblNomePP_Resize);
+			SizeF sizeF = new SizeF(6f, 13f);
+			base.AutoScaleDimensions = sizeF;
+			base.AutoScaleMode = AutoScaleMode.Font;
+			base.AutoSize = true;
+			Color black1 = Color.Black;
+			this.BackColor = black1;
+			base.Controls.Add(this.lblNomePP);
+			ECS900IdentificationControlString = "PART_PROGRAM_SELECTED";
+			ECS900Moveable = true;
+			ECS900PasswordLockable = true;
+			ECS900Resizeable = true;
+			base.Name = "ECS900VisualizzaNomePartProgramSelezionato";
+			base.Size = new System.Drawing.Size(261, 33);
+			base.Load += new EventHandler(this.ECS900VisualizzaNomePartProgramSelezionato_Load);
+			base.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// Finds the part program viewer by scanning the form's direct child controls for the text
+		/// "FINESTRAVISUALIZZAPP"; returns null when the form has no controls or none matches.
+		/// </summary>
+		private ECS900VisualizzazionePartProgram LeggeHandleVisualizzaPP()
+		{
+			bool flag;
+			Form form = base.FindForm();
+			int num = 0;
+			if (0 == form.Controls.Count)
+			{
+				return null;
+			}
+			else
+			{
+				while (true)
+				{
+					flag = (form.Controls[num].Text != "FINESTRAVISUALIZZAPP" ? false : true);
+					if (flag)
+					{
+						break;
+					}
+					num = num + 1;
+					if (num >= form.Controls.Count)
+					{
+						return null;
+					}
+				}
+				// The cast throws if the matching control is not an
+				// ECS900VisualizzazionePartProgram.
+				return (ECS900VisualizzazionePartProgram)form.Controls[num];
+			}
+		}
+
+		private void lblNomePP_Resize(object sender, EventArgs e)
+		{
+			float single;
+			// The font size follows the control height at half its value, with a floor of 6
+			// points: a height of 33 gives 16.5 points, while a height of 10 gives 6 rather than
+			// 5.
+			single = (float)base.Height * 0.5f;
+			if (single < 6f)
+			{
+				single = 6f;
+			}
+			this.lblNomePP.Font = new System.Drawing.Font("HandelGotDLig", single, FontStyle.Regular, GraphicsUnit.Point, 0);
+		}
+
+		private void ECS900VisualizzaNomePartProgramSelezionato_Load(object sender, EventArgs e)
+		{
+			// Messaggi must already be assigned before Load runs, or this line throws.
+			this.IDMessaggi = this.Messaggi.ECS900LoadMessages("ECS900", "VISNOMEPP");
+			this.lblNomePP.Font = new System.Drawing.Font("HandelGotDLig", 18f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblNomePP.Text = "---";
+			// After loading, the control can no longer be moved or resized, whatever the designer
+			// set.
+			base.ECS900Moveable = false;
+			base.ECS900PasswordLockable = true;
+			base.ECS900Resizeable = false;
+		}
+	}
+}
