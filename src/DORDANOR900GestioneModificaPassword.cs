@@ -5,62 +5,62 @@ using System.Drawing;
 
 namespace QuabeLix
 {
-	public partial class DORDANOR900GestioneModificaPassword : DORDANOR900Form
+	public partial class DORDANOR900GestioneModificaPassword : ECS900Form
 	{
 		private TableLayoutPanel tableLayoutPanel1;
-		private DORDANOR900Label lblStringaLivelloOperatore5;
-		private DORDANOR900Label lblStringaLivelloOperatore4;
-		private DORDANOR900Label lblStringaLivelloOperatore3;
-		private DORDANOR900Label lblStringaLivelloOperatore2;
-		private DORDANOR900Label lblStringaLivelloOperatore1;
-		private DORDANOR900Label lblStringaLivelloCostruttore;
-		private DORDANOR900Label lblStringaLivelloUtilizzatore;
-		private DORDANOR900Label lblStringaLivelloOperatore10;
-		private DORDANOR900Label lblStringaLivelloOperatore9;
-		private DORDANOR900Label lblStringaLivelloOperatore8;
-		private DORDANOR900Label lblStringaLivelloOperatore7;
-		private DORDANOR900Label lblStringaLivelloOperatore6;
-		private DORDANOR900Label lblTitoloLivello;
-		private DORDANOR900Label lblTitoloPassword;
-		private DORDANOR900Label lblTitoloStringaLivello;
-		private DORDANOR900Label lblLivelloOperatore1;
-		private DORDANOR900Label lblPasswordOperatore1;
-		private DORDANOR900Label lblLivelloOperatore2;
-		private DORDANOR900Label lblPasswordOperatore2;
-		private DORDANOR900Label lblLivelloOperatore3;
-		private DORDANOR900Label lblPasswordOperatore3;
-		private DORDANOR900Label lblLivelloOperatore4;
-		private DORDANOR900Label lblPasswordOperatore4;
-		private DORDANOR900Label lblLivelloOperatore5;
-		private DORDANOR900Label lblPasswordOperatore5;
-		private DORDANOR900Label lblLivelloOperatore6;
-		private DORDANOR900Label lblPasswordOperatore6;
-		private DORDANOR900Label lblLivelloOperatore7;
-		private DORDANOR900Label lblPasswordOperatore7;
-		private DORDANOR900Label lblLivelloOperatore8;
-		private DORDANOR900Label lblPasswordOperatore8;
-		private DORDANOR900Label lblLivelloOperatore9;
-		private DORDANOR900Label lblPasswordOperatore9;
-		private DORDANOR900Label lblLivelloOperatore10;
-		private DORDANOR900Label lblPasswordOperatore10;
-		private DORDANOR900Label lblLivelloUtilizzatore;
-		private DORDANOR900Label lblPasswordUtilizzatore;
-		private DORDANOR900Label lblLivelloCostruttore;
-		private DORDANOR900Label lblPasswordCostruttore;
+		private ECS900Label lblStringaLivelloOperatore5;
+		private ECS900Label lblStringaLivelloOperatore4;
+		private ECS900Label lblStringaLivelloOperatore3;
+		private ECS900Label lblStringaLivelloOperatore2;
+		private ECS900Label lblStringaLivelloOperatore1;
+		private ECS900Label lblStringaLivelloCostruttore;
+		private ECS900Label lblStringaLivelloUtilizzatore;
+		private ECS900Label lblStringaLivelloOperatore10;
+		private ECS900Label lblStringaLivelloOperatore9;
+		private ECS900Label lblStringaLivelloOperatore8;
+		private ECS900Label lblStringaLivelloOperatore7;
+		private ECS900Label lblStringaLivelloOperatore6;
+		private ECS900Label lblTitoloLivello;
+		private ECS900Label lblTitoloPassword;
+		private ECS900Label lblTitoloStringaLivello;
+		private ECS900Label lblLivelloOperatore1;
+		private ECS900Label lblPasswordOperatore1;
+		private ECS900Label lblLivelloOperatore2;
+		private ECS900Label lblPasswordOperatore2;
+		private ECS900Label lblLivelloOperatore3;
+		private ECS900Label lblPasswordOperatore3;
+		private ECS900Label lblLivelloOperatore4;
+		private ECS900Label lblPasswordOperatore4;
+		private ECS900Label lblLivelloOperatore5;
+		private ECS900Label lblPasswordOperatore5;
+		private ECS900Label lblLivelloOperatore6;
+		private ECS900Label lblPasswordOperatore6;
+		private ECS900Label lblLivelloOperatore7;
+		private ECS900Label lblPasswordOperatore7;
+		private ECS900Label lblLivelloOperatore8;
+		private ECS900Label lblPasswordOperatore8;
+		private ECS900Label lblLivelloOperatore9;
+		private ECS900Label lblPasswordOperatore9;
+		private ECS900Label lblLivelloOperatore10;
+		private ECS900Label lblPasswordOperatore10;
+		private ECS900Label lblLivelloUtilizzatore;
+		private ECS900Label lblPasswordUtilizzatore;
+		private ECS900Label lblLivelloCostruttore;
+		private ECS900Label lblPasswordCostruttore;
 		private System.Windows.Forms.Timer timerAggiornamento;
-		private DORDANOR900Label lblStringaUtenteOperatore1;
-		private DORDANOR900Label lblStringaUtenteOperatore2;
-		private DORDANOR900Label lblStringaUtenteOperatore3;
-		private DORDANOR900Label lblStringaUtenteOperatore4;
-		private DORDANOR900Label lblStringaUtenteOperatore5;
-		private DORDANOR900Label lblStringaUtenteOperatore6;
-		private DORDANOR900Label lblStringaUtenteOperatore7;
-		private DORDANOR900Label lblStringaUtenteOperatore8;
-		private DORDANOR900Label lblStringaUtenteOperatore9;
-		private DORDANOR900Label lblStringaUtenteOperatore10;
-		private DORDANOR900Label lblStringaUtenteUtilizzatore;
-		private DORDANOR900Label lblStringaUtenteCostruttore;
-		private DORDANOR900Label lblTitoloNomeUtente;
+		private ECS900Label lblStringaUtenteOperatore1;
+		private ECS900Label lblStringaUtenteOperatore2;
+		private ECS900Label lblStringaUtenteOperatore3;
+		private ECS900Label lblStringaUtenteOperatore4;
+		private ECS900Label lblStringaUtenteOperatore5;
+		private ECS900Label lblStringaUtenteOperatore6;
+		private ECS900Label lblStringaUtenteOperatore7;
+		private ECS900Label lblStringaUtenteOperatore8;
+		private ECS900Label lblStringaUtenteOperatore9;
+		private ECS900Label lblStringaUtenteOperatore10;
+		private ECS900Label lblStringaUtenteUtilizzatore;
+		private ECS900Label lblStringaUtenteCostruttore;
+		private ECS900Label lblTitoloNomeUtente;
 		/// <summary> 
 		/// Variabile di progettazione necessaria.
 		/// </summary>
@@ -107,58 +107,58 @@ namespace QuabeLix
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-			this.lblTitoloNomeUtente = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore1 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore2 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore3 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore4 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore5 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore6 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore7 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore8 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore9 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteOperatore10 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteUtilizzatore = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore1 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore1 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore2 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore2 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore3 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore3 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore4 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore4 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore5 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore5 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore6 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore6 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore7 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore7 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore8 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore8 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore9 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore9 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloOperatore10 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordOperatore10 = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloUtilizzatore = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordUtilizzatore = new QuabeLix.DORDANOR900Label();
-			this.lblLivelloCostruttore = new QuabeLix.DORDANOR900Label();
-			this.lblTitoloLivello = new QuabeLix.DORDANOR900Label();
-			this.lblTitoloPassword = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloCostruttore = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloUtilizzatore = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore10 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore9 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore8 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore7 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore6 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore5 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore4 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore3 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore2 = new QuabeLix.DORDANOR900Label();
-			this.lblStringaLivelloOperatore1 = new QuabeLix.DORDANOR900Label();
-			this.lblPasswordCostruttore = new QuabeLix.DORDANOR900Label();
-			this.lblStringaUtenteCostruttore = new QuabeLix.DORDANOR900Label();
-			this.lblTitoloStringaLivello = new QuabeLix.DORDANOR900Label();
+			this.lblTitoloNomeUtente = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore1 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore2 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore3 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore4 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore5 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore6 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore7 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore8 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore9 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteOperatore10 = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteUtilizzatore = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore1 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore1 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore2 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore2 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore3 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore3 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore4 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore4 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore5 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore5 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore6 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore6 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore7 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore7 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore8 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore8 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore9 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore9 = new QuabeLix.ECS900Label();
+			this.lblLivelloOperatore10 = new QuabeLix.ECS900Label();
+			this.lblPasswordOperatore10 = new QuabeLix.ECS900Label();
+			this.lblLivelloUtilizzatore = new QuabeLix.ECS900Label();
+			this.lblPasswordUtilizzatore = new QuabeLix.ECS900Label();
+			this.lblLivelloCostruttore = new QuabeLix.ECS900Label();
+			this.lblTitoloLivello = new QuabeLix.ECS900Label();
+			this.lblTitoloPassword = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloCostruttore = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloUtilizzatore = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore10 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore9 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore8 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore7 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore6 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore5 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore4 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore3 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore2 = new QuabeLix.ECS900Label();
+			this.lblStringaLivelloOperatore1 = new QuabeLix.ECS900Label();
+			this.lblPasswordCostruttore = new QuabeLix.ECS900Label();
+			this.lblStringaUtenteCostruttore = new QuabeLix.ECS900Label();
+			this.lblTitoloStringaLivello = new QuabeLix.ECS900Label();
 			this.timerAggiornamento = new System.Windows.Forms.Timer(this.components);
 			this.tableLayoutPanel1.SuspendLayout();
 			this.SuspendLayout();
@@ -252,7 +252,7 @@ namespace QuabeLix
 			this.lblTitoloNomeUtente.Name = "lblTitoloNomeUtente";
 			this.lblTitoloNomeUtente.Size = new System.Drawing.Size(465, 17);
 			this.lblTitoloNomeUtente.TabIndex = 52;
-			this.lblTitoloNomeUtente.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblTitoloNomeUtente.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore1
 			// 
@@ -262,8 +262,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore1.Name = "lblStringaUtenteOperatore1";
 			this.lblStringaUtenteOperatore1.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore1.TabIndex = 51;
-			this.lblStringaUtenteOperatore1.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore1_DORDANOR900Click);
-			this.lblStringaUtenteOperatore1.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore1.ECS900Click += new System.EventHandler(this.lblPasswordOperatore1_DORDANOR900Click);
+			this.lblStringaUtenteOperatore1.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore2
 			// 
@@ -273,8 +273,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore2.Name = "lblStringaUtenteOperatore2";
 			this.lblStringaUtenteOperatore2.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore2.TabIndex = 50;
-			this.lblStringaUtenteOperatore2.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore2_DORDANOR900Click);
-			this.lblStringaUtenteOperatore2.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore2.ECS900Click += new System.EventHandler(this.lblPasswordOperatore2_DORDANOR900Click);
+			this.lblStringaUtenteOperatore2.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore3
 			// 
@@ -284,8 +284,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore3.Name = "lblStringaUtenteOperatore3";
 			this.lblStringaUtenteOperatore3.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore3.TabIndex = 49;
-			this.lblStringaUtenteOperatore3.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore3_DORDANOR900Click);
-			this.lblStringaUtenteOperatore3.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore3.ECS900Click += new System.EventHandler(this.lblPasswordOperatore3_DORDANOR900Click);
+			this.lblStringaUtenteOperatore3.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore4
 			// 
@@ -295,8 +295,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore4.Name = "lblStringaUtenteOperatore4";
 			this.lblStringaUtenteOperatore4.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore4.TabIndex = 48;
-			this.lblStringaUtenteOperatore4.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore4_DORDANOR900Click);
-			this.lblStringaUtenteOperatore4.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore4.ECS900Click += new System.EventHandler(this.lblPasswordOperatore4_DORDANOR900Click);
+			this.lblStringaUtenteOperatore4.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore5
 			// 
@@ -306,8 +306,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore5.Name = "lblStringaUtenteOperatore5";
 			this.lblStringaUtenteOperatore5.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore5.TabIndex = 47;
-			this.lblStringaUtenteOperatore5.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore5_DORDANOR900Click);
-			this.lblStringaUtenteOperatore5.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore5.ECS900Click += new System.EventHandler(this.lblPasswordOperatore5_DORDANOR900Click);
+			this.lblStringaUtenteOperatore5.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore6
 			// 
@@ -317,8 +317,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore6.Name = "lblStringaUtenteOperatore6";
 			this.lblStringaUtenteOperatore6.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore6.TabIndex = 46;
-			this.lblStringaUtenteOperatore6.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore6_DORDANOR900Click);
-			this.lblStringaUtenteOperatore6.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore6.ECS900Click += new System.EventHandler(this.lblPasswordOperatore6_DORDANOR900Click);
+			this.lblStringaUtenteOperatore6.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore7
 			// 
@@ -328,8 +328,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore7.Name = "lblStringaUtenteOperatore7";
 			this.lblStringaUtenteOperatore7.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore7.TabIndex = 45;
-			this.lblStringaUtenteOperatore7.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore7_DORDANOR900Click);
-			this.lblStringaUtenteOperatore7.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore7.ECS900Click += new System.EventHandler(this.lblPasswordOperatore7_DORDANOR900Click);
+			this.lblStringaUtenteOperatore7.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore8
 			// 
@@ -339,8 +339,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore8.Name = "lblStringaUtenteOperatore8";
 			this.lblStringaUtenteOperatore8.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore8.TabIndex = 44;
-			this.lblStringaUtenteOperatore8.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore8_DORDANOR900Click);
-			this.lblStringaUtenteOperatore8.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore8.ECS900Click += new System.EventHandler(this.lblPasswordOperatore8_DORDANOR900Click);
+			this.lblStringaUtenteOperatore8.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore9
 			// 
@@ -350,8 +350,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore9.Name = "lblStringaUtenteOperatore9";
 			this.lblStringaUtenteOperatore9.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore9.TabIndex = 43;
-			this.lblStringaUtenteOperatore9.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore9_DORDANOR900Click);
-			this.lblStringaUtenteOperatore9.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore9.ECS900Click += new System.EventHandler(this.lblPasswordOperatore9_DORDANOR900Click);
+			this.lblStringaUtenteOperatore9.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteOperatore10
 			// 
@@ -361,8 +361,8 @@ namespace QuabeLix
 			this.lblStringaUtenteOperatore10.Name = "lblStringaUtenteOperatore10";
 			this.lblStringaUtenteOperatore10.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteOperatore10.TabIndex = 42;
-			this.lblStringaUtenteOperatore10.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore10_DORDANOR900Click);
-			this.lblStringaUtenteOperatore10.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteOperatore10.ECS900Click += new System.EventHandler(this.lblPasswordOperatore10_DORDANOR900Click);
+			this.lblStringaUtenteOperatore10.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblStringaUtenteUtilizzatore
 			// 
@@ -372,8 +372,8 @@ namespace QuabeLix
 			this.lblStringaUtenteUtilizzatore.Name = "lblStringaUtenteUtilizzatore";
 			this.lblStringaUtenteUtilizzatore.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteUtilizzatore.TabIndex = 41;
-			this.lblStringaUtenteUtilizzatore.DORDANOR900Click += new System.EventHandler(this.lblPasswordUtilizzatore_DORDANOR900Click);
-			this.lblStringaUtenteUtilizzatore.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteUtilizzatore.ECS900Click += new System.EventHandler(this.lblPasswordUtilizzatore_DORDANOR900Click);
+			this.lblStringaUtenteUtilizzatore.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblLivelloOperatore1
 			// 
@@ -393,7 +393,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore1.Name = "lblPasswordOperatore1";
 			this.lblPasswordOperatore1.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore1.TabIndex = 37;
-			this.lblPasswordOperatore1.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore1_DORDANOR900Click);
+			this.lblPasswordOperatore1.ECS900Click += new System.EventHandler(this.lblPasswordOperatore1_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore2
 			// 
@@ -413,7 +413,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore2.Name = "lblPasswordOperatore2";
 			this.lblPasswordOperatore2.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore2.TabIndex = 35;
-			this.lblPasswordOperatore2.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore2_DORDANOR900Click);
+			this.lblPasswordOperatore2.ECS900Click += new System.EventHandler(this.lblPasswordOperatore2_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore3
 			// 
@@ -433,7 +433,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore3.Name = "lblPasswordOperatore3";
 			this.lblPasswordOperatore3.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore3.TabIndex = 33;
-			this.lblPasswordOperatore3.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore3_DORDANOR900Click);
+			this.lblPasswordOperatore3.ECS900Click += new System.EventHandler(this.lblPasswordOperatore3_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore4
 			// 
@@ -453,7 +453,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore4.Name = "lblPasswordOperatore4";
 			this.lblPasswordOperatore4.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore4.TabIndex = 31;
-			this.lblPasswordOperatore4.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore4_DORDANOR900Click);
+			this.lblPasswordOperatore4.ECS900Click += new System.EventHandler(this.lblPasswordOperatore4_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore5
 			// 
@@ -473,7 +473,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore5.Name = "lblPasswordOperatore5";
 			this.lblPasswordOperatore5.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore5.TabIndex = 29;
-			this.lblPasswordOperatore5.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore5_DORDANOR900Click);
+			this.lblPasswordOperatore5.ECS900Click += new System.EventHandler(this.lblPasswordOperatore5_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore6
 			// 
@@ -493,7 +493,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore6.Name = "lblPasswordOperatore6";
 			this.lblPasswordOperatore6.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore6.TabIndex = 27;
-			this.lblPasswordOperatore6.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore6_DORDANOR900Click);
+			this.lblPasswordOperatore6.ECS900Click += new System.EventHandler(this.lblPasswordOperatore6_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore7
 			// 
@@ -513,7 +513,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore7.Name = "lblPasswordOperatore7";
 			this.lblPasswordOperatore7.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore7.TabIndex = 25;
-			this.lblPasswordOperatore7.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore7_DORDANOR900Click);
+			this.lblPasswordOperatore7.ECS900Click += new System.EventHandler(this.lblPasswordOperatore7_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore8
 			// 
@@ -533,7 +533,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore8.Name = "lblPasswordOperatore8";
 			this.lblPasswordOperatore8.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore8.TabIndex = 23;
-			this.lblPasswordOperatore8.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore8_DORDANOR900Click);
+			this.lblPasswordOperatore8.ECS900Click += new System.EventHandler(this.lblPasswordOperatore8_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore9
 			// 
@@ -553,7 +553,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore9.Name = "lblPasswordOperatore9";
 			this.lblPasswordOperatore9.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore9.TabIndex = 21;
-			this.lblPasswordOperatore9.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore9_DORDANOR900Click);
+			this.lblPasswordOperatore9.ECS900Click += new System.EventHandler(this.lblPasswordOperatore9_DORDANOR900Click);
 			// 
 			// lblLivelloOperatore10
 			// 
@@ -573,7 +573,7 @@ namespace QuabeLix
 			this.lblPasswordOperatore10.Name = "lblPasswordOperatore10";
 			this.lblPasswordOperatore10.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordOperatore10.TabIndex = 19;
-			this.lblPasswordOperatore10.DORDANOR900Click += new System.EventHandler(this.lblPasswordOperatore10_DORDANOR900Click);
+			this.lblPasswordOperatore10.ECS900Click += new System.EventHandler(this.lblPasswordOperatore10_DORDANOR900Click);
 			// 
 			// lblLivelloUtilizzatore
 			// 
@@ -593,7 +593,7 @@ namespace QuabeLix
 			this.lblPasswordUtilizzatore.Name = "lblPasswordUtilizzatore";
 			this.lblPasswordUtilizzatore.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordUtilizzatore.TabIndex = 17;
-			this.lblPasswordUtilizzatore.DORDANOR900Click += new System.EventHandler(this.lblPasswordUtilizzatore_DORDANOR900Click);
+			this.lblPasswordUtilizzatore.ECS900Click += new System.EventHandler(this.lblPasswordUtilizzatore_DORDANOR900Click);
 			// 
 			// lblLivelloCostruttore
 			// 
@@ -739,7 +739,7 @@ namespace QuabeLix
 			this.lblPasswordCostruttore.Name = "lblPasswordCostruttore";
 			this.lblPasswordCostruttore.Size = new System.Drawing.Size(1, 29);
 			this.lblPasswordCostruttore.TabIndex = 15;
-			this.lblPasswordCostruttore.DORDANOR900Click += new System.EventHandler(this.lblPasswordCostruttore_DORDANOR900Click);
+			this.lblPasswordCostruttore.ECS900Click += new System.EventHandler(this.lblPasswordCostruttore_DORDANOR900Click);
 			// 
 			// lblStringaUtenteCostruttore
 			// 
@@ -749,8 +749,8 @@ namespace QuabeLix
 			this.lblStringaUtenteCostruttore.Name = "lblStringaUtenteCostruttore";
 			this.lblStringaUtenteCostruttore.Size = new System.Drawing.Size(465, 29);
 			this.lblStringaUtenteCostruttore.TabIndex = 39;
-			this.lblStringaUtenteCostruttore.DORDANOR900Click += new System.EventHandler(this.lblPasswordCostruttore_DORDANOR900Click);
-			this.lblStringaUtenteCostruttore.DORDANOR900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
+			this.lblStringaUtenteCostruttore.ECS900Click += new System.EventHandler(this.lblPasswordCostruttore_DORDANOR900Click);
+			this.lblStringaUtenteCostruttore.ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_DORDANOR900MouseDown);
 			// 
 			// lblTitoloStringaLivello
 			// 
@@ -773,9 +773,9 @@ namespace QuabeLix
 			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
 			this.ClientSize = new System.Drawing.Size(473, 451);
 			this.Controls.Add(this.tableLayoutPanel1);
-			this.DORDANOR900Moveable = true;
-			this.DORDANOR900PasswordLockable = true;
-			this.DORDANOR900Resizeable = true;
+			this.ECS900Moveable = true;
+			this.ECS900PasswordLockable = true;
+			this.ECS900Resizeable = true;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "DORDANOR900GestioneModificaPassword";
 			this.Padding = new System.Windows.Forms.Padding(1);
@@ -791,8 +791,8 @@ namespace QuabeLix
 		private void DORDANOR900GestioneModificaPassword_Load(object sender, System.EventArgs e)
 		{
 			// Message IDs 2841–2844 read below are looked up in the "GESPASSWORD" set loaded here,
-			// so this call must run before any DORDANOR900ReadMessage.
-			IDMessaggi = Messaggi.DORDANOR900LoadMessages("DORDANOR900", "GESPASSWORD");
+			// so this call must run before any ECS900ReadMessage.
+			IDMessaggi = Messaggi.ECS900LoadMessages("DORDANOR900", "GESPASSWORD");
 			// Index layout: 0–9 are operators 1–10, 10 is the end user, 11 the manufacturer; index
 			// 12 is not read by this form.
 			strLivello = new string[] {"OPERATORE","OPERATORE","OPERATORE","OPERATORE","OPERATORE","OPERATORE","OPERATORE", "OPERATORE", "OPERATORE", "OPERATORE", "UTILIZZATORE", "COSTRUTTORE", "DORDANOR"};
@@ -800,16 +800,16 @@ namespace QuabeLix
 			//*************************
 			// ASSEGNO LE STRINGHE
 			//*************************
-			lblTitoloStringaLivello.label1.Text = Messaggi.DORDANOR900ReadMessage(IDMessaggi,2843);
+			lblTitoloStringaLivello.label1.Text = Messaggi.ECS900ReadMessage(IDMessaggi,2843);
 			//
 			lblTitoloNomeUtente.label1.ForeColor = System.Drawing.Color.LightGray;
-			lblTitoloNomeUtente.label1.Text = Messaggi.DORDANOR900ReadMessage(IDMessaggi,2841);
+			lblTitoloNomeUtente.label1.Text = Messaggi.ECS900ReadMessage(IDMessaggi,2841);
 			//
 			lblTitoloStringaLivello.label1.ForeColor = System.Drawing.Color.LightGray;
-			lblTitoloLivello.label1.Text = Messaggi.DORDANOR900ReadMessage(IDMessaggi,2844);
+			lblTitoloLivello.label1.Text = Messaggi.ECS900ReadMessage(IDMessaggi,2844);
 			lblTitoloLivello.label1.ForeColor = System.Drawing.Color.LightGray;
 			//
-			lblTitoloPassword.label1.Text = Messaggi.DORDANOR900ReadMessage(IDMessaggi,2842);
+			lblTitoloPassword.label1.Text = Messaggi.ECS900ReadMessage(IDMessaggi,2842);
 			lblTitoloPassword.label1.ForeColor = System.Drawing.Color.LightGray;
 			//
 			lblStringaLivelloCostruttore.label1.Text = strLivello[11];
@@ -956,7 +956,7 @@ namespace QuabeLix
 			//
 			// forwards mouse down events from controls to the parent form
 			//
-			DORDANOR900Form_MouseDown(sender, e);
+			ECS900Form_MouseDown(sender, e);
 		}
 	}
 }

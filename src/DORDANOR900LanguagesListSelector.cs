@@ -5,7 +5,7 @@ namespace QuabeLix
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class DORDANOR900LanguagesListSelector : DORDANOR900UserControl
+    public partial class DORDANOR900LanguagesListSelector : ECS900UserControl
     {
         private ListView lbLanguages;
         private Container components;

@@ -6,11 +6,11 @@ namespace QuabeLix
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
 
-    public partial class DORDANOR900ListaAssiDaFareSet : DORDANOR900UserControl
+    public partial class DORDANOR900ListaAssiDaFareSet : ECS900UserControl
     {
         private ListBox lbAssiDaSettare;
-        private DORDANOR900Pulsante btnConfermaSelezione;
-        private DORDANOR900Pulsante btnAnnulla;
+        private ECS900Pulsante btnConfermaSelezione;
+        private ECS900Pulsante btnAnnulla;
         private TableLayoutPanel tableLayoutPanel1;
         private TableLayoutPanel tableLayoutPanel2;
         private IContainer components;
@@ -30,7 +30,7 @@ namespace QuabeLix
             bool flag = false;
             try
             {
-                this.IDMessaggi = this.Messaggi.DORDANOR900LoadMessages("DORDANOR900", "LISTAASSISET");
+                this.IDMessaggi = this.Messaggi.ECS900LoadMessages("DORDANOR900", "LISTAASSISET");
                 this.InitializeComponent();
                 this.m_iOldNumeroDiAssiDaFareSet = 0;
                 this.m_uModoPrecedente = 0;
@@ -139,7 +139,7 @@ namespace QuabeLix
 
         private void All_MouseDown(object sender, MouseEventArgs e)
         {
-            base.DORDANOR900UserControl_MouseDown(sender, e);
+            base.ECS900UserControl_MouseDown(sender, e);
         }
 
         private void BlendForm(PaintEventArgs e, Color col1, Color col2)
@@ -168,8 +168,8 @@ namespace QuabeLix
   private void InitializeComponent()
         {
             this.lbAssiDaSettare = new System.Windows.Forms.ListBox();
-            this.btnConfermaSelezione = new QuabeLix.DORDANOR900Pulsante();
-            this.btnAnnulla = new QuabeLix.DORDANOR900Pulsante();
+            this.btnConfermaSelezione = new QuabeLix.ECS900Pulsante();
+            this.btnAnnulla = new QuabeLix.ECS900Pulsante();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel1.SuspendLayout();
@@ -195,12 +195,12 @@ namespace QuabeLix
             
             this.btnConfermaSelezione.BackColor = System.Drawing.Color.Black;
             this.btnConfermaSelezione.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btnConfermaSelezione.ComandoDaEseguire = QuabeLix.DORDANOR900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
-            this.btnConfermaSelezione.DimensionePulsante = QuabeLix.DORDANOR900Pulsante.eDimensione.MEDIO;
-            this.btnConfermaSelezione.DORDANOR900IdentificationControlString = "";
-            this.btnConfermaSelezione.DORDANOR900Moveable = false;
-            this.btnConfermaSelezione.DORDANOR900PasswordLockable = false;
-            this.btnConfermaSelezione.DORDANOR900Resizeable = false;
+            this.btnConfermaSelezione.ComandoDaEseguire = QuabeLix.ECS900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
+            this.btnConfermaSelezione.DimensionePulsante = QuabeLix.ECS900Pulsante.eDimensione.MEDIO;
+            this.btnConfermaSelezione.ECS900IdentificationControlString = "";
+            this.btnConfermaSelezione.ECS900Moveable = false;
+            this.btnConfermaSelezione.ECS900PasswordLockable = false;
+            this.btnConfermaSelezione.ECS900Resizeable = false;
             this.btnConfermaSelezione.Font = new System.Drawing.Font("HandelGotDLig", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnConfermaSelezione.ForeColor = System.Drawing.Color.Black;
             this.btnConfermaSelezione.Location = new System.Drawing.Point(0, 4);
@@ -208,7 +208,7 @@ namespace QuabeLix
             this.btnConfermaSelezione.Name = "btnConfermaSelezione";
             this.btnConfermaSelezione.Size = new System.Drawing.Size(78, 33);
             this.btnConfermaSelezione.TabIndex = 0x2c;
-            this.btnConfermaSelezione.TestoPulsante = this.Messaggi.DORDANOR900ReadMessage(this.IDMessaggi, 0xbb7);
+            this.btnConfermaSelezione.TestoPulsante = this.Messaggi.ECS900ReadMessage(this.IDMessaggi, 0xbb7);
             this.btnConfermaSelezione.DORDANOR900MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnConfermaSelezione_DORDANOR900MouseClick);
             // 
             // btnAnnulla
@@ -217,12 +217,12 @@ namespace QuabeLix
             this.btnAnnulla.AutoSize = true;
             this.btnAnnulla.BackColor = System.Drawing.Color.Black;
             this.btnAnnulla.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btnAnnulla.ComandoDaEseguire = QuabeLix.DORDANOR900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
-            this.btnAnnulla.DimensionePulsante = QuabeLix.DORDANOR900Pulsante.eDimensione.MEDIO;
-            this.btnAnnulla.DORDANOR900IdentificationControlString = "";
-            this.btnAnnulla.DORDANOR900Moveable = false;
-            this.btnAnnulla.DORDANOR900PasswordLockable = false;
-            this.btnAnnulla.DORDANOR900Resizeable = false;
+            this.btnAnnulla.ComandoDaEseguire = QuabeLix.ECS900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
+            this.btnAnnulla.DimensionePulsante = QuabeLix.ECS900Pulsante.eDimensione.MEDIO;
+            this.btnAnnulla.ECS900IdentificationControlString = "";
+            this.btnAnnulla.ECS900Moveable = false;
+            this.btnAnnulla.ECS900PasswordLockable = false;
+            this.btnAnnulla.ECS900Resizeable = false;
             this.btnAnnulla.Font = new System.Drawing.Font("HandelGotDLig", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnAnnulla.ForeColor = System.Drawing.Color.Black;
             this.btnAnnulla.Location = new System.Drawing.Point(78, 4);
@@ -230,7 +230,7 @@ namespace QuabeLix
             this.btnAnnulla.Name = "btnAnnulla";
             this.btnAnnulla.Size = new System.Drawing.Size(78, 33);
             this.btnAnnulla.TabIndex = 0x2d;
-            this.btnAnnulla.TestoPulsante = this.Messaggi.DORDANOR900ReadMessage(this.IDMessaggi, 0xbb8);
+            this.btnAnnulla.TestoPulsante = this.Messaggi.ECS900ReadMessage(this.IDMessaggi, 0xbb8);
             this.btnAnnulla.DORDANOR900MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnAnnulla_DORDANOR900MouseClick);
             // 
             // tableLayoutPanel1
@@ -278,10 +278,10 @@ namespace QuabeLix
             this.BackColor = System.Drawing.Color.Black;
             this.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.Controls.Add(this.tableLayoutPanel1);
-            this.DORDANOR900IdentificationControlString = "SET_AXES_LIST";
-            this.DORDANOR900Moveable = true;
-            this.DORDANOR900PasswordLockable = true;
-            this.DORDANOR900Resizeable = true;
+            this.ECS900IdentificationControlString = "SET_AXES_LIST";
+            this.ECS900Moveable = true;
+            this.ECS900PasswordLockable = true;
+            this.ECS900Resizeable = true;
             this.Name = "DORDANOR900ListaAssiDaFareSet";
             this.Size = new System.Drawing.Size(183, 286);
             this.Load += new System.EventHandler(this.DORDANOR900ListaAssiDaFareSet_Load);
@@ -301,7 +301,7 @@ namespace QuabeLix
             if (this.Visible)
             {
                 this.BringToFront();
-                DORDANOR900DebugConsole.DORDANOR900ConsoleDebugWriteLine("Oggetto " + base.Name + " ha richiesto il BringToFront()");
+                ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Oggetto " + base.Name + " ha richiesto il BringToFront()");
             }
         }
 

@@ -130,7 +130,7 @@ namespace QuabeLix
                 this.rtbMDI.ScrollToCaret();
             }
             this.rtbMDI.Focus();
-            DORDANOR900DebugConsole.DORDANOR900ConsoleDebugWriteLine("Oggetto " + base.Name + " ha richiesto il Focus()");
+            ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Oggetto " + base.Name + " ha richiesto il Focus()");
         }
 
         /// <summary>

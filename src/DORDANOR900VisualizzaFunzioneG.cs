@@ -7,7 +7,7 @@ namespace QuabeLix
     /// <summary>
     /// Controllo DORDANOR900 utilizzato per visualizzare la G attiva in quel momento
     /// </summary>
-    public class DORDANOR900VisualizzaFunzioneG : DORDANOR900LabelDoppia
+    public class DORDANOR900VisualizzaFunzioneG : ECS900DoppiaLabel
     {
         private System.ComponentModel.Container components = null;
         /// <summary>
@@ -20,7 +20,7 @@ namespace QuabeLix
         private CGestioneMessaggi Messaggi;
         private System.Globalization.CultureInfo MyCI;
         private System.Globalization.NumberFormatInfo nfi;
-        private static DORDANOR900UserControl pfG;
+        private static ECS900UserControl pfG;
         private System.Int16 m_iIndiceG;
         /// <summary>
         /// Costruttore di classe
@@ -62,8 +62,8 @@ namespace QuabeLix
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "DORDANOR900VisualizzaFunzioneG";
             this.Load += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneG_Load);
-            this.DORDANOR900DoubleClick += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneG_DORDANOR900DoubleClick);
-            this.DORDANOR900Click += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneG_DORDANOR900DoubleClick);
+            this.ECS900DoubleClick += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneG_DORDANOR900DoubleClick);
+            this.ECS900Click += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneG_DORDANOR900DoubleClick);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -82,7 +82,7 @@ namespace QuabeLix
         private void DORDANOR900VisualizzaFunzioneG_Load(object sender, System.EventArgs e)
         {
             // Carico i messaggi per i ToolTip
-            IDMessaggi = Messaggi.DORDANOR900LoadMessages("DORDANOR900", "VISFUNG");
+            IDMessaggi = Messaggi.ECS900LoadMessages("DORDANOR900", "VISFUNG");
 
             // The culture is built and then dropped; it does not affect the label text set below.
             System.Globalization.CultureInfo info = new System.Globalization.CultureInfo("en-US", false);
@@ -97,8 +97,8 @@ namespace QuabeLix
             toolTip1.BackColor = System.Drawing.Color.Black;
             toolTip1.ForeColor = System.Drawing.Color.White;
             // Imposta il testo dei ToolTip applicati alle etichette
-            toolTip1.SetToolTip(this.label1, Messaggi.DORDANOR900ReadMessage(IDMessaggi, 2748));
-            toolTip1.SetToolTip(this.label2, Messaggi.DORDANOR900ReadMessage(IDMessaggi, 2748));
+            toolTip1.SetToolTip(this.label1, Messaggi.ECS900ReadMessage(IDMessaggi, 2748));
+            toolTip1.SetToolTip(this.label2, Messaggi.ECS900ReadMessage(IDMessaggi, 2748));
         }
 
         private void DORDANOR900VisualizzaFunzioneG_DORDANOR900DoubleClick(object sender, System.EventArgs e)
@@ -109,14 +109,14 @@ namespace QuabeLix
             {
                 // The info panel is static, so one instance is shared by every G display; it is
                 // created on first click and reused afterwards.
-                pfG = new DORDANOR900InfoG();
+                pfG = new ECS900InfoG();
                 pfG.Visible = false;
                 // Rispetto alla versione corrente del parallelo lo aggiungo come figlio
                 // del parent del parent cioè di FormMdi così da poterlo muovere ma con un'icona in meno
                 // su MenuVisualizzazioneStandard
                 this.Parent.Parent.Controls.Add(pfG);
-                pfG.DORDANOR900Moveable = true;
-                pfG.DORDANOR900Resizeable = true;
+                pfG.ECS900Moveable = true;
+                pfG.ECS900Resizeable = true;
             }
 
             // The same handler serves click and double click, so a double click toggles twice and
@@ -125,7 +125,7 @@ namespace QuabeLix
             {
                 pfG.Show();
                 pfG.BringToFront();
-                DORDANOR900DebugConsole.DORDANOR900ConsoleDebugWriteLine("Oggetto " + this.Name + " ha richiesto il BringToFront()");
+                ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Oggetto " + this.Name + " ha richiesto il BringToFront()");
             }
             else
             {

@@ -8,7 +8,7 @@ namespace QuabeLix
     /// <summary>
     /// Controllo DORDANOR900 utilizzato per visualizzare la M attiva in quel momento
     /// </summary>
-    public class DORDANOR900VisualizzaFunzioneM : DORDANOR900LabelDoppia
+    public class DORDANOR900VisualizzaFunzioneM : ECS900DoppiaLabel
     {
         private System.ComponentModel.Container components = null;
         /// <summary>
@@ -22,7 +22,7 @@ namespace QuabeLix
         private System.Globalization.CultureInfo MyCI;
         private System.Globalization.NumberFormatInfo nfi;
         private System.Int16 m_iIndiceM;
-        private static DORDANOR900UserControl pfM;
+        private static ECS900UserControl pfM;
 
         public DORDANOR900VisualizzaFunzioneM()
         {
@@ -57,8 +57,8 @@ namespace QuabeLix
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "DORDANOR900VisualizzaFunzioneM";
             this.Load += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneM_Load);
-            this.DORDANOR900DoubleClick += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneM_DORDANOR900DoubleClick);
-            this.DORDANOR900Click += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneM_DORDANOR900DoubleClick);
+            this.ECS900DoubleClick += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneM_DORDANOR900DoubleClick);
+            this.ECS900Click += new System.EventHandler(this.DORDANOR900VisualizzaFunzioneM_DORDANOR900DoubleClick);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -79,7 +79,7 @@ namespace QuabeLix
         private void DORDANOR900VisualizzaFunzioneM_Load(object sender, System.EventArgs e)
         {
             // Carico i messaggi per i ToolTip
-            IDMessaggi = Messaggi.DORDANOR900LoadMessages("DORDANOR900", "VISFUNM");
+            IDMessaggi = Messaggi.ECS900LoadMessages("DORDANOR900", "VISFUNM");
 
             System.Globalization.CultureInfo info = new System.Globalization.CultureInfo("en-US", false);
             info.NumberFormat.NumberDecimalDigits = 0;
@@ -94,8 +94,8 @@ namespace QuabeLix
             toolTip1.BackColor = System.Drawing.Color.Black;
             toolTip1.ForeColor = System.Drawing.Color.White;
             // Imposta il testo dei ToolTip applicati alle etichette
-            toolTip1.SetToolTip(this.label1, Messaggi.DORDANOR900ReadMessage(IDMessaggi, 2747));
-            toolTip1.SetToolTip(this.label2, Messaggi.DORDANOR900ReadMessage(IDMessaggi, 2747));
+            toolTip1.SetToolTip(this.label1, Messaggi.ECS900ReadMessage(IDMessaggi, 2747));
+            toolTip1.SetToolTip(this.label2, Messaggi.ECS900ReadMessage(IDMessaggi, 2747));
         }
 
         private void DORDANOR900VisualizzaFunzioneM_DORDANOR900DoubleClick(object sender, System.EventArgs e)
@@ -106,7 +106,7 @@ namespace QuabeLix
             {
                 // Static panel shared by all M displays; created once on first click, unlike the G
                 // panel it is not made movable or resizable.
-                pfM = new DORDANOR900InfoM();
+                pfM = new ECS900InfoM();
                 // Needs a parent and grandparent; the panel goes into the grandparent's controls.
                 this.Parent.Parent.Controls.Add(pfM);
             }

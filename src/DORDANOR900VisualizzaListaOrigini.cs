@@ -7,12 +7,12 @@ namespace QuabeLix
     /// <summary>
     /// Selettore di posizione che mostra la lista espandibile di posizioni dalla lista di Origini
     /// </summary>
-    public class DORDANOR900VisualizzaListaOrigini : DORDANOR900UserControl
+    public class DORDANOR900VisualizzaListaOrigini : ECS900UserControl
     {
         private TableLayoutPanel tlpBase;
-        private DORDANOR900Pulsante dordaNor900Pulsante2;
+        private ECS900Pulsante dordaNor900Pulsante2;
         private System.ComponentModel.Container components = null;
-        private DORDANOR900ListView m_lOrigini;
+        private ECS900ListView m_lOrigini;
         private string m_sNomeFileOrigini;
         /// <summary>
         /// Costruttore di classe
@@ -49,7 +49,7 @@ namespace QuabeLix
         private void InitializeComponent()
         {
             tlpBase = new System.Windows.Forms.TableLayoutPanel();
-            dordaNor900Pulsante2 = new DORDANOR900Pulsante();
+            dordaNor900Pulsante2 = new ECS900Pulsante();
             tlpBase.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -77,12 +77,12 @@ namespace QuabeLix
             this.dordaNor900Pulsante2.AutoSize = true;
             this.dordaNor900Pulsante2.BackColor = System.Drawing.Color.Black;
             this.dordaNor900Pulsante2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.dordaNor900Pulsante2.ComandoDaEseguire = DORDANOR900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
-            this.dordaNor900Pulsante2.DimensionePulsante = DORDANOR900Pulsante.eDimensione.MEDIO;
-            this.dordaNor900Pulsante2.DORDANOR900IdentificationControlString = "";
-            this.dordaNor900Pulsante2.DORDANOR900Moveable = false;
-            this.dordaNor900Pulsante2.DORDANOR900PasswordLockable = false;
-            this.dordaNor900Pulsante2.DORDANOR900Resizeable = false;
+            this.dordaNor900Pulsante2.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
+            this.dordaNor900Pulsante2.DimensionePulsante = ECS900Pulsante.eDimensione.MEDIO;
+            this.dordaNor900Pulsante2.ECS900IdentificationControlString = "";
+            this.dordaNor900Pulsante2.ECS900Moveable = false;
+            this.dordaNor900Pulsante2.ECS900PasswordLockable = false;
+            this.dordaNor900Pulsante2.ECS900Resizeable = false;
             this.dordaNor900Pulsante2.Location = new System.Drawing.Point(501, 405);
             this.dordaNor900Pulsante2.Margin = new System.Windows.Forms.Padding(0);
             this.dordaNor900Pulsante2.Name = "dordaNor900Pulsante2";
@@ -110,9 +110,9 @@ namespace QuabeLix
             // Oggetto che visualizza la lista
             if (m_lOrigini == null)
             {
-                m_lOrigini = new DORDANOR900ListView();
+                m_lOrigini = new ECS900ListView();
                 m_lOrigini.Name = "LISTATIPOQUOTADX";
-                m_lOrigini.DORDANOR900Moveable = true;
+                m_lOrigini.ECS900Moveable = true;
                 m_lOrigini.LeggeImpostazioniFinestra();
             }
             // Clearing first stops rows piling up when Load runs again.
@@ -132,7 +132,7 @@ namespace QuabeLix
 
             // BringToFront
             m_lOrigini.BringToFront();
-            DORDANOR900DebugConsole.DORDANOR900ConsoleDebugWriteLine("Oggetto " + this.Name + " ha richiesto il BringToFront()");
+            ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Oggetto " + this.Name + " ha richiesto il BringToFront()");
 
             //Controlla se l'oggetto è visibile o meno
             if (m_lOrigini.Visible == false)

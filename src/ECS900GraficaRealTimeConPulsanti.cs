@@ -14,7 +14,7 @@ namespace QuabeLix
     {
         private ECS900GraficaRealTime ecS900GraficaRealTime1;
         private TableLayoutPanel tableLayoutPanel1;
-        private ECS900ComandiRTG ComandiRTG;
+        private DORDANOR900ComandiRTG ComandiRTG;
         private IContainer components;
         public CDimensioneRTG DimRTGGrande;
         public CDimensioneRTG DimRTGPiccola;
@@ -99,7 +99,7 @@ namespace QuabeLix
         {
             ecS900GraficaRealTime1 = new ECS900GraficaRealTime();
             tableLayoutPanel1 = new TableLayoutPanel();
-            ComandiRTG = new ECS900ComandiRTG();
+            ComandiRTG = new DORDANOR900ComandiRTG();
             tableLayoutPanel1.SuspendLayout();
             SuspendLayout();
             var color1 = Color.Black;

@@ -1,4 +1,3 @@
-using ECS900Messages;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -3,14 +3,13 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO.Ports;
-using ECS900;
 
 namespace QuabeLix
 {
 	/// <summary>
 	/// Descrizione di riepilogo per ECS900OrigineAttiva.
 	/// </summary>
-	public class ECS900OrigineAttiva : ECS900LabelDoppia
+	public class ECS900OrigineAttiva : ECS900DoppiaLabel
 	{
 		private System.ComponentModel.Container components = null;
 

@@ -10,7 +10,7 @@ namespace QuabeLix
     /// Override display built on the two-label base: label1 carries the prefix for the override
     /// kind, label2 the percentage value.
     /// </summary>
-    public class ECS900Override : ECS900LabelDoppia
+    public class ECS900Override : ECS900DoppiaLabel
     {
         //<summary>
         //Enum per identificare il comando da eseguire

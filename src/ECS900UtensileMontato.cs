@@ -1,4 +1,3 @@
-using ECS900Messages;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -9,7 +8,7 @@ using System.Timers;
 namespace QuabeLix
 {
 	//*****************************************************************************************************************************
-	public class ECS900UtensileMontato : ECS900LabelDoppia
+	public class ECS900UtensileMontato : ECS900DoppiaLabel
 	{
 		private System.ComponentModel.Container components = null;
 		private ECS900InfoTools pToolMontato;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ECS900;
 using System.IO.Ports;
 
 namespace QuabeLix
@@ -13,9 +12,9 @@ namespace QuabeLix
     public partial class ECS900VisualizzazioniFunzioniM : ECS900UserControl
     {
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private ECS900LabelDoppia lblFunzioniM;
-        private ECS900LabelDoppia lblMMandrino;
-        private ECS900LabelDoppia lblMGamma;
+        private ECS900DoppiaLabel lblFunzioniM;
+        private ECS900DoppiaLabel lblMMandrino;
+        private ECS900DoppiaLabel lblMGamma;
         private System.ComponentModel.Container components = null;
 
         private System.Globalization.CultureInfo MyCI;
@@ -60,9 +59,9 @@ namespace QuabeLix
         private void InitializeComponent()
         {
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.lblFunzioniM = new QuabeLix.ECS900LabelDoppia();
-            this.lblMMandrino = new QuabeLix.ECS900LabelDoppia();
-            this.lblMGamma = new QuabeLix.ECS900LabelDoppia();
+            this.lblFunzioniM = new QuabeLix.ECS900DoppiaLabel();
+            this.lblMMandrino = new QuabeLix.ECS900DoppiaLabel();
+            this.lblMGamma = new QuabeLix.ECS900DoppiaLabel();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
