@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Xml;
 
 namespace QuabeLix
 {
@@ -285,6 +286,159 @@ namespace QuabeLix
 				}
 			}
 		}
+		/// <summary>
+		/// Percorso del file XML di configurazione delle finestre e dei permessi: per default
+		/// accanto al programma.
+		/// </summary>
+		public static string ECS900PercorsoWinvisConfigFile = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "WinvisConfig.xml");
+
+		/// <summary>
+		/// Legge il file nelle tabelle statiche (controlli, assi, chiavi globali). Senza file le
+		/// tabelle restano vuote ma non nulle e le chiavi globali prendono i valori di default.
+		/// </summary>
+		public static void ECS900LoadWinvisConfigFile()
+		{
+			XmlElement Radice = ECS900ApreWinvisConfigFile().DocumentElement;
+
+			m_sModoDiVisualizzazioneBandeAllarmi = ECS900LeggeNodo(Radice, "AlarmsBandKey", "-1");
+			m_sModoDiVisualizzazioneBandeAttenzioni = ECS900LeggeNodo(Radice, "WarningsBandKey", "-1");
+			m_sModoDiVisualizzazioneBandeMessaggiTCePLC = ECS900LeggeNodo(Radice, "MessagesTCandPLCBandKey", "-1");
+			m_sModoDiVisualizzazioneBandeCommentiPP = ECS900LeggeNodo(Radice, "PPCommentsBandKey", "-1");
+			m_sModoDiChiusuraBande = ECS900LeggeNodo(Radice, "AutoCloseBands", "ALL");
+			m_sUseOldMDIEditor = ECS900LeggeNodo(Radice, "UseOldMDIEditor", "");
+
+			XmlNodeList Controlli = Radice.SelectNodes("Control");
+			m_aControls = new CWinvisConfigData[Controlli.Count + 10];
+			for (int i = 0; i < Controlli.Count; i++)
+			{
+				XmlElement Nodo = (XmlElement)Controlli[i];
+				m_aControls[i] = new CWinvisConfigData();
+				m_aControls[i].m_sControl_ID = Nodo.GetAttribute("ID");
+				m_aControls[i].m_sPermissionsLevel = ECS900LeggeNodo(Nodo, "PermissionsLevel", "");
+				m_aControls[i].m_sMoveable = ECS900LeggeNodo(Nodo, "Moveable", "");
+				m_aControls[i].m_sReSizeable = ECS900LeggeNodo(Nodo, "ReSizeable", "");
+				m_aControls[i].m_sPasswordLockable = ECS900LeggeNodo(Nodo, "PasswordLockable", "");
+				m_aControls[i].m_sVisible = ECS900LeggeNodo(Nodo, "Visible", "");
+				m_aControls[i].m_sTop = ECS900LeggeNodo(Nodo, "Top", "");
+				m_aControls[i].m_sLeft = ECS900LeggeNodo(Nodo, "Left", "");
+				m_aControls[i].m_sWidth = ECS900LeggeNodo(Nodo, "Width", "");
+				m_aControls[i].m_sHeight = ECS900LeggeNodo(Nodo, "Height", "");
+			}
+
+			m_aAxes = new CWinvisConfigAxes[16];
+			foreach (XmlElement Nodo in Radice.SelectNodes("Axis"))
+			{
+				int iIndice = System.Convert.ToInt32(Nodo.GetAttribute("Display"));
+				m_aAxes[iIndice] = new CWinvisConfigAxes();
+				m_aAxes[iIndice].m_sAxisIndex = ECS900LeggeNodo(Nodo, "AxisIndex", "");
+				m_aAxes[iIndice].m_sAxisVisible = ECS900LeggeNodo(Nodo, "AxisVisible", "");
+			}
+			m_bFileLoaded = true;
+		}
+
+		/// <summary>
+		/// Riscrive tutto il file con lo stato in memoria.
+		/// </summary>
+		public static void ECS900SaveWinvisConfigFile()
+		{
+			XmlDocument Documento = new XmlDocument();
+			XmlElement Radice = (XmlElement)Documento.AppendChild(Documento.CreateElement("WinvisConfig"));
+
+			ECS900ScriveNodo(Radice, "AlarmsBandKey", m_sModoDiVisualizzazioneBandeAllarmi);
+			ECS900ScriveNodo(Radice, "WarningsBandKey", m_sModoDiVisualizzazioneBandeAttenzioni);
+			ECS900ScriveNodo(Radice, "MessagesTCandPLCBandKey", m_sModoDiVisualizzazioneBandeMessaggiTCePLC);
+			ECS900ScriveNodo(Radice, "PPCommentsBandKey", m_sModoDiVisualizzazioneBandeCommentiPP);
+			ECS900ScriveNodo(Radice, "AutoCloseBands", m_sModoDiChiusuraBande);
+			ECS900ScriveNodo(Radice, "UseOldMDIEditor", m_sUseOldMDIEditor);
+
+			foreach (CWinvisConfigData Dati in m_aControls)
+			{
+				if (Dati != null && Dati.m_sControl_ID != "")
+				{
+					XmlElement Nodo = (XmlElement)Radice.AppendChild(Documento.CreateElement("Control"));
+					Nodo.SetAttribute("ID", Dati.m_sControl_ID);
+					ECS900ScriveNodo(Nodo, "PermissionsLevel", Dati.m_sPermissionsLevel);
+					ECS900ScriveNodo(Nodo, "Moveable", Dati.m_sMoveable);
+					ECS900ScriveNodo(Nodo, "ReSizeable", Dati.m_sReSizeable);
+					ECS900ScriveNodo(Nodo, "PasswordLockable", Dati.m_sPasswordLockable);
+					ECS900ScriveNodo(Nodo, "Visible", Dati.m_sVisible);
+					ECS900ScriveNodo(Nodo, "Top", Dati.m_sTop);
+					ECS900ScriveNodo(Nodo, "Left", Dati.m_sLeft);
+					ECS900ScriveNodo(Nodo, "Width", Dati.m_sWidth);
+					ECS900ScriveNodo(Nodo, "Height", Dati.m_sHeight);
+				}
+			}
+			for (int i = 0; i < m_aAxes.Length; i++)
+			{
+				if (m_aAxes[i] != null)
+				{
+					XmlElement Nodo = (XmlElement)Radice.AppendChild(Documento.CreateElement("Axis"));
+					Nodo.SetAttribute("Display", i.ToString());
+					ECS900ScriveNodo(Nodo, "AxisIndex", m_aAxes[i].m_sAxisIndex);
+					ECS900ScriveNodo(Nodo, "AxisVisible", m_aAxes[i].m_sAxisVisible);
+				}
+			}
+			Documento.Save(ECS900PercorsoWinvisConfigFile);
+		}
+
+		/// <summary>
+		/// Aggiunge al file una chiave globale con il suo valore di default.
+		/// </summary>
+		public static void ECS900AddElementToWinvisConfigFile(string ElementName, string DefaultValue)
+		{
+			XmlDocument Documento = ECS900ApreWinvisConfigFile();
+			ECS900ScriveNodo(Documento.DocumentElement, ElementName, DefaultValue);
+			Documento.Save(ECS900PercorsoWinvisConfigFile);
+		}
+
+		/// <summary>
+		/// Aggiunge al file la voce di un controllo o di una funzione, con il livello di permesso
+		/// del cliente.
+		/// </summary>
+		public static void ECS900AddControlToWinvisConfigFile(string ControlName)
+		{
+			ECS900ChangeControlElementValue(ControlName, eXmlElement.PermissionsLevel, CUtility.ECS900GetCustomerPwdLevel());
+			ECS900SaveWinvisConfigFile();
+		}
+
+		private static XmlDocument ECS900ApreWinvisConfigFile()
+		{
+			XmlDocument Documento = new XmlDocument();
+			if (System.IO.File.Exists(ECS900PercorsoWinvisConfigFile))
+			{
+				Documento.Load(ECS900PercorsoWinvisConfigFile);
+			}
+			else
+			{
+				Documento.AppendChild(Documento.CreateElement("WinvisConfig"));
+			}
+			return Documento;
+		}
+
+		private static string ECS900LeggeNodo(XmlElement Padre, string Nome, string Default)
+		{
+			XmlNode Nodo = Padre.SelectSingleNode(Nome);
+			if (Nodo == null)
+			{
+				return Default;
+			}
+			return Nodo.InnerText;
+		}
+
+		// Un valore nullo (geometria mai impostata) non viene scritto.
+		private static void ECS900ScriveNodo(XmlElement Padre, string Nome, string Valore)
+		{
+			if (Valore != null)
+			{
+				XmlNode Nodo = Padre.SelectSingleNode(Nome);
+				if (Nodo == null)
+				{
+					Nodo = Padre.AppendChild(Padre.OwnerDocument.CreateElement(Nome));
+				}
+				Nodo.InnerText = Valore;
+			}
+		}
+
 		/// <summary>
 		/// A missing or empty element is written with DefaultValue and the file reloaded, so the
 		/// next read finds it. If the value stored is itself empty, every call adds and reloads

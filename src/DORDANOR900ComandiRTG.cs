@@ -46,6 +46,30 @@ namespace QuabeLix
         private ushort oldModoCNC;
         private ushort ModoCNC;
         // ---------------------------------------------------------------
+        public DORDANOR900ComandiRTG()
+        {
+            m_Messaggi = new CGestioneMessaggi(); // Accesso alla classe di gestione messaggi
+            m_IdMessaggi = m_Messaggi.ECS900LoadMessages("CALMERIO", "RTG");
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Legge il modo del CNC: quando cambia ridisegna il gruppo base, che mostra i tasti find
+        /// solo con il bit 1024. Il gruppo viste, se aperto, resta com'e'.
+        /// </summary>
+        public void Aggiorna()
+        {
+            ModoCNC = Module1.modocnc();
+            if (ModoCNC != oldModoCNC)
+            {
+                oldModoCNC = ModoCNC;
+                if (btnVis1.Visible == false)
+                {
+                    MostraTastiBase(true);
+                }
+            }
+        }
+
         private void DisposeComponents()
         {
             if (components != null)
@@ -474,6 +498,17 @@ namespace QuabeLix
         private void btnFind_DORDANOR900Click(object sender, System.EventArgs e)
         {
             MostraTastiFind(true);
+        }
+
+        // Prev e Next spostano di un passo la ricerca grafica della finestra RTG
+        private void btnPrev_DORDANOR900Click(object sender, System.EventArgs e)
+        {
+            ((ECS900GraficaRealTime)RTGFormHandle).ECS900PassoRicercaGrafica(-1);
+        }
+
+        private void btnNext_DORDANOR900Click(object sender, System.EventArgs e)
+        {
+            ((ECS900GraficaRealTime)RTGFormHandle).ECS900PassoRicercaGrafica(1);
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
             protected override void Dispose(bool disposing)

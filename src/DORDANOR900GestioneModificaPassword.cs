@@ -790,6 +790,12 @@ namespace QuabeLix
 		//*********************************************************************************************
 		private void DORDANOR900GestioneModificaPassword_Load(object sender, System.EventArgs e)
 		{
+			// Il form e' protetto da password: senza il livello richiesto si chiude senza leggere nulla dal CNC
+			if (!ECS900RichiestaPermessoAvvioProcedura())
+			{
+				Close();
+				return;
+			}
 			// Message IDs 2841–2844 read below are looked up in the "GESPASSWORD" set loaded here,
 			// so this call must run before any ECS900ReadMessage.
 			IDMessaggi = Messaggi.ECS900LoadMessages("DORDANOR900", "GESPASSWORD");
@@ -926,6 +932,107 @@ namespace QuabeLix
 					pUtilizzatore.DORDANOR900ImpostaLivelloPasswordDaModificare((short)20);
 				}
 			}
+		}
+		//*********************************************************************************************
+		// I dieci operatori condividono un solo dialogo (pOperatori); l'operatore N ha livello N
+		private void lblPasswordOperatore1_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(1);
+		}
+		private void lblPasswordOperatore2_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(2);
+		}
+		private void lblPasswordOperatore3_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(3);
+		}
+		private void lblPasswordOperatore4_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(4);
+		}
+		private void lblPasswordOperatore5_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(5);
+		}
+		private void lblPasswordOperatore6_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(6);
+		}
+		private void lblPasswordOperatore7_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(7);
+		}
+		private void lblPasswordOperatore8_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(8);
+		}
+		private void lblPasswordOperatore9_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(9);
+		}
+		private void lblPasswordOperatore10_DORDANOR900Click(object sender, System.EventArgs e)
+		{
+			ModificaPasswordOperatore(10);
+		}
+		//*********************************************************************************************
+		private void ModificaPasswordOperatore(short Livello)
+		{
+			// Come per costruttore e utilizzatore: ignorato mentre e' visibile uno degli altri due dialoghi
+			if ((pCostruttore == null || pCostruttore.Visible != true)  &&
+				(pUtilizzatore == null || pUtilizzatore.Visible != true))
+			{
+				if (pOperatori == null)
+				{
+					pOperatori = new DORDANOR900CambiaPassword();
+				}
+				if (pOperatori.Visible != true)
+				{
+					pOperatori.Show(this);
+				}
+				else
+				{
+					pOperatori.Visible = false;
+				}
+				pOperatori.DORDANOR900ImpostaLivelloPasswordDaModificare(Livello);
+			}
+		}
+		//*********************************************************************************************
+		// Legge dal CNC la tabella password; ridisegna solo se lo stato della tabella o il livello
+		// attuale sono cambiati
+		private void Aggiorna()
+		{
+			short Ritorno = Module1.LeggeStatoPassword();
+			short IndiceLivello = Module1.LivelloPasswordAttuale;
+			if (Ritorno != OldRitorno || IndiceLivello != OldIndiceLivello)
+			{
+				OldRitorno = Ritorno;
+				OldIndiceLivello = IndiceLivello;
+				AggiornaRiga(30, 11, lblStringaUtenteCostruttore, lblPasswordCostruttore, lblLivelloCostruttore);
+				AggiornaRiga(20, 10, lblStringaUtenteUtilizzatore, lblPasswordUtilizzatore, lblLivelloUtilizzatore);
+				AggiornaRiga(1, 0, lblStringaUtenteOperatore1, lblPasswordOperatore1, lblLivelloOperatore1);
+				AggiornaRiga(2, 1, lblStringaUtenteOperatore2, lblPasswordOperatore2, lblLivelloOperatore2);
+				AggiornaRiga(3, 2, lblStringaUtenteOperatore3, lblPasswordOperatore3, lblLivelloOperatore3);
+				AggiornaRiga(4, 3, lblStringaUtenteOperatore4, lblPasswordOperatore4, lblLivelloOperatore4);
+				AggiornaRiga(5, 4, lblStringaUtenteOperatore5, lblPasswordOperatore5, lblLivelloOperatore5);
+				AggiornaRiga(6, 5, lblStringaUtenteOperatore6, lblPasswordOperatore6, lblLivelloOperatore6);
+				AggiornaRiga(7, 6, lblStringaUtenteOperatore7, lblPasswordOperatore7, lblLivelloOperatore7);
+				AggiornaRiga(8, 7, lblStringaUtenteOperatore8, lblPasswordOperatore8, lblLivelloOperatore8);
+				AggiornaRiga(9, 8, lblStringaUtenteOperatore9, lblPasswordOperatore9, lblLivelloOperatore9);
+				AggiornaRiga(10, 9, lblStringaUtenteOperatore10, lblPasswordOperatore10, lblLivelloOperatore10);
+			}
+		}
+		//*********************************************************************************************
+		// Una riga: nome utente (se il CNC non ne ha, il nome del livello), password ("n.d." se
+		// manca) e livello
+		private void AggiornaRiga(short Livello, int IndiceStringa, ECS900Label lblUtente, ECS900Label lblPassword, ECS900Label lblLivello)
+		{
+			string NomeUtente;
+			string Password;
+			Module1.LeggePasswordLivello(Livello, out NomeUtente, out Password);
+			lblUtente.label1.Text = (NomeUtente != "") ? NomeUtente : strLivello[IndiceStringa];
+			lblPassword.label1.Text = (Password != "") ? Password : "n.d.";
+			lblLivello.label1.Text = Livello.ToString();
 		}
 		//*********************************************************************************************
 		private void timerAggiornamento_Tick(object sender, System.EventArgs e)

@@ -54,6 +54,7 @@ namespace QuabeLix
             this.lbLanguages.Size = new System.Drawing.Size(423, 276);
             this.lbLanguages.TabIndex = 0;
             this.lbLanguages.UseCompatibleStateImageBehavior = false;
+            this.lbLanguages.Click += new System.EventHandler(this.lbLanguages_Click);
             // 
             // DORDANOR900LanguagesListSelector
             // 
@@ -79,6 +80,8 @@ namespace QuabeLix
             if (this.lbLanguages.SelectedItems.Count > 0)
             {
                 string text = this.lbLanguages.SelectedItems[0].Text;
+                // La lingua scelta diventa quella impostata, letta dai prossimi caricamenti dei messaggi
+                CGestioneMessaggi.ECS900LinguaImpostata = text;
             }
         }
 
@@ -99,6 +102,33 @@ namespace QuabeLix
             // was just read.
             this.DORDANOR900LeggeLingueConfigurate();
             this.CreateMyListView();
+        }
+
+        /// <summary>
+        /// Legge le lingue configurate nel gestore dei messaggi.
+        /// </summary>
+        private void DORDANOR900LeggeLingueConfigurate()
+        {
+            this.m_iLanguageNumberConfigured = 0;
+            foreach (string Lingua in CGestioneMessaggi.ECS900LingueConfigurate)
+            {
+                this.m_asLingueConfigurate[this.m_iLanguageNumberConfigured] = Lingua;
+                this.m_Languages[this.m_iLanguageNumberConfigured] = new DORDANOR900LanguageControl(Lingua);
+                this.m_iLanguageNumberConfigured++;
+            }
+        }
+
+        /// <summary>
+        /// Una riga per ogni lingua configurata.
+        /// </summary>
+        private void CreateMyListView()
+        {
+            this.lbLanguages.View = View.List;
+            this.lbLanguages.Items.Clear();
+            for (int i = 0; i < this.m_iLanguageNumberConfigured; i++)
+            {
+                this.lbLanguages.Items.Add(this.m_Languages[i]);
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -15,7 +15,7 @@ namespace QuabeLix
         private TableLayoutPanel tableLayoutPanel2;
         private IContainer components;
         private int IDMessaggi;
-        private CGestioneMessaggi Messaggi;
+        private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
         private int NumeroAssiDaFareSet;
         private int NumeroAssiConfigurati;
         private ushort m_uModoPrecedente;
@@ -156,14 +156,51 @@ namespace QuabeLix
             numArray[5] = 1f;
             Blend blend = new Blend();
             blend.Positions = numArray;
+            blend.Factors = numArray;
             LinearGradientBrush brush1 = new LinearGradientBrush(p, tf2, col1, col2);
             brush1.Blend = blend;
             e.Graphics.FillRectangle(brush1, 0, 0, base.Width, base.Height);
         }
 
-        private void btnAnnulla_DORDANOR900MouseClick(object sender, MouseEventArgs e)
+        private void btnAnnulla_DORDANOR900MouseClick(object sender, EventArgs e)
         {
             this.Hide();
+        }
+
+        /// <summary>
+        /// Conferma: l'asse selezionato nella lista viene inviato al CNC come asse selezionato,
+        /// poi il pannello si nasconde. Funzione protetta da password.
+        /// </summary>
+        private void btnConfermaSelezione_DORDANOR900MouseClick(object sender, EventArgs e)
+        {
+            if (!base.ECS900RichiestaPermessoAvvioProcedura())
+            {
+                return;
+            }
+            if (this.lbAssiDaSettare.SelectedIndex >= 0)
+            {
+                Module1.InviaIndiceAsseSelezionato(Array.IndexOf(Module1.NomeAsse, this.lbAssiDaSettare.SelectedItem));
+            }
+            this.Hide();
+        }
+
+        /// <summary>
+        /// Riempie la lista con i nomi degli assi che il CNC indica ancora da fare set e ne
+        /// memorizza il numero.
+        /// </summary>
+        private void CompilaListaAssiDaFareSet(ushort modo)
+        {
+            this.SvuotaLista();
+            this.NumeroAssiConfigurati = Module1.NumeroAssiConfigurati;
+            this.NumeroAssiDaFareSet = 0;
+            for (int i = 0; i < this.NumeroAssiConfigurati; i++)
+            {
+                if (Module1.AsseDaFareSet[i])
+                {
+                    this.AggiungiAsseAllaLista(Module1.NomeAsse[i]);
+                    this.NumeroAssiDaFareSet++;
+                }
+            }
         }
   private void InitializeComponent()
         {
@@ -209,7 +246,7 @@ namespace QuabeLix
             this.btnConfermaSelezione.Size = new System.Drawing.Size(78, 33);
             this.btnConfermaSelezione.TabIndex = 0x2c;
             this.btnConfermaSelezione.TestoPulsante = this.Messaggi.ECS900ReadMessage(this.IDMessaggi, 0xbb7);
-            this.btnConfermaSelezione.DORDANOR900MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnConfermaSelezione_DORDANOR900MouseClick);
+            this.btnConfermaSelezione.ECS900Click += new System.EventHandler(this.btnConfermaSelezione_DORDANOR900MouseClick);
             // 
             // btnAnnulla
             // 
@@ -231,7 +268,7 @@ namespace QuabeLix
             this.btnAnnulla.Size = new System.Drawing.Size(78, 33);
             this.btnAnnulla.TabIndex = 0x2d;
             this.btnAnnulla.TestoPulsante = this.Messaggi.ECS900ReadMessage(this.IDMessaggi, 0xbb8);
-            this.btnAnnulla.DORDANOR900MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnAnnulla_DORDANOR900MouseClick);
+            this.btnAnnulla.ECS900Click += new System.EventHandler(this.btnAnnulla_DORDANOR900MouseClick);
             // 
             // tableLayoutPanel1
             // 

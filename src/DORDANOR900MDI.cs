@@ -108,6 +108,52 @@ namespace QuabeLix
             this.InviaLineaComandoMDI();
         }
 
+        private void rtbMDI_KeyUp(object sender, KeyEventArgs e)
+        {
+            // Con Invio il cursore e' gia' sulla riga nuova: invio la riga appena chiusa, anche se
+            // uguale per posizione e lunghezza a quella inviata prima
+            if (e.KeyCode == Keys.Enter)
+            {
+                this.IndiceCarattere = this.rtbMDI.SelectionStart;
+                this.NumeroLinea = this.rtbMDI.GetLineFromCharIndex(this.IndiceCarattere) - 1;
+                this.VecchiaLunghezzaStringa = -1;
+                this.InviaLinea();
+            }
+        }
+
+        private void DORDANOR900MDI_Load(object sender, EventArgs e)
+        {
+            // Alla partenza applico subito lo stato attivo e la visualizzazione richiesta dal CNC
+            this.Aggiorna();
+        }
+
+        /// <summary>
+        /// Invia al CNC la riga su cui si trova il cursore.
+        /// </summary>
+        private void InviaLineaComandoMDI()
+        {
+            this.IndiceCarattere = this.rtbMDI.SelectionStart;
+            this.NumeroLinea = this.rtbMDI.GetLineFromCharIndex(this.IndiceCarattere);
+            this.InviaLinea();
+        }
+
+        /// <summary>
+        /// Invia al CNC la riga NumeroLinea, solo se inizio o lunghezza sono cambiati dall'ultimo invio.
+        /// </summary>
+        private void InviaLinea()
+        {
+            string[] Linee = this.rtbMDI.Lines;
+            string Linea = (this.NumeroLinea < Linee.Length) ? Linee[this.NumeroLinea] : "";
+            this.InizioRigaAttuale = this.rtbMDI.GetFirstCharIndexFromLine(this.NumeroLinea);
+            this.LunghezzaStringa = Linea.Length;
+            if (this.InizioRigaAttuale != this.VecchioInizioRigaAttuale || this.LunghezzaStringa != this.VecchiaLunghezzaStringa)
+            {
+                this.VecchioInizioRigaAttuale = this.InizioRigaAttuale;
+                this.VecchiaLunghezzaStringa = this.LunghezzaStringa;
+                Module1.InviaRigaMDI(Linea);
+            }
+        }
+
         /// <summary>
         /// Every show or hide adds text: a newline when the last line is unterminated, otherwise
         /// the literal text, and then takes the focus.

@@ -17,7 +17,7 @@ namespace QuabeLix
         /// <summary>
         /// Routine di gestione dei messaggi da mostrare
         /// </summary>
-        private CGestioneMessaggi Messaggi;
+        private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
         private System.Globalization.CultureInfo MyCI;
         private System.Globalization.NumberFormatInfo nfi;
         private static ECS900UserControl pfG;
@@ -110,11 +110,13 @@ namespace QuabeLix
                 // The info panel is static, so one instance is shared by every G display; it is
                 // created on first click and reused afterwards.
                 pfG = new ECS900InfoG();
-                pfG.Visible = false;
                 // Rispetto alla versione corrente del parallelo lo aggiungo come figlio
                 // del parent del parent cioè di FormMdi così da poterlo muovere ma con un'icona in meno
                 // su MenuVisualizzazioneStandard
                 this.Parent.Parent.Controls.Add(pfG);
+                // Nascosto dopo l'aggiunta (il Load ha gia' letto le impostazioni): il test sotto
+                // lo mostra a questo primo clic
+                pfG.Hide();
                 pfG.ECS900Moveable = true;
                 pfG.ECS900Resizeable = true;
             }

@@ -18,7 +18,7 @@ namespace QuabeLix
         /// <summary>
         /// Componente che gestisce la descrizione delle M
         /// </summary>
-        private CGestioneMessaggi Messaggi;
+        private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
         private System.Globalization.CultureInfo MyCI;
         private System.Globalization.NumberFormatInfo nfi;
         private System.Int16 m_iIndiceM;
@@ -109,6 +109,9 @@ namespace QuabeLix
                 pfM = new ECS900InfoM();
                 // Needs a parent and grandparent; the panel goes into the grandparent's controls.
                 this.Parent.Parent.Controls.Add(pfM);
+                // Nascosto dopo l'aggiunta (il Load ha gia' letto le impostazioni): il test sotto
+                // lo mostra a questo primo clic
+                pfM.Hide();
             }
 
             // Click and double click both reach this toggle, so a double click shows and hides

@@ -89,6 +89,7 @@ namespace QuabeLix
             this.dordaNor900Pulsante2.Size = new System.Drawing.Size(70, 33);
             this.dordaNor900Pulsante2.TabIndex = 1;
             this.dordaNor900Pulsante2.TestoPulsante = "Exit";
+            this.dordaNor900Pulsante2.ECS900Click += new System.EventHandler(this.dordaNor900Pulsante2_ECS900Click);
             // 
             // DORDANOR900VisualizzaListaOrigini
             // 
@@ -120,12 +121,11 @@ namespace QuabeLix
             // La prima riga viene inserita a titolo di "intestazione"
             m_lOrigini.lwLista.Items.Add("N°        X         Y          Z          A    ");
             System.Int16 Indice=0;
-                // Carica la lista delle origini fittizia
-                for (Indice = 0; Indice < 20; Indice++)
+                // Carica la lista delle origini letta dal CNC (X Y Z A di ogni origine)
+                for (Indice = 0; Indice < Module1.TabellaOrigini.GetLength(0); Indice++)
                 {
-                // Sample data: 20 rows numbered 0 to 19 with fixed coordinates, not read from the
-                // origins file.
-                m_lOrigini.lwLista.Items.Add(Indice+"  12345.678  12345.678  12345.678  12345.678");
+                m_lOrigini.lwLista.Items.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}  {1:F3}  {2:F3}  {3:F3}  {4:F3}", Indice,
+                    Module1.TabellaOrigini[Indice, 0], Module1.TabellaOrigini[Indice, 1], Module1.TabellaOrigini[Indice, 2], Module1.TabellaOrigini[Indice, 3]));
             }
             // Adding an already present control again only keeps it in the collection once.
             this.Controls.Add(m_lOrigini);
@@ -139,6 +139,14 @@ namespace QuabeLix
             {
                 m_lOrigini.Visible = true;
             }
+        }
+
+        /// <summary>
+        /// Exit: chiude la lista delle origini
+        /// </summary>
+        private void dordaNor900Pulsante2_ECS900Click(object sender, EventArgs e)
+        {
+            this.Hide();
         }
     }
 }

@@ -98,6 +98,15 @@ namespace QuabeLix {
             label1.Text = "D";
             label2.Text = "1";
         }
+
+        /// <summary>
+        /// Legge dal CNC il correttore attivo e lo mostra; mem_vis_t tiene l'ultimo valore mostrato.
+        /// </summary>
+        public void Aggiorna()
+        {
+            mem_vis_t = Module1.CorrettoreAttivo;
+            label2.Text = mem_vis_t.ToString("N", nfi);
+        }
     }
     #endregion
 }

@@ -229,7 +229,7 @@ namespace QuabeLix
 		#endregion InitializeComponent
 
 		private int IDMessaggi = 0;
-		private CGestioneMessaggi Messaggi;
+		private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
 		private ECS900DiagnosticaDriveAsse[] aDiagnosticaAsse;
 		private ValueType[] aNomeAssi;

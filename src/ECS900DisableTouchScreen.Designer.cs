@@ -55,6 +55,7 @@ namespace QuabeLix
             this.Controls.Add(this.lblTempo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "ECS900DisableTouchScreen";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Load += new System.EventHandler(this.ECS900DisableTouchScreen_Load);
             this.Activated += new System.EventHandler(this.ECS900DisableTouchScreen_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ECS900DisableTouchScreen_FormClosed);

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace QuabeLix
 {
@@ -39,6 +40,7 @@ namespace QuabeLix
             DisableTimer.Enabled = true;
             Width = (int)CScreen.ECS900ScreenWidth(0);
             Height = (int)CScreen.ECS900ScreenHeight(0);
+            Left = 0;
             Top = 0;
         }
 

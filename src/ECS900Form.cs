@@ -406,6 +406,55 @@ namespace QuabeLix
 		}
 
 		/// <summary>
+		/// Permesso concesso quando il livello password attuale dell'operatore raggiunge il livello
+		/// impostato per la funzione.
+		/// </summary>
+		private bool ECS900LetturaPermessiFunzione(string Funzione)
+		{
+			return Module1.LivelloPasswordAttuale >= this.ECS900LeggiLivelloFunzioneImpostato(Funzione);
+		}
+
+		/// <summary>
+		/// Le impostazioni appena lette diventano quelle che il clic destro ripristina in modo
+		/// progettazione.
+		/// </summary>
+		private void RecuperaVecchieImpostazioniFinestra()
+		{
+			this.Hp = this.Height;
+			this.Tp = this.Top;
+			this.Lp = this.Left;
+			this.Wp = this.Width;
+		}
+
+		/// <summary>
+		/// Riabilita i pulsanti della finestra, anche quelli disabilitati alla chiusura precedente.
+		/// </summary>
+		protected void ECS900RefreshStatusButtons()
+		{
+			this.ECS900RiabilitaPulsanti(this.Controls);
+		}
+
+		private void ECS900RiabilitaPulsanti(Control.ControlCollection Controlli)
+		{
+			foreach (Control Controllo in Controlli)
+			{
+				if (Controllo is ECS900Pulsante)
+				{
+					Controllo.Enabled = true;
+				}
+				this.ECS900RiabilitaPulsanti(Controllo.Controls);
+			}
+		}
+
+		private void ECS900Form_Load(object sender, EventArgs e)
+		{
+			if (!this.DesignMode && this.ECS900IdentificationControlString != "")
+			{
+				this.LeggeImpostazioniFinestra();
+			}
+		}
+
+		/// <summary>
 		/// Creates the overlay form once and reuses it. Each call shows it over this window if
 		/// hidden, then toggles edit mode; leaving edit mode hides the overlay again.
 		/// </summary>

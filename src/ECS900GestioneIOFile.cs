@@ -3,6 +3,7 @@ namespace QuabeLix
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
+	using System.IO;
 	using System.Windows.Forms;
 
 	public partial class ECS900GestioneIOFile : ECS900Form
@@ -14,6 +15,18 @@ namespace QuabeLix
 		private const short MSSTG_RESOURCE_USB = 2;
 		private const short MSSTG_RESOURCE_LOCAL = 3;
 		private const short MSSTG_RESOURCE_NET = 4;
+
+		/// <summary>
+		/// Cartella radice di ogni tipo di memoria, impostata dall'host; vale anche per ECS900GestioneIOFilePlus.
+		/// </summary>
+		public static string ECS900RadiceMemoriaLocale = "";
+		public static string ECS900RadiceMemoriaRete = "";
+		public static string ECS900RadiceMemoriaUSB = "";
+
+		/// <summary>
+		/// Percorso della stampante, la destinazione scelta con PRT.
+		/// </summary>
+		public static string ECS900PathStampante = "PRN";
 
 		private System.Windows.Forms.TableLayoutPanel tlpBase;
 		private System.Windows.Forms.FlowLayoutPanel flpOkExitButtons;
@@ -292,7 +305,7 @@ namespace QuabeLix
 			this.tlpSource.Controls.Add(this.tbSourcePath, 0, 2);
 			this.tlpSource.Controls.Add(this.flowLayoutPanel1, 0, 1);
 			this.tlpSource.Controls.Add(this.label2, 0, 0);
-			this.tlpSource.Controls.Add(this.tbSourceFileName, 1, 3);
+			this.tlpSource.Controls.Add(this.tbSourceFileName, 0, 3);
 			this.tlpSource.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tlpSource.Location = new System.Drawing.Point(3, 43);
 			this.tlpSource.Name = "tlpSource";
@@ -664,10 +677,48 @@ namespace QuabeLix
 		
 		private void btnDestinationPrinter_ECS900Click(object sender, System.EventArgs e)
 		{
+			// La stampante diventa la destinazione
+			this.tbDestinationPath.Items.Clear();
+			this.tbDestinationPath.Text = ECS900PathStampante;
 		}
 
-		private void ECS900CompileItemsComboBox(System.Windows.Forms.ComboBox pLB, string sPath)
+		/// <summary>
+		/// La cartella sorgente scelta mostra i suoi file nella lista dei nomi.
+		/// </summary>
+		private void tbSourcePath_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			this.tbSourceFileName.Items.Clear();
+			foreach (string sFile in Directory.GetFiles(this.tbSourcePath.Text))
+			{
+				this.tbSourceFileName.Items.Add(Path.GetFileName(sFile));
+			}
+		}
+
+		/// <summary>
+		/// Riempie la lista con la cartella radice del tipo di memoria e le sue cartelle.
+		/// </summary>
+		private void ECS900CompileItemsComboBox(System.Windows.Forms.ComboBox pLB, short iTipoMemoria)
+		{
+			pLB.Items.Clear();
+			string sRadice = ECS900RestituisceRadiceMemoria(iTipoMemoria);
+			if (Directory.Exists(sRadice))
+			{
+				pLB.Items.Add(sRadice);
+				pLB.Items.AddRange(Directory.GetDirectories(sRadice));
+			}
+		}
+
+		internal static string ECS900RestituisceRadiceMemoria(short iTipoMemoria)
+		{
+			switch (iTipoMemoria)
+			{
+				case MSSTG_RESOURCE_USB:
+					return ECS900RadiceMemoriaUSB;
+				case MSSTG_RESOURCE_NET:
+					return ECS900RadiceMemoriaRete;
+				default:
+					return ECS900RadiceMemoriaLocale;
+			}
 		}
 	}
 }

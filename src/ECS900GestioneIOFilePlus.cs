@@ -3,6 +3,7 @@ namespace QuabeLix
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.IO;
     using System.Windows.Forms;
 
     public partial class ECS900GestioneIOFilePlus : ECS900Form
@@ -622,6 +623,9 @@ namespace QuabeLix
 
         private void btnDestinationPrinter_ECS900Click(object sender, EventArgs e)
         {
+            // La stampante diventa la destinazione
+            this.tbDestinationPath.Items.Clear();
+            this.tbDestinationPathName.Text = ECS900GestioneIOFile.ECS900PathStampante;
         }
 
         private void btnDestinationUSB_ECS900Click(object sender, EventArgs e)
@@ -654,8 +658,47 @@ namespace QuabeLix
             this.ECS900CompileItemsListBox(this.tbSourcePath, 2);
         }
 
-        private void ECS900CompileItemsListBox(ListBox pLB, string sPath)
+        /// <summary>
+        /// Fills the list with the root folder of the storage kind and its folders.
+        /// </summary>
+        private void ECS900CompileItemsListBox(ListBox pLB, short iTipoMemoria)
         {
+            pLB.Items.Clear();
+            string sRadice = ECS900GestioneIOFile.ECS900RestituisceRadiceMemoria(iTipoMemoria);
+            if (Directory.Exists(sRadice))
+            {
+                pLB.Items.Add(sRadice);
+                pLB.Items.AddRange(Directory.GetDirectories(sRadice));
+            }
+        }
+
+        private void tbSourcePath_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.ECS900SceltaVoceListBox(this.tbSourcePath, this.tbSourcePathName);
+        }
+
+        private void tbDestinationPath_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.ECS900SceltaVoceListBox(this.tbDestinationPath, this.tbDestinationPathName);
+        }
+
+        /// <summary>
+        /// The chosen entry (folder or file) goes into the side's text box; a chosen folder then lists its
+        /// files in place of the folders.
+        /// </summary>
+        private void ECS900SceltaVoceListBox(ListBox pLB, TextBox pTB)
+        {
+            // Clearing the list raises the event again with no entry chosen
+            if (pLB.SelectedIndex < 0)
+            {
+                return;
+            }
+            pTB.Text = pLB.SelectedItem.ToString();
+            if (Directory.Exists(pTB.Text))
+            {
+                pLB.Items.Clear();
+                pLB.Items.AddRange(Directory.GetFiles(pTB.Text));
+            }
         }
 
         /// <summary>

@@ -181,9 +181,82 @@ namespace QuabeLix
             // there.
             if (DesignMode)
                 return;
+            Messaggi = new CGestioneMessaggi(); // Accesso alla classe di gestione messaggi
             IDMessaggi = Messaggi.ECS900LoadMessages("CALMERIO", "RTG");
             ECS900SLeggeImpostazioneFinestra();
             ComandiRTG.RTGFormHandle = ecS900GraficaRealTime1;
+            ComandiRTG.btnBigWin.ECS900Click += ComandiRTG_BigWin_ECS900Click;
+        }
+
+        // BigWin passa dalla finestra piccola alla grande e viceversa
+        private void ComandiRTG_BigWin_ECS900Click(object sender, EventArgs e)
+        {
+            m_bRTGGrande = !m_bRTGGrande;
+            ApplicaDimensioneFinestra();
+            ECS900SalvaImpostazioneFinestra();
+        }
+
+        private void ECS900GraficaRealTimeConPulsanti_VisibleChanged(object sender, EventArgs e)
+        {
+            if (DesignMode)
+                return;
+            ECS900SalvaImpostazioneFinestra();
+        }
+
+        /// <summary>
+        /// Scrive nel file di configurazione la finestra piccola, la grande e quale delle due e'
+        /// attiva (Visible della grande). Non scrive finche' le impostazioni non sono lette, ne'
+        /// durante InitializeComponent, quando le dimensioni non esistono ancora.
+        /// </summary>
+        private void ECS900SalvaImpostazioneFinestra()
+        {
+            if (NoSaveWinInfo || DimRTGPiccola == null)
+                return;
+            ScriveDimensioneFinestra("RTG_FINESTRA_PICCOLA", DimRTGPiccola);
+            ScriveDimensioneFinestra("RTG_FINESTRA_GRANDE", DimRTGGrande);
+            CWinvisConfigFile.ECS900ChangeControlElementValue("RTG_FINESTRA_GRANDE", CWinvisConfigFile.eXmlElement.Visible, m_bRTGGrande.ToString());
+        }
+
+        /// <summary>
+        /// Legge dal file le due finestre e quale e' attiva, e la applica se il file la contiene.
+        /// Mentre applica non salva.
+        /// </summary>
+        private void ECS900SLeggeImpostazioneFinestra()
+        {
+            NoSaveWinInfo = true;
+            bool bPiccola = LeggeDimensioneFinestra("RTG_FINESTRA_PICCOLA", DimRTGPiccola);
+            bool bGrande = LeggeDimensioneFinestra("RTG_FINESTRA_GRANDE", DimRTGGrande);
+            m_bRTGGrande = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("RTG_FINESTRA_GRANDE", "Visible") == "True";
+            if (m_bRTGGrande ? bGrande : bPiccola)
+                ApplicaDimensioneFinestra();
+            NoSaveWinInfo = false;
+        }
+
+        private void ScriveDimensioneFinestra(string Finestra, CDimensioneRTG Dim)
+        {
+            CWinvisConfigFile.ECS900ChangeControlElementValue(Finestra, CWinvisConfigFile.eXmlElement.Top, Dim.ECS900RestituisceValoreTop().ToString());
+            CWinvisConfigFile.ECS900ChangeControlElementValue(Finestra, CWinvisConfigFile.eXmlElement.Left, Dim.ECS900RestituisceValoreLeft().ToString());
+            CWinvisConfigFile.ECS900ChangeControlElementValue(Finestra, CWinvisConfigFile.eXmlElement.Width, Dim.ECS900RestituisceValoreWidth().ToString());
+            CWinvisConfigFile.ECS900ChangeControlElementValue(Finestra, CWinvisConfigFile.eXmlElement.Height, Dim.ECS900RestituisceValoreHeight().ToString());
+        }
+
+        private bool LeggeDimensioneFinestra(string Finestra, CDimensioneRTG Dim)
+        {
+            string sTop = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Finestra, "Top");
+            string sLeft = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Finestra, "Left");
+            string sWidth = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Finestra, "Width");
+            string sHeight = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Finestra, "Height");
+            if (string.IsNullOrEmpty(sTop) || string.IsNullOrEmpty(sLeft) || string.IsNullOrEmpty(sWidth) || string.IsNullOrEmpty(sHeight))
+                return false;
+            Dim.ECS900ImpostaDimensioneRTGValore(Convert.ToInt32(sTop), Convert.ToInt32(sLeft), Convert.ToInt32(sWidth), Convert.ToInt32(sHeight));
+            return true;
+        }
+
+        // Porta il controllo su posizione e dimensione della finestra attiva, grande o piccola
+        private void ApplicaDimensioneFinestra()
+        {
+            CDimensioneRTG Dim = m_bRTGGrande ? DimRTGGrande : DimRTGPiccola;
+            SetBounds(Dim.ECS900RestituisceValoreLeft(), Dim.ECS900RestituisceValoreTop(), Dim.ECS900RestituisceValoreWidth(), Dim.ECS900RestituisceValoreHeight());
         }
 
         private void ECS900GraficaRealTimeConPulsanti_Resize(object sender, EventArgs e)
@@ -192,6 +265,8 @@ namespace QuabeLix
                 return;
             // Every size change saves the window settings, so dragging a resize saves once per
             // step.
+            if (!NoSaveWinInfo && DimRTGPiccola != null)
+                (m_bRTGGrande ? DimRTGGrande : DimRTGPiccola).ECS900ImpostaDimensioneRTGValore(Top, Left, Width, Height);
             ECS900SalvaImpostazioneFinestra();
         }
 

@@ -31,6 +31,7 @@ namespace QuabeLix
 				this.InitializeComponent();
 				ECS900InfoCNC.m_iLivelloDiSicurezzaAttivo = (ECS900Def.LivelliDiProtezione)1;
 				this.PrecedenteNumeroOrganiDaRiposizionare = 101;
+				this.Messaggi = new CGestioneMessaggi();
 				this.IDMessaggi = this.Messaggi.ECS900LoadMessages("ECS900", "INFOCNC");
 				inizializzato = true;
 			}
@@ -100,6 +101,21 @@ namespace QuabeLix
 			((System.ComponentModel.ISupportInitialize)this.pictureBox1).EndInit();
 			base.ResumeLayout(false);
 		} 
+
+		/// <summary>
+		/// Avvia il timer che ogni 500 ms chiama Aggiorna.
+		/// </summary>
+		private void ECS900InfoCNC_Load(object sender, EventArgs e)
+		{
+			this.timer1.Interval = 500;
+			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+			this.timer1.Enabled = true;
+		}
+
+		private void timer1_Tick(object sender, EventArgs e)
+		{
+			this.Aggiorna();
+		}
 
 		/// <summary>
 		/// Creates the panel once and reuses it. fOpacity is not read here.

@@ -39,6 +39,18 @@ namespace QuabeLix {
             ECS900Form_MouseDown(sender, e);
         }
 
+        /// <summary>
+        /// Legge dal CNC numero, tipo e record del part program e li scrive nei valori.
+        /// </summary>
+        public void Aggiorna() {
+            int Numero, Tipo;
+            string RecordPP;
+            Module1.LeggeInfoKeyCnc(out Numero, out Tipo, out RecordPP);
+            lblNumero.label1.Text = Numero.ToString();
+            lblTipo.label1.Text = Tipo.ToString();
+            lblRecordPP.label1.Text = RecordPP;
+        }
+
         private void tmrAggiorna_Tick(object sender, EventArgs e) {
             // Aggiorna is defined outside this file; it runs on the UI thread, since a Windows
             // Forms timer raises Tick there.

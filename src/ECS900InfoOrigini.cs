@@ -19,7 +19,7 @@ namespace QuabeLix
 		private System.ComponentModel.IContainer components;
 
 		private int IDMessaggi; 
-    	private CGestioneMessaggi Messaggi;
+    	private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
 		public ECS900InfoOrigini() : base()
 		{
@@ -227,6 +227,13 @@ namespace QuabeLix
 		}
 
 		private void btn_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// Nessuno stato da aggiornare: il pulsante delle forme origini resta disabilitato.
+		/// </summary>
+		private void timer1_Tick(object sender, System.EventArgs e)
 		{
 		}
 	}

@@ -179,6 +179,14 @@ namespace QuabeLix
 		}
 
 		/// <summary>
+		/// Legge dal CNC il tipo dell'utensile montato: 0 = senza seconda lunghezza e quadrante.
+		/// </summary>
+		private int RilevamentoTipoUtensileAttuale()
+		{
+			return Module1.TipoUtensileAttuale;
+		}
+
+		/// <summary>
 		/// Forwards presses on child fields to the base handler so the whole panel can be moved or
 		/// resized from any field.
 		/// </summary>

@@ -300,6 +300,29 @@ namespace QuabeLix
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Sceglie i pulsanti da fresa o da tornio secondo il tipo dell'utensile montato letto dal
+		/// CNC (0 = fresa).
+		/// </summary>
+		private void timer1_Tick(object sender, EventArgs e)
+		{
+			bool bTornio = Module1.TipoUtensileAttuale != 0;
+			this.btnVisualizzaUtensileAttuale.Visible = !bTornio;
+			this.btnPreset.Visible = !bTornio;
+			this.btnVisualizzaUtensileAttualeLathe.Visible = bTornio;
+			this.btnPresetL1O.Visible = bTornio;
+			this.btnPresetL1V.Visible = bTornio;
+			this.btnPresetL2O.Visible = bTornio;
+			this.btnPresetL2V.Visible = bTornio;
+		}
+
+		private void ECS900InfoTools_Load(object sender, EventArgs e)
+		{
+			// La barra compare gia' con i pulsanti giusti, senza attendere il primo tick
+			timer1_Tick(sender, e);
+		}
+
 		private void btn_ECS900Click(object sender, EventArgs e)
 		{
 			// Hides the bar after a button press so it closes as soon as a command is chosen.

@@ -690,6 +690,27 @@ namespace QuabeLix
             flpMenuContainer.Controls.Add(btnVariabiliCnc);
         }
 
+        private void ECS900MenuConfigurabile_Activated(object sender, System.EventArgs e)
+        {
+            //
+            // Il menu attivato torna davanti ai controlli del form padre.
+            //
+            this.BringToFront();
+        }
+
+        private void tmrAggiornamento_Tick(object sender, System.EventArgs e)
+        {
+            //
+            // Una scelta CAMTORNI e' stata consegnata al CNC dal pulsante: si chiude la scelta e
+            // si nasconde il menu, come per gli altri pulsanti.
+            //
+            if (FlagCamtorni != 0)
+            {
+                FlagCamtorni = 0;
+                this.Hide();
+            }
+        }
+
         private void flpMenuContainer_Click(object sender, System.EventArgs e)
         {
             // The delegate is copied first so that a subscriber removed between the check and the
@@ -731,7 +752,7 @@ namespace QuabeLix
 
         /// <summary>
         /// The three lathe-editor buttons use ECS900Click instead of ECS900MouseUp. Using one of
-        /// them records a choice in FlagCamtorni but does not hide the menu. They are also not
+        /// them records a choice in FlagCamtorni; tmrAggiornamento then hides the menu. They are also not
         /// linked to the parent form in Load.
         /// </summary>
         private void btnEditorMdiCT_ECS900Click(object sender, EventArgs e)

@@ -357,6 +357,26 @@ namespace QuabeLix
             pf.timer1.Enabled = Abilitazione;
         }
 
+        //'=== ImpostaPosizioneMessaggio ===
+        //'dispone i messaggi attivi uno sotto l'altro dall'alto dello schermo, centrati in orizzontale,
+        //'nell'ordine degli slot
+        //'parametri in entrata:	nessuno
+        //'parametri in uscita:	nessuno
+        //'valore restituito:	nessuno
+        private static void ImpostaPosizioneMessaggio()
+        {
+            int Riga = 0;
+            for (Int16 index = 0; index < 10; index++)
+            {
+                if (pfMem[index] != null)
+                {
+                    pfMem[index].Left = ((int)CScreen.ECS900ScreenWidth(0) - pfMem[index].Width) / 2;
+                    pfMem[index].Top = Riga * pfMem[index].Height;
+                    Riga++;
+                }
+            }
+        }
+
         private void frmMessaggioTemporaneo_Load(object sender, EventArgs e)
         {
             this.Opacity = 1;

@@ -182,6 +182,19 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
         cbPath.Text = PathIniziale;
     }        
 
+    /// <summary>
+    /// Risultato della scelta fatta con Ok: nome del file e cartella; dopo Annulla il nome e' vuoto.
+    /// </summary>
+    public string RestituisceNomeFile()
+    {
+        return sNomeFile;
+    }
+
+    public string RestituiscePath()
+    {
+        return sPath;
+    }
+
     public void ImpostaFiltro(string Filtro)
     {
         sFiltroNome = Filtro;
@@ -258,6 +271,7 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
         private void button2_Click(System.Object sender, System.EventArgs e)
         {
             tbNomeFile.Text = "";
+            sNomeFile = "";
             this.Hide();
         }
 
@@ -287,13 +301,15 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
 
                 if (Directory.Exists(cbPath.Text) == true)
                 {
-                    IEnumerator Elenco = Directory.GetFiles(cbPath.Text).GetEnumerator();
+                    // Il filtro scelto ("" = tutti i file)
+                    string sFiltro = (cbFiltroNome.Text != "") ? cbFiltroNome.Text : "*";
+                    IEnumerator Elenco = Directory.GetFiles(cbPath.Text, sFiltro).GetEnumerator();
                     while (Elenco.MoveNext())
                     {
                         string s = (string)Elenco.Current;
-                        // Cuts the folder prefix from each path. Example: folder "C:\pp\" and file
+                        // Keeps only the file name of each path. Example: folder "C:\pp" and file
                         // "C:\pp\a.pp" give "a.pp".
-                        lbListaFiles.Items.Add(s.Substring(cbPath.Text.Length));
+                        lbListaFiles.Items.Add(Path.GetFileName(s));
                     }
                 }
             }

@@ -14,7 +14,7 @@ namespace QuabeLix
 		private System.ComponentModel.Container components = null;
 
 		private int IDMessaggi;
-    	private CGestioneMessaggi Messaggi;
+    	private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 		
 		private System.Globalization.CultureInfo MyCI;
         private System.Globalization.NumberFormatInfo nfi;
@@ -113,6 +113,9 @@ namespace QuabeLix
 			{
               pfO = new ECS900InfoOrigini();
 			  this.FindForm().Controls.Add(pfO);
+			  // Nascosto dopo l'aggiunta (il Load ha gia' letto le impostazioni): il test sotto lo
+			  // mostra a questo primo clic
+			  pfO.Hide();
 			}
 			if (pfO.Visible != true)
 			{

@@ -288,6 +288,49 @@ namespace QuabeLix
         {
         }
 
+        /// <summary>
+        /// Per ogni asse configurato nel CNC una casella (nome dell'asse, visualizzato o no) e una
+        /// scelta del numero d'ordine (1..N), preimpostate dal file di configurazione: la
+        /// posizione P mostra l'asse AxisIndex, di default tutti nell'ordine del CNC.
+        /// </summary>
+        private void ECS900ImpostaPreselezione()
+        {
+            NumeroAssiConfigurati = (short)Module1.NumeroAssiConfigurati;
+            m_cbStatoVisualizzazioneAsse = new CheckBox[NumeroAssiConfigurati];
+            m_lbOrdineVisualizzazioneAsse = new ComboBox[NumeroAssiConfigurati];
+            tlpAssi.RowCount = NumeroAssiConfigurati;
+            for (short i = 0; i < NumeroAssiConfigurati; i++)
+            {
+                m_cbStatoVisualizzazioneAsse[i] = new CheckBox();
+                m_cbStatoVisualizzazioneAsse[i].Dock = DockStyle.Fill;
+                m_cbStatoVisualizzazioneAsse[i].ForeColor = Color.White;
+                m_cbStatoVisualizzazioneAsse[i].Text = Module1.NomeAsse[i];
+                m_cbStatoVisualizzazioneAsse[i].CheckedChanged += new EventHandler(cb_CheckedChanged);
+                m_lbOrdineVisualizzazioneAsse[i] = new ComboBox();
+                m_lbOrdineVisualizzazioneAsse[i].Dock = DockStyle.Fill;
+                for (short j = 1; j <= NumeroAssiConfigurati; j++)
+                {
+                    m_lbOrdineVisualizzazioneAsse[i].Items.Add(j.ToString());
+                }
+                m_lbOrdineVisualizzazioneAsse[i].TextChanged += new EventHandler(lb_TextChanged);
+                tlpAssi.Controls.Add(m_cbStatoVisualizzazioneAsse[i], 0, i);
+                tlpAssi.Controls.Add(m_lbOrdineVisualizzazioneAsse[i], 1, i);
+            }
+            for (short Posizione = 0; Posizione < NumeroAssiConfigurati; Posizione++)
+            {
+                string sIndiceAsse = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("AxisPositionDisplay" + Posizione.ToString("00"), "AxisIndex");
+                string sAsseVisibile = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("AxisPositionDisplay" + Posizione.ToString("00"), "AxisVisible");
+                short Asse = String.IsNullOrEmpty(sIndiceAsse) ? Posizione : Convert.ToInt16(sIndiceAsse);
+                m_lbOrdineVisualizzazioneAsse[Asse].Text = (Posizione + 1).ToString();
+                m_cbStatoVisualizzazioneAsse[Asse].Checked = (sAsseVisibile != "False");
+                cb_CheckedChanged(m_cbStatoVisualizzazioneAsse[Asse], EventArgs.Empty);
+            }
+            //Una riga di 27 punti per asse sopra i pulsanti
+            Larghezza = 158;
+            Altezza = (short)(NumeroAssiConfigurati * 27 + 48);
+            ClientSize = new Size(Larghezza, Altezza);
+        }
+
         #endregion Component Designer generated code
 
         #region Component Designer generated code

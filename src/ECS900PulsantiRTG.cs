@@ -511,6 +511,9 @@ namespace QuabeLix
 		{
 		 
 			//Cambio trasparenza movimento
+			// Il tasto Find si abilita solo con il bit 1024 del modo CNC, come in DORDANOR900ComandiRTG
+			ModoCNC = Module1.modocnc();
+			btnFind.Enabled = (ModoCNC & 1024) != 0;
 			MostraTastiBase(true);
 			// Opacity doubles as the collapsed/expanded state flag, so these exact values (.3 and
 			// .8) must match the ones set in Load and btn_ECS900Click. If Opacity is anything
@@ -558,6 +561,7 @@ namespace QuabeLix
 			this.Width = 75;
 			this.Height =  68;
 			btnUscita.Visible = true;			
+			btnUscita.BringToFront();
 		}
 
 		private void btnViste_ECS900Click(object sender, System.EventArgs e)

@@ -666,7 +666,7 @@ namespace QuabeLix {
 		private double OldQuotaPiccolaDxDrf;
 
 		private int IDMessaggi;
-		private CGestioneMessaggi Messaggi;
+		private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
 		//A causa di problemi di presentazione, conservo il tipo di quota in uso...
 		private string Formato;
@@ -1026,6 +1026,48 @@ namespace QuabeLix {
 		private void pnlLimiti_DoubleClick(object sender, System.EventArgs e) {
 			//Genera da parte sua un evento simile al doubleclick del controllo stato..
 			raise_ECS900QuotaDestraDoubleClick(sender, e);
+		}
+
+
+		private void ECS900QuotaAsse2_Load(object sender, System.EventArgs e) {
+			IDMessaggi = Messaggi.ECS900LoadMessages("ECS900", "QUOTEASSI");
+			//Le quote si scrivono sempre con il punto decimale
+			MyCI = new System.Globalization.CultureInfo("en-US", false);
+			nfi = MyCI.NumberFormat;
+			ImpostaCaratteriQuoteGrandi();
+			ImpostaCaratteriQuotePiccole();
+		}
+
+
+		//Legge dal CNC nome, quota e seconda quota dell'asse IndiceAsse e le visualizza
+		[Category("ECS900")]
+		public void Aggiorna()
+		{
+			short ret = Module1.DecimaliQuote;
+			m_sNomeAsse = Module1.NomeAsse[IndiceAsse];
+			if (lblNomeAsse.Text != m_sNomeAsse) {
+				lblNomeAsse.Text = m_sNomeAsse;
+				lblNomeAsseQuotePiccole.Text = m_sNomeAsse;
+			}
+			if (m_bQuotePiccole == false) {
+				ScriveQuota(ECS900Def.eOldQuota.eOldQuotaNormale, Module1.QuotaAsse[IndiceAsse], ret, lblQuotaAsse);
+				return;
+			}
+			ScriveQuota(ECS900Def.eOldQuota.eOldQuotaPiccolaSx, Module1.QuotaAsse[IndiceAsse], ret, lblValoreQuotaSx);
+			switch (m_iTipoVisualizzazioneSecondaQuota) {
+				case ECS900Def.eTipoQuota.eTipoQuotaNascondi:
+					lblValoreQuotaDx.Text = "";
+					break;
+				case ECS900Def.eTipoQuota.eTipoQuotaStato:
+					StatoAsse.Aggiorna(IndiceAsse);
+					break;
+				case ECS900Def.eTipoQuota.eTipoQuotaLimiti:
+					LimitiAsse.Aggiorna(IndiceAsse, ret);
+					break;
+				default:
+					ScriveQuota(ECS900Def.eOldQuota.eOldQuotaPiccolaDxReal, Module1.QuotaDxAsse[IndiceAsse, (int)m_iTipoVisualizzazioneSecondaQuota], ret, lblValoreQuotaDx);
+					break;
+			}
 		}
 	}
 }

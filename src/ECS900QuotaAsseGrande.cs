@@ -28,10 +28,29 @@ namespace QuabeLix
     private Label label1;
 
     private Container components;
+
+    private int m_iIndiceAsse;
     
     public ECS900QuotaAsseGrande()
     {
       InitializeComponent();
+    }
+
+    [Category("ECS900")]
+    public int IndiceAsse
+    {
+      get { return m_iIndiceAsse; }
+      set { m_iIndiceAsse = value; }
+    }
+
+    /// <summary>
+    /// Legge dal CNC nome e quota dell'asse IndiceAsse e li visualizza.
+    /// </summary>
+    [Category("ECS900")]
+    public void Aggiorna()
+    {
+      this.label1.Text = Module1.NomeAsse[m_iIndiceAsse];
+      this.label2.Text = Module1.QuotaAsse[m_iIndiceAsse].ToString("0." + new string('0', Module1.DecimaliQuote), System.Globalization.CultureInfo.InvariantCulture);
     }
     
     private void DisposeComponents()

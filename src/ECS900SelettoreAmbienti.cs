@@ -53,6 +53,9 @@ namespace QuabeLix
             // Starts at zero; InitializeComponent has already enabled the clock timer, so ticks
             // can arrive once the message loop runs.
             m_IndiceIconaAlternativa = 0;
+            // Il pulsante del menu configurabile copre quello dell'help: resta nascosto finche'
+            // l'host non chiama ECS900MostraPulsanteMenuConfigurabile.
+            btnMenu.Visible = false;
         }
 
         private void InitializeComponent()
@@ -298,6 +301,102 @@ namespace QuabeLix
         private void TimerOrologio_Tick(object sender, EventArgs e)
         {
             DisegnoOrologio();
+        }
+
+        private void ECS900SelettoreAmbienti_Load(object sender, EventArgs e)
+        {
+            // L'orologio mostra l'ora subito, senza attendere il primo tick del timer.
+            DisegnoOrologio();
+        }
+
+        /// <summary>
+        /// Scrive ora e data sul pulsante dell'orologio.
+        /// </summary>
+        private void DisegnoOrologio()
+        {
+            DateTime Adesso = DateTime.Now;
+            btnOrologio.TestoPulsante = Adesso.ToString("HH:mm:ss") + "\n" + Adesso.ToString("dd/MM/yy");
+        }
+
+        /// <summary>
+        /// Porta davanti il form registrato per l'ambiente, se l'host ne ha registrato uno.
+        /// </summary>
+        private void MostraFormAmbiente(Form pForm)
+        {
+            if (pForm != null)
+            {
+                pForm.Show();
+                pForm.BringToFront();
+            }
+        }
+
+        private void btnAmbienteMu_Click(object sender, EventArgs e)
+        {
+            MostraFormAmbiente(pFMU);
+            if (EcsMuClick != null)
+            {
+                EcsMuClick(this, e);
+            }
+        }
+
+        private void btnAmbientePrg_Click(object sender, EventArgs e)
+        {
+            MostraFormAmbiente(pFPrg);
+            if (EcsPrgClick != null)
+            {
+                EcsPrgClick(this, e);
+            }
+        }
+
+        private void btnAmbientePlc_Click(object sender, EventArgs e)
+        {
+            MostraFormAmbiente(pFPlc);
+            if (EcsPlcClick != null)
+            {
+                EcsPlcClick(this, e);
+            }
+        }
+
+        private void btnAmbienteCfg_Click(object sender, EventArgs e)
+        {
+            MostraFormAmbiente(pFCfg);
+            if (EcsCfgClick != null)
+            {
+                EcsCfgClick(this, e);
+            }
+        }
+
+        private void btnAmbienteHelp_Click(object sender, EventArgs e)
+        {
+            if (EcsHelpClick != null)
+            {
+                EcsHelpClick(this, e);
+            }
+        }
+
+        private void btnOrologio_Click(object sender, EventArgs e)
+        {
+            if (EcsOrologioClick != null)
+            {
+                EcsOrologioClick(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Apre il menu configurabile (creato al primo uso sul form che ospita il selettore).
+        /// </summary>
+        private void btnMenu_ECS900Click(object sender, EventArgs e)
+        {
+            if (pMenuConf == null || pMenuConf.IsDisposed)
+            {
+                pMenuConf = new ECS900MenuConfigurabile(this.FindForm(), "");
+            }
+            pMenuConf.Show();
+            pMenuConf.BringToFront();
+            if (EcsMenuConfigurabileClick != null)
+            {
+                EcsMenuConfigurabileClick(this, e);
+            }
         }
 
         /// <summary>

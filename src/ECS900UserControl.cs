@@ -265,6 +265,42 @@ namespace QuabeLix
 			}
 		}
 
+		/// <summary>
+		/// Permesso concesso quando il livello password attuale dell'operatore raggiunge il livello
+		/// impostato per la funzione; una funzione non ancora nel file vi viene aggiunta.
+		/// </summary>
+		bool ECS900LetturaPermessiFunzione(string Funzione)
+		{
+			string sLivello = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Funzione, "PermissionsLevel");
+			if (sLivello == "")
+			{
+				CWinvisConfigFile.ECS900AddControlToWinvisConfigFile(Funzione);
+				CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+				sLivello = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Funzione, "PermissionsLevel");
+			}
+			return Module1.LivelloPasswordAttuale >= Convert.ToInt16(sLivello);
+		}
+
+		/// <summary>
+		/// Le impostazioni appena lette diventano quelle che il clic destro ripristina in modo
+		/// progettazione.
+		/// </summary>
+		void RecuperaVecchieImpostazioniFinestra()
+		{
+			Hp = Height;
+			Tp = Top;
+			Lp = Left;
+			Wp = Width;
+		}
+
+		private void ECS900UserControl_Load(object sender, EventArgs e)
+		{
+			if (!DesignMode && ECS900IdentificationControlString != "")
+			{
+				LeggeImpostazioniFinestra();
+			}
+		}
+
 		public void ScriveImpostazioniFinestra()
 		{
 			// Interlock stops re-entry: setting Top, Left, Width or Visible below can raise Resize
@@ -645,7 +681,9 @@ namespace QuabeLix
 				}
 				// Settings are saved only for controls with an identification string, so unnamed
 				// instances do not write an entry.
-				if (ECS900IdentificationControlString != "" && ECS900IdentificationControlString != null)
+				// Solo a controllo creato (il Load ha già letto le impostazioni): l'aggiunta a una
+				// finestra non ancora visibile non scrive Visible False sopra quelle salvate.
+				if (ECS900IdentificationControlString != "" && ECS900IdentificationControlString != null && Created)
 				{
 					ScriveImpostazioniFinestra();
 				}
@@ -658,6 +696,9 @@ namespace QuabeLix
 			{
 				if (m_bResizeAttivo)
 				{
+					// Anche la posizione: il bordo sinistro o superiore trascinato sposta il controllo
+					Top = FormTemp.Top - ParentForm.Top;
+					Left = FormTemp.Left - ParentForm.Left;
 					Width = FormTemp.Width;
 					Height = FormTemp.Height;
 				}

@@ -14,7 +14,7 @@ namespace QuabeLix
 		private ECS900InfoTools pToolMontato;
 
 		private int IDMessaggi;
-		private CGestioneMessaggi Messaggi;
+		private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
         private System.Globalization.NumberFormatInfo nfi;
 
 		public ECS900UtensileMontato()
@@ -65,8 +65,6 @@ namespace QuabeLix
 
 		private void ECS900UtensileMontato_Load(object sender, EventArgs e)
 		{
-			// Messaggi is never assigned in this class, so something must set it before Load or
-			// this call fails.
 			IDMessaggi = Messaggi.ECS900LoadMessages("ECS900", "VISUTEMONTATO");
 
 			// Passing false ignores user overrides to the culture. The clone is writable, so

@@ -287,6 +287,8 @@ namespace QuabeLix
 			}
 			else
 			{
+				// Nessun allarme: anche la tabella ACTALAT viene azzerata.
+				CTabelle.UpdateACTALAT(0);
 				result = 0;
 			}
 			return result;
@@ -366,7 +368,10 @@ namespace QuabeLix
 				// tick by setting the countdown to 0.
 				if (this.m_bStringaTestoVariata[i] && i <= this.NumeroDiAllarmiPresenti)
 				{
-					this.m_pOldBandeMessaggiVisibili[i].ECS900ChiudiMessaggioAScomparsa();
+					if (this.m_pOldBandeMessaggiVisibili[i] != null)
+					{
+						this.m_pOldBandeMessaggiVisibili[i].ECS900ChiudiMessaggioAScomparsa();
+					}
 					this.m_pOldBandeMessaggiVisibili[i] = null;
 					this.ECS900ImpostaMessaggioAScomparsa((short)i, this.m_Cmsgcol[i], this.m_Cmsgfrg[i]);
 					base.Enabled = true;
@@ -775,6 +780,77 @@ namespace QuabeLix
 			this.pf.Top = (CScreen.ECS900ScreenHeight(0) - this.pf.Height) / 2;
 		}
 
+		/// <summary>
+		/// Ciclo del pannello, ogni secondo: legge dal CNC la tabella allarmi, compone intestazione,
+		/// testo e colori di ogni voce, la confronta con la lettura precedente, apre le bande delle
+		/// voci nuove o variate, ruota l'intestazione mostrata e memorizza la lettura.
+		/// </summary>
+		private unsafe void timerAllarmi_Tick(object sender, EventArgs e)
+		{
+			short* pBuff = stackalloc short[50 * 100];
+			fixed (short* pCodici = this.CodiciAllarmi, pTipi = this.TipoAllarmi, pAssi = this.IndiciAssiInAllarme)
+			{
+				this.m_CodiceUltimoAllarme = (short)this.RestituisceICodiciAllarmiAttuali(10, pCodici, pTipi, pAssi);
+			}
+			this.NumeroDiAllarmiPresenti = this.CodiciAllarmi[0];
+			this.Now = DateTime.Now.ToString("HH:mm:ss");
+			this.m_sStringaCommentoPP = Module1.LeggeCommentoPP();
+			for (int i = 1; i <= 10; i += 1)
+			{
+				if (i > this.NumeroDiAllarmiPresenti)
+				{
+					// Le voci oltre gli allarmi presenti vengono svuotate, cosi` la rotazione a
+					// pannello nascosto non mostra una voce vecchia.
+					this.CodiciAllarmi[i] = 0;
+					this.TipoAllarmi[i] = 0;
+					this.OraAllarmi[i] = "";
+					this.m_sIntestazioni[i] = "";
+					this.m_sMessaggioAllarme[i] = "";
+					continue;
+				}
+				// Una voce invariata tiene l'ora della sua comparsa.
+				if (this.CodiciAllarmi[i] == this.OldCodiciAllarmi[i] && this.TipoAllarmi[i] == this.OldTipoAllarmi[i])
+				{
+					this.OraAllarmi[i] = this.OldOraAllarmi[i];
+				}
+				else
+				{
+					this.OraAllarmi[i] = this.Now;
+				}
+				this.CompilaIntestazione(i);
+				this.m_iNumeroDiLineeMessaggio[i] = Module1.testoallarme(this.CodiciAllarmi[i], pBuff);
+				this.CompilaTestoMessaggio(i, pBuff);
+				if (this.VerificaTestoVariato((short)i, (short)i))
+				{
+					// I colori sono ricalcolati solo per una voce variata: il colore del testo
+					// aggiorna ACTALAT, che deve seguire la voce mostrata (la rotazione riparte
+					// in questo stesso ciclo).
+					this.m_Cmsgcol[i] = this.ImpostazioneColoreSfondoMessaggio(i);
+					this.m_Cmsgfrg[i] = this.ImpostazioneColoreTestoMessaggio(i);
+				}
+				else
+				{
+					// La banda di una voce invariata resta aperta fino al suo tempo.
+					this.m_pOldBandeMessaggiVisibili[i] = null;
+				}
+			}
+			this.VisualizzazioneNuoviAllarmi();
+			this.SalvaNuovaVisualizzazione();
+		}
+
+		private void ECS900VisualizzaAllarmi_Move(object sender, EventArgs e)
+		{
+			// Lista e dettaglio seguono il pannello, come quando vengono aperti.
+			if (this.pf1 != null)
+			{
+				this.pf1.Left = (base.Left - this.pf1.Width) / 2;
+			}
+			if (this.pf != null)
+			{
+				this.pf.Left = (base.Left - this.pf.Width) / 2;
+			}
+		}
+
 		private Timer timerAllarmi;
 
 		private Label lblIntestazioneAllarme;
@@ -791,7 +867,7 @@ namespace QuabeLix
 
 		private int IDMessaggi;
 
-		private CGestioneMessaggi Messaggi;
+		private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
 		private bool m_bNuovoMessaggioPP;
 

@@ -122,8 +122,164 @@ namespace QuabeLix
 			text.Text = string.Concat(text.Text, ".EXE");
 		}
 
+		/// <summary>
+		/// Tasti di modo che il pannello invia al CNC (premuto 1, rilasciato 0).
+		/// </summary>
+		private enum eTastoModo
+		{
+			MODO = 1,
+			SOTTOMODI = 2,
+			RAPIDOLAVORO = 3,
+			STEPVELOCITA = 4,
+			VOLANTINO = 5,
+			VALORESTEP = 6,
+			VALORESTEPVOLANTINO = 7
+		}
+
+		// Nomi dei modi per bit della parola di modo (bit 0 AUTO ... bit 4 SET)
+		private static readonly string[] NomiModi = { "AUTO", "SEMIAUTO", "MDI", "JOG", "SET" };
+
+		/// <summary>
+		/// Legge dal CNC modo, sottomodo jog e valori di step e mostra nomi, immagini e valori.
+		/// </summary>
+		private void VisualizzaModoCncAttivo()
+		{
+			System.Globalization.NumberFormatInfo nfi = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
+			this.ModoCNC = (short)Module1.modocnc();
+			this.SottoModoJogAttivo = Module1.sottomodojog();
+			this.lblModo.label1.Text = "";
+			for (int i = 0; i < NomiModi.Length; i++)
+			{
+				if ((this.ModoCNC & (1 << i)) != 0)
+				{
+					this.lblModo.label1.Text = NomiModi[i];
+					break;
+				}
+			}
+			this.ECS900MostraStatoSingolaContinuaEsecuzioneTest();
+			// Bit 0 rapido/lavoro, bit 1 step/velocita', bit 2 volantino attivo.
+			this.pbRapidoLavoro.BackgroundImage = ((this.SottoModoJogAttivo & 1) != 0) ? this.pRapido : this.pLavoro;
+			this.pbStepVelocita.BackgroundImage = ((this.SottoModoJogAttivo & 2) != 0) ? this.pStep : this.pVelocita;
+			this.pbVolantino.BackgroundImage = ((this.SottoModoJogAttivo & 4) != 0) ? this.pVol : this.pNotVol;
+			this.lblValoreStep.label1.Text = Module1.LeggeValoreStepJog().ToString("0.000", nfi);
+			this.lblValoreStepVolantino.label1.Text = Module1.LeggeValoreStepVolantino().ToString("0.000", nfi);
+			this.lblRTG.label1.Text = this.RTGCicloaAttivo ? "RTG" : "";
+		}
+
+		/// <summary>
+		/// Crea le immagini degli indicatori: una scritta sul colore dello stato.
+		/// </summary>
+		private static Bitmap CreaImmagine(string Testo, Color Colore)
+		{
+			Bitmap Immagine = new Bitmap(94, 39);
+			using (Graphics g = Graphics.FromImage(Immagine))
+			using (Font Carattere = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold))
+			{
+				g.Clear(Colore);
+				StringFormat Formato = new StringFormat();
+				Formato.Alignment = StringAlignment.Center;
+				Formato.LineAlignment = StringAlignment.Center;
+				g.DrawString(Testo, Carattere, Brushes.Black, new RectangleF(0, 0, 94, 39), Formato);
+			}
+			return Immagine;
+		}
+
+		private void TastoModo(eTastoModo Tasto, short Stato)
+		{
+			Module1.InviaTastoModo((short)Tasto, Stato);
+		}
+
+		private void pbVolantino_MouseDown(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.VOLANTINO, 1);
+		}
+
+		private void pbVolantino_MouseUp(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.VOLANTINO, 0);
+		}
+
+		private void pbStepVelocita_MouseDown(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.STEPVELOCITA, 1);
+		}
+
+		private void pbStepVelocita_MouseUp(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.STEPVELOCITA, 0);
+		}
+
+		private void pbRapidoLavoro_MouseDown(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.RAPIDOLAVORO, 1);
+		}
+
+		private void pbRapidoLavoro_MouseUp(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.RAPIDOLAVORO, 0);
+		}
+
+		private void lblSottoModi_ECS900MouseDown(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.SOTTOMODI, 1);
+		}
+
+		private void lblSottoModi_ECS900MouseUp(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.SOTTOMODI, 0);
+		}
+
+		private void lblModo_ECS900MouseDown(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.MODO, 1);
+		}
+
+		private void lblModo_ECS900MouseUp(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.MODO, 0);
+		}
+
+		private void lblValoreStep_ECS900MouseDown(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.VALORESTEP, 1);
+		}
+
+		private void lblValoreStep_ECS900MouseUp(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.VALORESTEP, 0);
+		}
+
+		private void lblValoreStepVolantino_ECS900MouseDown(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.VALORESTEPVOLANTINO, 1);
+		}
+
+		private void lblValoreStepVolantino_ECS900MouseUp(object sender, MouseEventArgs e)
+		{
+			this.TastoModo(eTastoModo.VALORESTEPVOLANTINO, 0);
+		}
+
+		// L'RTG resta locale (vedi lblRTG_ECS900Click): la pressione schiarisce l'etichetta, il
+		// rilascio la riporta al nero e mostra lo stato RTG.
+		private void lblRTG_ECS900MouseDown(object sender, MouseEventArgs e)
+		{
+			this.lblRTG.BackColor = Color.DimGray;
+		}
+
+		private void lblRTG_ECS900MouseUp(object sender, MouseEventArgs e)
+		{
+			this.lblRTG.BackColor = Color.Black;
+			this.lblRTG.label1.Text = this.RTGCicloaAttivo ? "RTG" : "";
+		}
+
 		private void ECS900VisualizzaModoCNCAttivo_Load(object sender, EventArgs e)
 		{
+			this.pVol = CreaImmagine("VOL", Color.Lime);
+			this.pNotVol = CreaImmagine("VOL", Color.DimGray);
+			this.pRapido = CreaImmagine("RAP", Color.Orange);
+			this.pLavoro = CreaImmagine("LAV", Color.Orange);
+			this.pStep = CreaImmagine("STEP", Color.Orange);
+			this.pVelocita = CreaImmagine("VEL", Color.Orange);
 			this.lblModo.label1.Text = "";
 			this.lblValoreStep.label1.Text = "";
 			// All three indicators start with the same image until the first refresh.

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
@@ -24,7 +25,7 @@ namespace QuabeLix
 
 		private int IDMessaggi;
 
-		private CGestioneMessaggi Messaggi;
+		private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
 		private ECS900OpenFile fODPP;
 
@@ -166,6 +167,59 @@ namespace QuabeLix
 				// The cast throws if the matching control is not an
 				// ECS900VisualizzazionePartProgram.
 				return (ECS900VisualizzazionePartProgram)form.Controls[num];
+			}
+		}
+
+		/// <summary>
+		/// Aggiornamento dall'host: mostra il part program selezionato sul CNC secondo TipoInfoPP.
+		/// </summary>
+		public void Aggiorna()
+		{
+			string sPercorso = Module1.LeggePPSelezionato();
+			if (this.m_TipoInfoPP == eTipoInfoPP.MOSTRA_SOTTOPROGRAMMA_N_IN_ESECUZIONE)
+			{
+				this.lblNomePP.Text = Module1.LeggeNumeroSottoPPInEsecuzione().ToString();
+			}
+			else if (sPercorso == "")
+			{
+				this.lblNomePP.Text = "---";
+			}
+			else if (this.m_TipoInfoPP == eTipoInfoPP.MOSTRANOMEPP)
+			{
+				this.lblNomePP.Text = Path.GetFileName(sPercorso);
+			}
+			else if (this.m_TipoInfoPP == eTipoInfoPP.MOSTRAPATHPP)
+			{
+				this.lblNomePP.Text = Path.GetDirectoryName(sPercorso);
+			}
+			else
+			{
+				this.lblNomePP.Text = sPercorso;
+			}
+		}
+
+		/// <summary>
+		/// Se il livello password lo consente, apre la scelta dei file nella cartella del programma
+		/// selezionato e seleziona sul CNC il programma scelto con Ok.
+		/// </summary>
+		private void lblNomePP_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			if (!base.ECS900RichiestaPermessoAvvioProcedura())
+			{
+				return;
+			}
+			if (this.fODPP == null)
+			{
+				this.fODPP = new ECS900OpenFile();
+			}
+			string sPercorso = Module1.LeggePPSelezionato();
+			this.fODPP.ImpostaPathIniziale((sPercorso != "") ? Path.GetDirectoryName(sPercorso) : "");
+			this.fODPP.ImpostaFiltro("*.pp");
+			this.fODPP.ShowDialog();
+			if (!string.IsNullOrEmpty(this.fODPP.RestituisceNomeFile()))
+			{
+				Module1.SelezionaPP(Path.Combine(this.fODPP.RestituiscePath(), this.fODPP.RestituisceNomeFile()));
+				this.Aggiorna();
 			}
 		}
 

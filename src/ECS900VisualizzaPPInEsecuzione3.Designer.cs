@@ -17,7 +17,7 @@ namespace QuabeLix
 
 		private int IDMessaggi;
 
-		private CGestioneMessaggi Messaggi;
+		private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
 		private int Offset;
 
@@ -160,9 +160,10 @@ namespace QuabeLix
 			rtbPP.ECS900ChiudeFile();
 			Offset = 0;
 			OffsetOld = -1;
-			if (PathPartProgram != "")
+			if (!string.IsNullOrEmpty(PathPartProgram))
 			{
-				string text = (PathPartProgram = "");
+				string text = PathPartProgram;
+				PathPartProgram = "";
 				ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Si chiude il PP " + text);
 			}
 		}

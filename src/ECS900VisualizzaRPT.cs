@@ -374,6 +374,30 @@ namespace QuabeLix
         }
 
         /// <summary>
+        /// Legge dal CNC i dati di ripetizione dei due part program (nome, RPT, DIC, INI, FIN) e li
+        /// scrive nelle due righe.
+        /// </summary>
+        public void Aggiorna()
+        {
+            string Nome;
+            int Rpt, Dic, Ini, Fin;
+
+            Module1.LeggeRipetizionePP(0, out Nome, out Rpt, out Dic, out Ini, out Fin);
+            lblPPName0.label1.Text = Nome;
+            lblRPTValue0.label1.Text = Rpt.ToString();
+            lblDICValue0.label1.Text = Dic.ToString();
+            lblINIValue0.label1.Text = Ini.ToString();
+            lblFINValue0.label1.Text = Fin.ToString();
+
+            Module1.LeggeRipetizionePP(1, out Nome, out Rpt, out Dic, out Ini, out Fin);
+            lblPPName1.label1.Text = Nome;
+            lblRPTValue1.label1.Text = Rpt.ToString();
+            lblDICValue1.label1.Text = Dic.ToString();
+            lblINIValue1.label1.Text = Ini.ToString();
+            lblFINValue1.label1.Text = Fin.ToString();
+        }
+
+        /// <summary>
         /// Every ECS900Label raises this handler. It passes the form, not the label, as sender, so
         /// a press anywhere on the panel goes to the form's mouse-down handling.
         /// </summary>

@@ -190,6 +190,24 @@ namespace QuabeLix
 			AggiornamentoStatoCnc();
 		}
 
+		// Nome di ogni bit della parola di stato del CNC, da lbl1 (bit 0) a lbl14 (bit 13)
+		private static readonly string[] NomiStati = { "READY", "RUN", "HOLD", "ALT", "RESET", "EMERG", "ALARM",
+			"SEARCH", "DRY RUN", "BLK DEL", "OPT STOP", "SPINDLE", "COOLANT", "TOOL CHG" };
+
+		/// <summary>
+		/// Legge la parola di stato del CNC e mostra ogni stato: acceso in verde, spento in grigio.
+		/// </summary>
+		private void AggiornamentoStatoCnc()
+		{
+			ECS900Label[] Etichette = { lbl1, lbl2, lbl3, lbl4, lbl5, lbl6, lbl7, lbl8, lbl9, lbl10, lbl11, lbl12, lbl13, lbl14 };
+			StatoCNC = (int)Module1.statocnc();
+			for (int i = 0; i < Etichette.Length; i++)
+			{
+				Etichette[i].label1.Text = NomiStati[i];
+				Etichette[i].label1.ForeColor = ((StatoCNC & (1 << i)) != 0) ? Color.Lime : Color.DimGray;
+			}
+		}
+
 		private void ECS900VisualizzaStatiCNC_Load(object sender, EventArgs e)
 		{
 			AggiornamentoStatoCnc();

@@ -22,7 +22,7 @@ namespace QuabeLix
 
         private int IDMessaggi;
         private int IDMessaggiVISALLARMI;
-        private CGestioneMessaggi Messaggi;
+        private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
         private Form m_pfParent;
 
         #endregion Campi
@@ -90,6 +90,29 @@ namespace QuabeLix
             {
                 container.Dispose();
             }
+        }
+
+        //<summary>
+        //Mostra in rtb il testo dell'allarme il cui codice e` scritto in tbErrorCode: l'intestazione
+        //(VISALLARMI) con il codice, poi le righe del testo lette dal CNC
+        //</summary>
+        private unsafe void ECS900MostraTesto()
+        {
+            short Codice;
+            // Un codice non numerico non ha testo
+            if (!short.TryParse(tbErrorCode.Text.Trim(), out Codice))
+            {
+                rtb.Text = "";
+                return;
+            }
+            short* pBuff = stackalloc short[50 * 100];
+            short NumeroRighe = Module1.testoallarme(Codice, pBuff);
+            string Testo = Messaggi.ECS900ReadMessage(IDMessaggiVISALLARMI, 2838) + " " + Codice.ToString() + ":\n";
+            for (int i = 0; i < NumeroRighe; i++)
+            {
+                Testo += new string((char*)(pBuff + i * 100)) + "\n";
+            }
+            rtb.Text = Testo;
         }
 
         #endregion Metodi Privati

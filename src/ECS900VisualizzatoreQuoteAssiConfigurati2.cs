@@ -24,7 +24,7 @@ namespace QuabeLix
 
         private int IDMessaggi = 0;
 
-        private CGestioneMessaggi Messaggi = null;
+        private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
         private ECS900PresetVisualizzazioneAssi pf;
 
@@ -241,6 +241,7 @@ namespace QuabeLix
             set
             {
                 m_bQuotePiccoleImpostate = value;
+                m_bQuotePiccole = value;
             }
         }
         [Category ("ECS900")]
@@ -317,6 +318,7 @@ namespace QuabeLix
 				ECS900Def.eTipoQuota.eMsgTastoF11
 			};
             ECS900Def.eTipoQuota eTipoQuota = numArray[plista.lwLista.SelectedIndices[0]];
+            plista.Visible = false;
             // Repetitions fit only in large rows, so choosing them switches to large mode and
             // relays out instead of setting the right value type.
             if (eTipoQuota == ECS900Def.eTipoQuota.eNumeroDiRipetizioni)
@@ -494,6 +496,127 @@ namespace QuabeLix
                 }
             }
         }
+        /// <summary>
+        /// Legge dal CNC gli assi configurati e dal file di configurazione, posizione per
+        /// posizione, quale asse visualizzare e se visualizzarlo (di default tutti, nell'ordine
+        /// del CNC); poi dispone le righe.
+        /// </summary>
+        private void ECS900VisualizzatoreQuoteAssiConfigurati2_Load(Object sender, EventArgs e)
+        {
+            IDMessaggi = Messaggi.ECS900LoadMessages("ECS900", "VISQUOTEASSI");
+            NumeroAssiConfigurati = Module1.NumeroAssiConfigurati;
+            m_aQuotaAsse = new ECS900QuotaAsse2[NumeroAssiConfigurati];
+            m_aStatoVisualizzazioneAsse = new bool[NumeroAssiConfigurati];
+            m_aNumeroOrdineAsseDaVisualizzare = new Int16[NumeroAssiConfigurati];
+            for (Int16 loop = 0; loop < NumeroAssiConfigurati; loop++)
+            {
+                string sIndiceAsse = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("AxisPositionDisplay" + loop.ToString("00"), "AxisIndex");
+                string sAsseVisibile = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("AxisPositionDisplay" + loop.ToString("00"), "AxisVisible");
+                m_aNumeroOrdineAsseDaVisualizzare[loop] = String.IsNullOrEmpty(sIndiceAsse) ? loop : Convert.ToInt16(sIndiceAsse);
+                m_aStatoVisualizzazioneAsse[loop] = (sAsseVisibile != "False");
+            }
+            ECS900ContaAssiVisualizzati();
+            ECS900ImpostaFormatoAssi();
+        }
+
+        private void ECS900ContaAssiVisualizzati()
+        {
+            m_iNUmeroDiAssiVisualizzatiDaFile = 0;
+            for (int loop = 0; loop < NumeroAssiConfigurati; loop++)
+            {
+                if (m_aStatoVisualizzazioneAsse[loop])
+                {
+                    m_iNUmeroDiAssiVisualizzatiDaFile++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Da chiamare periodicamente: rilegge dal CNC le quote degli assi visualizzati. Dopo
+        /// RefreshVisualizzazionePerCambioAssi o un cambio di visibilita' ridispone le righe.
+        /// </summary>
+        [Category ("ECS900")]
+        public void AggiornaVisualizzazione()
+        {
+            if (m_bAggiornaVisualizzazione)
+            {
+                m_bAggiornaVisualizzazione = false;
+                ECS900ImpostaFormatoAssi();
+                return;
+            }
+            ECS900RicalcoloNumeroDiAssiVisualizzati();
+            ECS9000VisualizzaAssi();
+        }
+
+        /// <summary>
+        /// Assegna alle righe, dalla prima, gli assi a partire da m_iIndicePrimoAsseVisualizzato,
+        /// saltando quelli da non visualizzare, e le aggiorna; le righe in piu' si nascondono.
+        /// </summary>
+        private void ECS9000VisualizzaAssi()
+        {
+            int Posizione = m_iIndicePrimoAsseVisualizzato;
+            int loop = 0;
+            while (loop < m_iNUmeroDiAssiVisualizzati && Posizione < NumeroAssiConfigurati)
+            {
+                if (m_aStatoVisualizzazioneAsse[Posizione])
+                {
+                    m_aQuotaAsse[loop].IndiceAsse = m_aNumeroOrdineAsseDaVisualizzare[Posizione];
+                    m_aQuotaAsse[loop].Visible = true;
+                    m_aQuotaAsse[loop].Aggiorna();
+                    loop++;
+                }
+                Posizione++;
+            }
+            while (loop < NumeroAssiConfigurati)
+            {
+                if (m_aQuotaAsse[loop] != null)
+                {
+                    m_aQuotaAsse[loop].Visible = false;
+                }
+                loop++;
+            }
+        }
+
+        private void SelezioneTipoDiVisualizzazioneQuotaDX()
+        {
+            //Apre la lista dei tipi di quota destra
+            ECS900ListaInfoAssi();
+        }
+
+        private void pbVscrollAssi_DoubleClick(Object sender, EventArgs e)
+        {
+            //Apre la finestra di scelta degli assi da visualizzare e del loro ordine
+            if (pf == null)
+            {
+                pf = new ECS900PresetVisualizzazioneAssi(m_pfParent != null ? m_pfParent : FindForm());
+                pf.ECS900AssiRiconfigurati += new ECS900PresetVisualizzazioneAssi.ECS900EventHandler(pf_ECS900AssiRiconfigurati);
+            }
+            pf.Show();
+        }
+
+        /// <summary>
+        /// Conferma della finestra di scelta: l'asse con numero d'ordine N va nella posizione N-1
+        /// (senza numero resta nella sua); la scelta si salva nel file di configurazione.
+        /// </summary>
+        private void pf_ECS900AssiRiconfigurati(bool bRiconfigurati)
+        {
+            if (!bRiconfigurati)
+            {
+                return;
+            }
+            for (Int16 loop = 0; loop < NumeroAssiConfigurati; loop++)
+            {
+                string sOrdine = pf.m_lbOrdineVisualizzazioneAsse[loop].Text;
+                Int16 Posizione = (sOrdine == "") ? loop : (Int16)(Convert.ToInt16(sOrdine) - 1);
+                m_aNumeroOrdineAsseDaVisualizzare[Posizione] = loop;
+                m_aStatoVisualizzazioneAsse[Posizione] = pf.m_cbStatoVisualizzazioneAsse[loop].Checked;
+                CWinvisConfigFile.ECS900ChangeAxisElementValue(Posizione, CWinvisConfigFile.eXmlElement.AxisIndex, loop.ToString());
+                CWinvisConfigFile.ECS900ChangeAxisElementValue(Posizione, CWinvisConfigFile.eXmlElement.AxisVisible, pf.m_cbStatoVisualizzazioneAsse[loop].Checked.ToString());
+            }
+            ECS900ContaAssiVisualizzati();
+            ECS900ImpostaFormatoAssi();
+        }
+
         private void ECS900VisualizzatoreQuoteAssiConfigurati2_Paint(Object sender, PaintEventArgs e)
         {
         }

@@ -181,6 +181,14 @@ namespace QuabeLix
 			Font = new System.Drawing.Font("Microsoft Sans Serif", dFontSize * 0.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 		}
 
+		/// <summary>
+		/// Aggiornamento dall'host: segue la linea in esecuzione nel modo scelto con W o R.
+		/// </summary>
+		public void Aggiorna()
+		{
+			MostraPP.ECS900AggiornaVisualizzazione(iTipoDiVisualizzazione);
+		}
+
 		private void ECS900VisualizzazionePartProgram_Load(object sender, EventArgs e)
 		{
 			((UserControl)(object)this).Text = "FINESTRAVISUALIZZAPP";
@@ -194,21 +202,25 @@ namespace QuabeLix
 
 		private void btnInterpolate_Click(object sender, EventArgs e)
 		{
+			iTipoDiVisualizzazione = 0;
 			MostraPP.ECS900AggiornaVisualizzazione(0);
 		}
 
 		private void btnInterpretate_Click(object sender, EventArgs e)
 		{
+			iTipoDiVisualizzazione = 1;
 			MostraPP.ECS900AggiornaVisualizzazione(1);
 		}
 
 		private void btnInterpolateHidden_Click(object sender, EventArgs e)
 		{
+			iTipoDiVisualizzazione = 2;
 			MostraPP.ECS900AggiornaVisualizzazione(2);
 		}
 
 		private void btnInterpretateHidden_Click(object sender, EventArgs e)
 		{
+			iTipoDiVisualizzazione = 3;
 			MostraPP.ECS900AggiornaVisualizzazione(3);
 		}
 

@@ -28,7 +28,7 @@ namespace QuabeLix
         // ID messaggi
         int IDMessaggi;
         // gestione messaggi
-        CGestioneMessaggi Messaggi;
+        CGestioneMessaggi Messaggi = new CGestioneMessaggi();
 
         private System.ValueType oldTime;
 
@@ -216,6 +216,15 @@ namespace QuabeLix
             lblLabelTempoEsecuzione.Text = Messaggi.ECS900ReadMessage(iIDMessaggi, 2948);
             // @label:    "Tempo Stimato"
             lblLabelValoreTempoStimato.Text = Messaggi.ECS900ReadMessage(IDMessaggi, 2947);
+        }
+
+        /// <summary>
+        /// Ogni 300 ms mostra il tempo di esecuzione e il tempo stimato del part program letti dal CNC.
+        /// </summary>
+        private void tmrAggiornamento_Tick(object sender, System.EventArgs e)
+        {
+            lblValoreTempoEsecuzione.Text = Module1.LeggeTempoEsecuzionePP().ToString();
+            lblValoreTempoStimato.Text = Module1.LeggeTempoStimatoPP().ToString();
         }
     }
 }

@@ -190,6 +190,16 @@ namespace QuabeLix
             AggiornamentoFunzioniM();
         }
 
+        /// <summary>
+        /// Legge dal CNC le funzioni M attive: generale, del mandrino e della gamma.
+        /// </summary>
+        private void AggiornamentoFunzioniM()
+        {
+            lblFunzioniM.label2.Text = Module1.FunzioneMAttiva.ToString("N", nfi);
+            lblMMandrino.label2.Text = Module1.FunzioneMMandrino.ToString("N", nfi);
+            lblMGamma.label2.Text = Module1.FunzioneMGamma.ToString("N", nfi);
+        }
+
         private void lbl_MouseDown(object sender, MouseEventArgs e)
         {
         }

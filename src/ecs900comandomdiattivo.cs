@@ -89,6 +89,7 @@ namespace QuabeLix
 
         private void ECS900ComandoMDIAttivo_Load(object sender, EventArgs e)
         {
+            Messaggi = new CGestioneMessaggi(); // Accesso alla classe di gestione messaggi
             IDMessaggi = Messaggi.ECS900LoadMessages("CALMERIO", "MDI");
             // The alignment is applied to the inner label1 of lblComandoAttivo at Load, after
             // construction is complete.

@@ -53,7 +53,7 @@ public static unsafe partial class Module1
         return 0;
     }
 
-    public static void InviaIndiceAsseSelezionato(int IndiceAsse) { UltimoIndiceAsseSelezionato = IndiceAsse; }
+    public static void InviaIndiceAsseSelezionato(int IndiceAsse) { if (ErroreInvioIndiceAsse != null) throw ErroreInvioIndiceAsse; UltimoIndiceAsseSelezionato = IndiceAsse; }
     public static void StatisticsShow(int Visibile) { StatisticheVisibili = Visibile != 0; }
     public static void StatisticsRun() { StatisticheEseguite++; }
 
