@@ -229,6 +229,8 @@ namespace QuabeLix
             m_bRTGGrande = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("RTG_FINESTRA_GRANDE", "Visible") == "True";
             if (m_bRTGGrande ? bGrande : bPiccola)
                 ApplicaDimensioneFinestra();
+            else if (!bPiccola)
+                DimRTGPiccola.ECS900ImpostaDimensioneRTGValore(Top, Left, Width, Height); // finestra piccola: dove l'host l'ha messa
             NoSaveWinInfo = false;
         }
 

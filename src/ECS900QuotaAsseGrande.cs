@@ -255,8 +255,11 @@ namespace QuabeLix
       if (fontSize < 6F) {
         fontSize = 6F;
       }
-      this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-      this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+      // Solo se cambia: un nuovo Font ridisegna l'etichetta, e ridisegnare qui lo rifarebbe all'infinito
+      if (this.label2.Font.Size != fontSize) {
+        this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+      }
     }
     
     /// <summary>
@@ -292,8 +295,11 @@ namespace QuabeLix
       if (fontSize < 6F) {
         fontSize = 6F;
       }
-      this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-      this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+      // Solo se cambia: un nuovo Font ridisegna l'etichetta, e ridisegnare qui lo rifarebbe all'infinito
+      if (this.label2.Font.Size != fontSize) {
+        this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+      }
     }
     
     /// <summary>
