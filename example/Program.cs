@@ -28,6 +28,14 @@ static class Program
         File.WriteAllText(pp, "N10 G0 X0 Y0\r\nN20 G1 X100 F500\r\nN30 G1 Y50\r\nN40 M30\r\n");
         Module1.PPSelezionato = pp; Module1.PPInEsecuzione[0] = pp;
         Module1.OffsetBloccoInterpolato[0] = 14; Module1.OffsetBloccoInterpretato[0] = 32;
+        Module1.NumeroAssiConfigurati = 4;
+        string[] nomi = { "X", "Y", "Z", "A" };
+        for (int i = 0; i < 4; i++)
+        {
+            Module1.NomeAsse[i] = nomi[i];
+            Module1.QuotaAsse[i] = 10.5 * i;
+            Module1.QuotaDxAsse[i, (int)ECS900Def.eTipoQuota.eNumeroOrdineAsse] = i + 1;
+        }
         Module1.TestiAllarmi[501] = new[] { "Asse X fuori limite", "Controllare il finecorsa" };
         Module1.ImpostaAllarmi(new short[] { 501 }, new short[] { 4 });
 
@@ -47,12 +55,14 @@ static class Program
         ECS900VisualizzaNomePartProgramSelezionato nome = (ECS900VisualizzaNomePartProgramSelezionato)Metti(f, new ECS900VisualizzaNomePartProgramSelezionato(), 0, 130, 640, 40);
         ECS900VisualizzazionePartProgram viewer = (ECS900VisualizzazionePartProgram)Metti(f, new ECS900VisualizzazionePartProgram(), 0, 180, 640, 200);
         ECS900GraficaRealTimeConPulsanti rtg = (ECS900GraficaRealTimeConPulsanti)Metti(f, new ECS900GraficaRealTimeConPulsanti(), 0, 390, 640, 300);
+        ECS900VisualizzatoreQuoteAssiConfigurati2 quote = (ECS900VisualizzatoreQuoteAssiConfigurati2)Metti(f, new ECS900VisualizzatoreQuoteAssiConfigurati2(), 650, 180, 360, 200);
+        quote.ECS900SetParent(f);
         DORDANOR900MDI mdi = new DORDANOR900MDI();
         mdi.setActive(true);
-        Metti(f, mdi, 650, 390, 360, 120);
+        Metti(f, mdi, 650, 570, 360, 120);
 
         Timer timer = new Timer { Interval = 500 };
-        timer.Tick += (s, e) => { modo.Aggiorna(); stati.Aggiorna(); d.Aggiorna(); nome.Aggiorna(); viewer.Aggiorna(); rtg.Aggiorna(); mdi.Aggiorna(); };
+        timer.Tick += (s, e) => { modo.Aggiorna(); stati.Aggiorna(); d.Aggiorna(); nome.Aggiorna(); viewer.Aggiorna(); rtg.Aggiorna(); mdi.Aggiorna(); quote.AggiornaVisualizzazione(); };
         f.Shown += (s, e) =>
         {
             ECS900VisualizzaAllarmi allarmi = new ECS900VisualizzaAllarmi();
