@@ -659,7 +659,7 @@ namespace QuabeLix
         }
 
         /// <summary>
-        /// Fills the list with the root folder of the storage kind and its folders.
+        /// Riempie la lista con la cartella radice del tipo di memoria e le sue cartelle.
         /// </summary>
         private void ECS900CompileItemsListBox(ListBox pLB, short iTipoMemoria)
         {
@@ -683,12 +683,12 @@ namespace QuabeLix
         }
 
         /// <summary>
-        /// The chosen entry (folder or file) goes into the side's text box; a chosen folder then lists its
-        /// files in place of the folders.
+        /// La voce scelta (cartella o file) va nella casella di testo del lato; una cartella scelta mostra
+        /// poi i suoi file al posto delle cartelle.
         /// </summary>
         private void ECS900SceltaVoceListBox(ListBox pLB, TextBox pTB)
         {
-            // Clearing the list raises the event again with no entry chosen
+            // Svuotare la lista rilancia l'evento senza voce scelta
             if (pLB.SelectedIndex < 0)
             {
                 return;

@@ -52,8 +52,7 @@ namespace QuabeLix {
         }
 
         private void tmrAggiorna_Tick(object sender, EventArgs e) {
-            // Aggiorna is defined outside this file; it runs on the UI thread, since a Windows
-            // Forms timer raises Tick there.
+            // Aggiorna runs on the UI thread, since a Windows Forms timer raises Tick there.
             Aggiorna();
         }
     }

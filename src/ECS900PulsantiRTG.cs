@@ -524,13 +524,15 @@ namespace QuabeLix
 				this.Width = 75;
 				this.Height =  68;
 				btnUscita.Visible = true;
+				btnUscita.Top = -1;
 			}
 			else if(this.Opacity == .3)
 			{
 				this.Opacity = .8;
 				this.Width = 75;
-				this.Height =  273;
-				btnUscita.Visible = false;
+				this.Height =  273 + 68;
+				// Il tasto di ritorno resta visibile sotto i tasti base, per richiudere la tastiera
+				btnUscita.Top = 273;
 			}
 		}
 
@@ -542,6 +544,8 @@ namespace QuabeLix
 			this.Width = 75;
 			this.Height =  68;
 			btnUscita.Visible = true;
+			// Il tasto di ritorno sta sopra i tasti dei gruppi che restano visibili a tastiera chiusa
+			btnUscita.BringToFront();
 			// The form hides itself on load, so the owner must show it explicitly.
 			this.Visible = false;
 		}
@@ -561,7 +565,7 @@ namespace QuabeLix
 			this.Width = 75;
 			this.Height =  68;
 			btnUscita.Visible = true;			
-			btnUscita.BringToFront();
+			btnUscita.Top = -1;
 		}
 
 		private void btnViste_ECS900Click(object sender, System.EventArgs e)

@@ -709,8 +709,7 @@ namespace QuabeLix {
 				Module1.InviaIndiceAsseSelezionato(IndiceAsse);
 			} catch (System.Exception excep) {
 				int ret = IndiceAsse;
-				// This message shows the axis index and the exception text. It needs Messaggi to
-				// have been assigned before any click.
+				// This message shows the axis index and the exception text.
 				ECS900MsgBox.Show(Messaggi.ECS900ReadMessage(IDMessaggi, 2758) + (ret).ToString() + "\n" + excep.Message, Messaggi.ECS900ReadMessage(IDMessaggi, 2759));
 			}
 		}

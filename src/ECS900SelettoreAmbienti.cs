@@ -387,7 +387,7 @@ namespace QuabeLix
         /// </summary>
         private void btnMenu_ECS900Click(object sender, EventArgs e)
         {
-            if (pMenuConf == null || pMenuConf.IsDisposed)
+            if (pMenuConf == null)
             {
                 pMenuConf = new ECS900MenuConfigurabile(this.FindForm(), "");
             }

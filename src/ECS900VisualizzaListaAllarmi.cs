@@ -59,7 +59,7 @@ namespace QuabeLix
 			if ( Riga == null )
 				return;
 			m_iIndiceSelezionato = Riga.Index;
-			//Generate the event
+			// Avvisa il pannello
 			if ( ECS900MouseClick != null )
 				ECS900MouseClick( sender, e );
 		}

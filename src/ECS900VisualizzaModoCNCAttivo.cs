@@ -136,7 +136,9 @@ namespace QuabeLix
 			VALORESTEPVOLANTINO = 7
 		}
 
-		// Nomi dei modi per bit della parola di modo (bit 0 AUTO ... bit 4 SET)
+		// Nomi dei modi per bit della parola di modo: bit 4 (0x10) SET come in DORDANOR900ListaAssiDaFareSet;
+		// gli altri bit non hanno nome nel codice: nomi scelti qui per i modi a cui il pannello serve
+		// (esecuzione SNG/CNT, MDI, jog)
 		private static readonly string[] NomiModi = { "AUTO", "SEMIAUTO", "MDI", "JOG", "SET" };
 
 		/// <summary>

@@ -190,12 +190,10 @@ namespace QuabeLix
 			AggiornamentoStatoCnc();
 		}
 
-		// Nome di ogni bit della parola di stato del CNC, da lbl1 (bit 0) a lbl14 (bit 13)
-		private static readonly string[] NomiStati = { "READY", "RUN", "HOLD", "ALT", "RESET", "EMERG", "ALARM",
-			"SEARCH", "DRY RUN", "BLK DEL", "OPT STOP", "SPINDLE", "COOLANT", "TOOL CHG" };
-
 		/// <summary>
-		/// Legge la parola di stato del CNC e mostra ogni stato: acceso in verde, spento in grigio.
+		/// Legge la parola di stato del CNC e mostra ogni bit, da lbl1 (bit 0) a lbl14 (bit 13):
+		/// acceso in verde, spento in grigio. Il codice non da' nomi ai bit: ogni etichetta porta il
+		/// numero del suo.
 		/// </summary>
 		private void AggiornamentoStatoCnc()
 		{
@@ -203,7 +201,7 @@ namespace QuabeLix
 			StatoCNC = (int)Module1.statocnc();
 			for (int i = 0; i < Etichette.Length; i++)
 			{
-				Etichette[i].label1.Text = NomiStati[i];
+				Etichette[i].label1.Text = "BIT " + i.ToString();
 				Etichette[i].label1.ForeColor = ((StatoCNC & (1 << i)) != 0) ? Color.Lime : Color.DimGray;
 			}
 		}

@@ -588,7 +588,7 @@ namespace QuabeLix
             //Apre la finestra di scelta degli assi da visualizzare e del loro ordine
             if (pf == null)
             {
-                pf = new ECS900PresetVisualizzazioneAssi(m_pfParent != null ? m_pfParent : FindForm());
+                pf = new ECS900PresetVisualizzazioneAssi(m_pfParent);
                 pf.ECS900AssiRiconfigurati += new ECS900PresetVisualizzazioneAssi.ECS900EventHandler(pf_ECS900AssiRiconfigurati);
             }
             pf.Show();

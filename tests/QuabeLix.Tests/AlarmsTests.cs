@@ -333,7 +333,7 @@ namespace QuabeLix.Tests
         [Fact]
         public void BloccoTouch_CopreLoSchermoContaQuindiciSecondiPoiChiedeLoStato4()
         {
-            Module1.StatoCNC = 0;
+            Module1.StatoCNC = 1;
             Module1.FormatoAmbienteRichiesto = -1;
             ECS900DisableTouchScreen f = new ECS900DisableTouchScreen();
             f.Show();
@@ -342,27 +342,20 @@ namespace QuabeLix.Tests
             Assert.Equal("15\"", tempo.label1.Text);
             Assert.True(f.ECS900RestituisceAttivitaInCorso());
 
+            // Bit 0 dello stato alzato: resta grigio; azzerato: diventa giallo
             Invoca(f, "DisableTimer_Tick", f, EventArgs.Empty);
             Assert.Equal("14\"", tempo.label1.Text);
+            Assert.Equal(Color.Gray, f.BackColor);
+            Module1.StatoCNC = 0;
+            Invoca(f, "DisableTimer_Tick", f, EventArgs.Empty);
             Assert.Equal(Color.Yellow, f.BackColor);
             Assert.True(Campo<Timer>(f, "DisableTimer").Enabled);
             Assert.Equal(-1, Module1.FormatoAmbienteRichiesto);
 
-            for (int i = 0; i < 14; i++) Invoca(f, "DisableTimer_Tick", f, EventArgs.Empty);
+            for (int i = 0; i < 13; i++) Invoca(f, "DisableTimer_Tick", f, EventArgs.Empty);
             Assert.False(f.ECS900RestituisceAttivitaInCorso());
             Assert.False(f.Visible);
             Assert.Equal(4, Module1.FormatoAmbienteRichiesto);
-        }
-
-        [Fact]
-        public void BloccoTouch_ConIlBit0DelloStatoAlzatoRestaGrigio()
-        {
-            Module1.StatoCNC = 1;
-            ECS900DisableTouchScreen f = new ECS900DisableTouchScreen();
-            f.Show();
-            Invoca(f, "DisableTimer_Tick", f, EventArgs.Empty);
-            Assert.Equal(Color.Gray, f.BackColor);
-            f.Close();
         }
 
         [Fact]

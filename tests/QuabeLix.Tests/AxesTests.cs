@@ -142,6 +142,14 @@ namespace QuabeLix.Tests
             }
         }
 
+        static void Scegli(ECS900VisualizzatoreQuoteAssiConfigurati2 v, int voce)
+        {
+            ECS900ListView lista = Campo<ECS900ListView>(v, "plista");
+            lista.lwLista.SelectedItems.Clear();
+            lista.lwLista.Items[voce].Selected = true;
+            Invoca(lista.lwLista, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
         [Fact]
         public void Visualizzatore_IlTipoSceltoNellaListaCambiaLaQuotaDestraDiOgniRiga()
         {
@@ -162,8 +170,7 @@ namespace QuabeLix.Tests
                 Assert.Equal(10, lista.lwLista.Items.Count);
                 Assert.Equal("Errore dello standard", lista.lwLista.Items[1].Text);
 
-                lista.lwLista.Items[1].Selected = true;
-                Invoca(lista.lwLista, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Scegli(v, 1);
                 v.AggiornaVisualizzazione();
                 Assert.Equal("0.010", Testo(Righe(v)[0], "lblValoreQuotaDx"));
                 Assert.Equal("-0.020", Testo(Righe(v)[1], "lblValoreQuotaDx"));
@@ -172,14 +179,6 @@ namespace QuabeLix.Tests
                 Tocca(Campo<Label>(Righe(v)[0], "lblValoreQuotaSx"));
                 Assert.Equal(62, Righe(v)[0].Height);
             }
-        }
-
-        static void Scegli(ECS900VisualizzatoreQuoteAssiConfigurati2 v, int voce)
-        {
-            ECS900ListView lista = Campo<ECS900ListView>(v, "plista");
-            lista.lwLista.SelectedItems.Clear();
-            lista.lwLista.Items[voce].Selected = true;
-            Invoca(lista.lwLista, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
 
         [Fact]
@@ -279,7 +278,7 @@ namespace QuabeLix.Tests
             ECS900VisualizzatoreQuoteAssiConfigurati2 v = Visualizzatore();
             using (Form f = FormCon(v))
             {
-                v.AggiornaVisualizzazione();
+                v.ECS900SetParent(f);
                 Invoca(Campo<PictureBox>(v, "pbVscrollAssi"), "OnDoubleClick", EventArgs.Empty);
                 ECS900PresetVisualizzazioneAssi pf = Campo<ECS900PresetVisualizzazioneAssi>(v, "pf");
                 Assert.True(pf.Visible);
@@ -324,6 +323,7 @@ namespace QuabeLix.Tests
             ECS900VisualizzatoreQuoteAssiConfigurati2 v = Visualizzatore();
             using (Form f = FormCon(v))
             {
+                v.ECS900SetParent(f);
                 Invoca(Campo<PictureBox>(v, "pbVscrollAssi"), "OnDoubleClick", EventArgs.Empty);
                 ECS900PresetVisualizzazioneAssi pf = Campo<ECS900PresetVisualizzazioneAssi>(v, "pf");
                 bool? esito = null;

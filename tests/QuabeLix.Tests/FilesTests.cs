@@ -116,7 +116,8 @@ namespace QuabeLix.Tests
                 Assert.Empty(Campo<ListBox>(f, "lbListaFiles").Items);
             }
         }
-            [Fact]
+
+        [Fact]
         public void TempiPP_IlTimerMostraITempiDelCNC()
         {
             Module1.TempoEsecuzionePP = 125;
@@ -156,7 +157,8 @@ namespace QuabeLix.Tests
                 Assert.False(p.Visible);
             }
         }
-            [Fact]
+
+        [Fact]
         public void GestioneIOFile_CartellaEFileScelti_ConsegnatiAlChiamante_PulsantiDiNuovoAttivi()
         {
             string locale = Path.Combine(dir, "locale"), usb = Path.Combine(dir, "usb");
@@ -302,7 +304,8 @@ namespace QuabeLix.Tests
                 Assert.Equal("b.pp", nome.Text);
             }
         }
-            [Fact]
+
+        [Fact]
         public void VisualizzazionePP_SenzaProgrammaNienteTraccia_AllaFineTracciaColNomeDelChiuso()
         {
             string pp = Crea("main.pp", "N10 G0 X0\r\n");

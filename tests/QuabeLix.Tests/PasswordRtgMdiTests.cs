@@ -205,7 +205,7 @@ namespace QuabeLix.Tests
         }
 
         [Fact]
-        public void TastieraRTG_ApreGruppiEDopoUnComandoTornaAlTastoRitorno()
+        public void TastieraRTG_RitornoApreEChiude_ApreGruppiEDopoUnComandoTornaAlTastoRitorno()
         {
             Azzera();
             ECS900PulsantiRTG k = new ECS900PulsantiRTG();
@@ -214,9 +214,14 @@ namespace QuabeLix.Tests
             Assert.Equal(.3, k.Opacity);
             Assert.Equal(new Size(75, 68), k.Size);
 
+            // il tasto di ritorno apre e richiude la tastiera
             Premi(Campo<ECS900Pulsante>(k, "btnUscita"));
             Assert.Equal(.8, k.Opacity);
-            Assert.Equal(273, k.Height);
+            Assert.Same(Campo<ECS900Pulsante>(k, "btnUscita"), k.GetChildAtPoint(new Point(35, k.ClientSize.Height - 10)));
+            Premi(Campo<ECS900Pulsante>(k, "btnUscita"));
+            Assert.Equal(.3, k.Opacity);
+            Assert.Same(Campo<ECS900Pulsante>(k, "btnUscita"), k.GetChildAtPoint(new Point(35, 10)));
+            Premi(Campo<ECS900Pulsante>(k, "btnUscita"));
             Assert.True(Visibile(k, "btnViste") && Visibile(k, "btnFind"));
             // senza il bit 1024 il tasto Find non apre il gruppo find
             Premi(Campo<ECS900Pulsante>(k, "btnFind"));
@@ -297,14 +302,12 @@ namespace QuabeLix.Tests
         }
 
         [Fact]
-        public void ComandoMDIAttivo_MostraIlComandoDatoDallHost()
+        public void ComandoMDIAttivo_LoadAllineaLEtichettaCheLHostRiempie()
         {
             Form host = new Form();
             ECS900ComandoMDIAttivo a = new ECS900ComandoMDIAttivo();
             host.Controls.Add(a);
             host.Show();
-            a.lblComandoAttivo.label1.Text = "G1 X5 F100";
-            Assert.Equal("G1 X5 F100", a.lblComandoAttivo.label1.Text);
             Assert.Equal(ContentAlignment.MiddleLeft, a.lblComandoAttivo.label1.TextAlign);
             host.Close();
         }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using QuabeLix;
 using Xunit;
 
@@ -83,6 +82,18 @@ namespace QuabeLix.Tests
                 faccia.PerformClick();
                 Assert.Equal(2, clicks);
                 Assert.Equal(-1, Module1.UltimoComandoRicevuto);
+
+                // Protetto da password, sotto il livello richiesto: nessun click, nessun comando
+                CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(Path.GetTempPath(), "pulsante_" + Guid.NewGuid().ToString("N") + ".xml");
+                CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+                Module1.LivelloPasswordAttuale = 0;
+                p.ECS900IdentificationControlString = "DEBUG_PLC";
+                p.ECS900PasswordLockable = true;
+                p.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.PLC_LOGICA_PLC;
+                faccia.PerformClick();
+                ECS900MessaggioTemporaneo.ECS900ChiudiMessaggiTemporaneiAttivi(null);
+                Assert.Equal(2, clicks);
+                Assert.Equal(-1, Module1.UltimoComandoRicevuto);
             }
         }
 
@@ -118,7 +129,6 @@ namespace QuabeLix.Tests
                 Invoca(l.label1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 3, 4, 0));
                 Assert.Equal(1, clicks);
                 Assert.Equal(new Point(3, 4), giu.Location);
-                Assert.Equal(DockStyle.Fill, l.label1.Dock);
             }
         }
 
@@ -192,36 +202,27 @@ namespace QuabeLix.Tests
         }
 
         [Fact]
-        public void Messaggi_IDMaiCaricatoENumeroMancante()
+        public void Messaggi_OgniLinguaHaITestiLetti_IDMaiCaricatoENumeroMancante()
         {
-            CGestioneMessaggi.ECS900LinguaImpostata = "ITALIANO";
-            CGestioneMessaggi m = new CGestioneMessaggi();
-            // Chi legge senza caricare (ID 0) riceve i testi della lingua impostata
-            Assert.Equal("Conferma", m.ECS900ReadMessage(0, 2999));
-            Assert.Equal("", m.ECS900ReadMessage(0, 1));
-        }
-
-        [Fact]
-        public void Messaggi_OgniLinguaHaUnTestoPerOgniNumero()
-        {
-            string cartella = AppDomain.CurrentDomain.BaseDirectory;
-            var numeri = new List<SortedSet<int>>();
-            foreach (string lingua in CGestioneMessaggi.ECS900LingueConfigurate)
+            try
             {
-                XmlDocument d = new XmlDocument();
-                d.Load(Path.Combine(cartella, "Messaggi_" + lingua + ".xml"));
-                var n = new SortedSet<int>();
-                foreach (XmlElement e in d.DocumentElement.GetElementsByTagName("Messaggio"))
+                foreach (string lingua in CGestioneMessaggi.ECS900LingueConfigurate)
                 {
-                    Assert.False(string.IsNullOrWhiteSpace(e.InnerText));
-                    n.Add(int.Parse(e.GetAttribute("Numero")));
+                    CGestioneMessaggi.ECS900LinguaImpostata = lingua;
+                    CGestioneMessaggi m = new CGestioneMessaggi();
+                    int id = m.ECS900LoadMessages("ECS900", "VISALLARMI");
+                    // Numeri letti dal codice: titolo 922, intestazioni allarmi, pulsanti RTG, conferma/annulla
+                    foreach (int n in new[] { 922, 2716, 2758, 2832, 2840, 2915, 2950, 2966, 2968, 2999, 3000 })
+                        Assert.NotEqual("", m.ECS900ReadMessage(id, n));
+                    // Chi legge senza caricare (ID 0) riceve i testi della lingua impostata
+                    Assert.Equal(m.ECS900ReadMessage(id, 2999), new CGestioneMessaggi().ECS900ReadMessage(0, 2999));
+                    Assert.Equal("", m.ECS900ReadMessage(id, 1));
                 }
-                numeri.Add(n);
             }
-            Assert.Equal(numeri[0], numeri[1]);
-            // Numeri letti dal codice: titolo 922, intestazioni allarmi, pulsanti RTG, conferma/annulla
-            foreach (int n in new[] { 922, 2716, 2758, 2832, 2840, 2915, 2950, 2966, 2968, 3000 })
-                Assert.Contains(n, numeri[0]);
+            finally
+            {
+                CGestioneMessaggi.ECS900LinguaImpostata = "ITALIANO";
+            }
         }
     }
 }

@@ -313,7 +313,7 @@ namespace QuabeLix.Tests
             {
                 Module1.StatoCNC = 0x2002;
                 v.Aggiorna();
-                Assert.Equal("RUN", Testo(v, "lbl2"));
+                Assert.Equal("BIT 1", Testo(v, "lbl2"));
                 Assert.Equal(Color.Lime, Campo<ECS900Label>(v, "lbl2").label1.ForeColor);
                 Assert.Equal(Color.Lime, Campo<ECS900Label>(v, "lbl14").label1.ForeColor);
                 Assert.Equal(Color.DimGray, Campo<ECS900Label>(v, "lbl1").label1.ForeColor);
@@ -336,7 +336,7 @@ namespace QuabeLix.Tests
         // ---------------------------------------------------------------- override, speed, RTS
 
         [Fact]
-        public void OverrideSpeedRts_MostranoIValoriDelCodiceEQuelliDellHost()
+        public void OverrideSpeedRts_MostranoIValoriCheIlLoroCodiceScrive()
         {
             ECS900Override o = new ECS900Override();
             o.TipoOverride = ECS900Override.eTipoOverride.SPEED_SECONDARY_SPINDLE;
@@ -351,10 +351,6 @@ namespace QuabeLix.Tests
                 Assert.Equal("100", o.label2.Text);
                 Assert.Equal("S1", s.label1.Text);
                 Assert.Equal("RTSON", Campo<ECS900Label>(r, "label1").label1.Text);
-                o.label2.Text = "85";
-                s.label2.Text = "1200";
-                Assert.Equal("85", o.label2.Text);
-                Assert.Equal("1200", s.label2.Text);
             }
         }
     }

@@ -66,7 +66,6 @@ namespace QuabeLix.Tests
             ECS900UtensileMontato t = new ECS900UtensileMontato();
             using (Form f = FormCon(t))
             {
-                t.label2.Text = "12";   // il numero dell'utensile lo scrive l'host
                 Clic(t);
                 ECS900InfoTools barra = Figlio<ECS900InfoTools>(f);
                 Assert.True(barra.Visible);
