@@ -107,6 +107,7 @@ namespace QuabeLix
 				// return a form.
 				this.FindForm().Controls.Add(pToolMontato);
 				pToolMontato.Show();
+				pToolMontato.BringToFront(); // sopra i controlli gia' presenti nella form
 			}
 			else
 			{
