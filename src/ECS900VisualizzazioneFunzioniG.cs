@@ -30,25 +30,27 @@ namespace QuabeLix
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tableLayoutPanel1: una colonna per cella
+            // tableLayoutPanel1: celle su due righe di tre colonne, perche' il carattere segue l'altezza della cella
             // 
-            this.tableLayoutPanel1.ColumnCount = this.lblFunzioniG.Length;
+            this.tableLayoutPanel1.ColumnCount = 3;
+            for (int i = 0; i < 3; i++)
+                this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             for (int i = 0; i < this.lblFunzioniG.Length; i++)
             {
-                this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
                 this.lblFunzioniG[i] = new QuabeLix.ECS900DoppiaLabel();
                 this.lblFunzioniG[i].BackColor = System.Drawing.Color.Black;
                 this.lblFunzioniG[i].Dock = System.Windows.Forms.DockStyle.Fill;
                 this.lblFunzioniG[i].Name = "lblFunzioniG" + (i + 1);
                 this.lblFunzioniG[i].TabIndex = i;
                 this.lblFunzioniG[i].ECS900MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbl_ECS900MouseDown);
-                this.tableLayoutPanel1.Controls.Add(this.lblFunzioniG[i], i, 0);
+                this.tableLayoutPanel1.Controls.Add(this.lblFunzioniG[i], i % 3, i / 3);
             }
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 1;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.Size = new System.Drawing.Size(399, 76);
             this.tableLayoutPanel1.TabIndex = 125;
             // 
