@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
@@ -14,10 +14,7 @@ namespace QuabeLix.Tests
         // nessun allarme, nessuna banda aperta.
         static void Prepara(params string[] aChiaviValori)
         {
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(Path.GetTempPath(), "winvis_" + Guid.NewGuid().ToString("N") + ".xml");
-            for (int i = 0; i < aChiaviValori.Length; i += 2)
-                CWinvisConfigFile.ECS900AddElementToWinvisConfigFile(aChiaviValori[i], aChiaviValori[i + 1]);
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            FileImpostazioni(null, aChiaviValori);
             CGestioneMessaggi.ECS900LinguaImpostata = "ITALIANO";
             Module1.LivelloPasswordAttuale = 0;
             Module1.ImpostaAllarmi(new short[0], new short[0]);
@@ -26,22 +23,7 @@ namespace QuabeLix.Tests
             ECS900MessaggioTemporaneo.ECS900ChiudiMessaggiTemporaneiAttivi(null);
         }
 
-        static object Invoca(object o, string sMetodo, params object[] aArgomenti)
-        {
-            MethodInfo m = null;
-            for (Type t = o.GetType(); m == null && t != null; t = t.BaseType)
-                m = t.GetMethod(sMetodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            return m.Invoke(o, aArgomenti);
-        }
-
-        static T Campo<T>(object o, string sCampo)
-        {
-            FieldInfo f = null;
-            for (Type t = o.GetType(); f == null && t != null; t = t.BaseType)
-                f = t.GetField(sCampo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            return (T)f.GetValue(o);
-        }
-
+        // Qui il tocco chiama il gestore del pulsante direttamente
         static void Premi(ECS900Pulsante p) { Invoca(p, "btnPulsante_Click", p, EventArgs.Empty); }
 
         // Pannello allarmi mostrato, con il timer fermo: i cicli si danno a mano.
@@ -147,7 +129,7 @@ namespace QuabeLix.Tests
             Assert.Equal("Allarme 701 TESTO 701", lw.Items[0].SubItems[3].Text);
 
             Rectangle r = lw.GetItemRect(1);
-            Invoca(lista, "lwAllarmi_MouseClick", lw, new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, r.Y + r.Height / 2, 0));
+            Invoca(lista, "lwAllarmi_MouseClick", lw, Mouse(MouseButtons.Left, r.X + 5, r.Y + r.Height / 2));
             ECS900FormVisualizzaAllarmi det = Campo<ECS900FormVisualizzaAllarmi>(p, "pf");
             Assert.True(det.Visible);
             Assert.False(lista.Visible);
@@ -193,8 +175,7 @@ namespace QuabeLix.Tests
         {
             Prepara();
             Module1.TestiAllarmi[812] = new[] { "RIGA UNO", "RIGA DUE" };
-            Form host = new Form();
-            host.Show();
+            Form host = FormCon();
             ECS900VisualizzaTestoAllarme f = new ECS900VisualizzaTestoAllarme();
             Assert.False(f.ECS900RichiestaPermessoAvvioProcedura());
             Module1.LivelloPasswordAttuale = 20;
@@ -240,7 +221,7 @@ namespace QuabeLix.Tests
             Assert.Equal(0, b.Top);
 
             // Con AutoCloseBands diverso da ALL il clic chiude solo quella banda
-            Invoca(b, "frmMessaggioTemporaneo_KeyDown", b, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Invoca(b, "frmMessaggioTemporaneo_KeyDown", b, Mouse(MouseButtons.Left, 5, 5));
             Assert.False(b.Visible);
             Assert.True(c.Visible);
             Assert.Equal(0, c.Top);
@@ -249,7 +230,7 @@ namespace QuabeLix.Tests
             ECS900MessaggioTemporaneo d = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa("QUARTO", Color.Cyan, Color.Black, -1);
             CWinvisConfigFile.ECS900AddElementToWinvisConfigFile("AutoCloseBands", "ALL");
             CWinvisConfigFile.ECS900LoadWinvisConfigFile();
-            Invoca(c, "frmMessaggioTemporaneo_KeyDown", Campo<Label>(c, "label1"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Invoca(c, "frmMessaggioTemporaneo_KeyDown", Campo<Label>(c, "label1"), Mouse(MouseButtons.Left, 5, 5));
             Assert.False(c.Visible);
             Assert.False(d.Visible);
         }
@@ -273,16 +254,12 @@ namespace QuabeLix.Tests
         static bool m_bIconaVisibile;
         static DialogResult Rispondi(Func<DialogResult> Mostra, string sPulsante)
         {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            using (QuandoAperta<ECS900MsgBox>(box =>
             {
-                t.Stop();
-                ECS900MsgBox box = (ECS900MsgBox)typeof(ECS900MsgBox).GetField("m_pMsgBox", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
                 m_bIconaVisibile = Campo<PictureBox>(box, "pbIcona").Visible;
                 Premi(Campo<ECS900Pulsante>(box, sPulsante));
-            };
-            t.Start();
-            return Mostra();
+            }))
+                return Mostra();
         }
 
         [Fact]
@@ -321,12 +298,12 @@ namespace QuabeLix.Tests
 
             f.Show();
             Invoca(f, "tmrAggiornamento_Tick", f, EventArgs.Empty);
-            Assert.Equal("P1.PP", Campo<ECS900Label>(f, "lblPPName0").label1.Text);
-            Assert.Equal("3", Campo<ECS900Label>(f, "lblRPTValue0").label1.Text);
-            Assert.Equal("90", Campo<ECS900Label>(f, "lblFINValue0").label1.Text);
-            Assert.Equal("P2.PP", Campo<ECS900Label>(f, "lblPPName1").label1.Text);
-            Assert.Equal("1", Campo<ECS900Label>(f, "lblDICValue1").label1.Text);
-            Assert.Equal("20", Campo<ECS900Label>(f, "lblINIValue1").label1.Text);
+            Assert.Equal("P1.PP", Testo(f, "lblPPName0"));
+            Assert.Equal("3", Testo(f, "lblRPTValue0"));
+            Assert.Equal("90", Testo(f, "lblFINValue0"));
+            Assert.Equal("P2.PP", Testo(f, "lblPPName1"));
+            Assert.Equal("1", Testo(f, "lblDICValue1"));
+            Assert.Equal("20", Testo(f, "lblINIValue1"));
             f.Close();
         }
 
@@ -367,16 +344,16 @@ namespace QuabeLix.Tests
             Module1.RecordPPKeyCnc = "N10 G1 X5";
             ECS900InfoKeyCnc f = new ECS900InfoKeyCnc();
             f.Show();
-            Assert.Equal("Numero", Campo<ECS900Label>(f, "lblMsgNumero").label1.Text);
+            Assert.Equal("Numero", Testo(f, "lblMsgNumero"));
 
             f.ECS900AutoAggiorna(true);
             Timer t = Campo<Timer>(f, "tmrAggiorna");
             Assert.True(t.Enabled);
             Assert.Equal(500, t.Interval);
             Invoca(f, "tmrAggiorna_Tick", f, EventArgs.Empty);
-            Assert.Equal("12", Campo<ECS900Label>(f, "lblNumero").label1.Text);
-            Assert.Equal("3", Campo<ECS900Label>(f, "lblTipo").label1.Text);
-            Assert.Equal("N10 G1 X5", Campo<ECS900Label>(f, "lblRecordPP").label1.Text);
+            Assert.Equal("12", Testo(f, "lblNumero"));
+            Assert.Equal("3", Testo(f, "lblTipo"));
+            Assert.Equal("N10 G1 X5", Testo(f, "lblRecordPP"));
             f.ECS900AutoAggiorna(false);
             Assert.False(t.Enabled);
             f.Close();

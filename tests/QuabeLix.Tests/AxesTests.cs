@@ -1,49 +1,14 @@
 using System;
 using System.Drawing;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
     public class AxesTests
     {
-        static void Invoca(object o, string metodo, params object[] args)
-        {
-            Type t = o.GetType();
-            MethodInfo m = null;
-            for (; m == null && t != null; t = t.BaseType)
-                m = t.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            m.Invoke(o, args);
-        }
-
-        static T Campo<T>(object o, string nome)
-        {
-            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static Form FormCon(Control c)
-        {
-            Form f = new Form();
-            f.Controls.Add(c);
-            f.Show();
-            return f;
-        }
-
-        // Tocco su un ECS900Pulsante: la sua faccia e' il primo controllo
-        static void Premi(object host, string pulsante)
-        {
-            ((Button)Campo<ECS900Pulsante>(host, pulsante).Controls[0]).PerformClick();
-        }
-
-        // Tocco su un controllo qualsiasi (etichetta, pannello)
-        static void Tocca(Control c)
-        {
-            Invoca(c, "OnClick", EventArgs.Empty);
-        }
-
         // Assi del CNC stand-in, tutti con quota 0, e file di configurazione nuovo
         static void AssiCnc(params string[] nomi)
         {
@@ -68,8 +33,7 @@ namespace QuabeLix.Tests
             Module1.CncInRun = 0;
             Module1.CncInAlt = 0;
             Module1.GesFormAutomaticiCNC = 0;
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(Path.GetTempPath(), "assi_" + Guid.NewGuid().ToString("N") + ".xml");
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            FileImpostazioni();
         }
 
         static ECS900QuotaAsse2[] Righe(ECS900VisualizzatoreQuoteAssiConfigurati2 v)
@@ -147,7 +111,7 @@ namespace QuabeLix.Tests
             ECS900ListView lista = Campo<ECS900ListView>(v, "plista");
             lista.lwLista.SelectedItems.Clear();
             lista.lwLista.Items[voce].Selected = true;
-            Invoca(lista.lwLista, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Invoca(lista.lwLista, "OnMouseClick", Mouse(MouseButtons.Left, 5, 5));
         }
 
         [Fact]
@@ -246,25 +210,13 @@ namespace QuabeLix.Tests
 
                 Module1.ErroreInvioIndiceAsse = new InvalidOperationException("asse bloccato");
                 string titolo = null, testo = null;
-                Timer t = new Timer();
-                t.Interval = 200;
-                t.Tick += (s, e) =>
+                using (QuandoAperta<ECS900MsgBox>(box =>
                 {
-                    foreach (Form aperta in Application.OpenForms)
-                    {
-                        if (aperta is ECS900MsgBox && aperta.Visible)
-                        {
-                            t.Stop();
-                            titolo = Campo<Label>(aperta, "Titolo").Text;
-                            testo = Campo<Label>(aperta, "Testo").Text;
-                            aperta.Close();
-                            return;
-                        }
-                    }
-                };
-                t.Start();
-                Tocca(Campo<Label>(Righe(v)[1], "lblNomeAsseQuotePiccole"));
-                t.Stop();
+                    titolo = Campo<Label>(box, "Titolo").Text;
+                    testo = Campo<Label>(box, "Testo").Text;
+                    box.Close();
+                }))
+                    Tocca(Campo<Label>(Righe(v)[1], "lblNomeAsseQuotePiccole"));
                 Assert.Equal("Errore", titolo);
                 Assert.Equal("Selezione asse non riuscita, asse 1\nasse bloccato", testo);
                 Module1.ErroreInvioIndiceAsse = null;
@@ -393,12 +345,7 @@ namespace QuabeLix.Tests
                 barra.Value = 1;
                 Module1.StatoDrive[3] = 0x0002;
                 ECS900DiagnosticaDriveAsse drive3 = Campo<ECS900DiagnosticaDriveAsse[]>(d, "aDiagnosticaAsse")[3];
-                DateTime fine = DateTime.Now.AddSeconds(3);
-                while (Leds(drive3)[1].BackColor != Color.Lime && DateTime.Now < fine)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                Attendi(() => Leds(drive3)[1].BackColor == Color.Lime);
                 Assert.Equal(Color.Lime, Leds(drive3)[1].BackColor);
             }
         }

@@ -1,33 +1,30 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
     public class FilesTests : IDisposable
     {
         // Cartella temporanea del test, con i file che il test crea
-        readonly string dir = Path.Combine(Path.GetTempPath(), "files_" + Guid.NewGuid().ToString("N"));
+        readonly string dir = CartellaNuova();
 
         readonly string impostazioni = CWinvisConfigFile.ECS900PercorsoWinvisConfigFile;
 
         public FilesTests()
         {
-            Directory.CreateDirectory(dir);
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(dir, "WinvisConfig.xml");
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            FileImpostazioni(Path.Combine(dir, "WinvisConfig.xml"));
             Module1.LivelloPasswordAttuale = 0;
         }
 
         public void Dispose()
         {
             Module1.LivelloPasswordAttuale = 0;
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = impostazioni;
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            FileImpostazioni(impostazioni);
             Directory.Delete(dir, true);
         }
 
@@ -37,46 +34,6 @@ namespace QuabeLix.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(p));
             File.WriteAllText(p, testo);
             return p;
-        }
-
-        static T Campo<T>(object o, string nome)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(nome);
-        }
-
-        static void Invoca(object o, string metodo, params object[] args)
-        {
-            o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        // Fa girare i messaggi (timer, lavori in background) finche' la condizione e' vera o scade il tempo
-        static void Attendi(Func<bool> condizione)
-        {
-            DateTime fine = DateTime.Now.AddSeconds(5);
-            while (!condizione() && DateTime.Now < fine)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        // Preme un ECS900Pulsante (il suo pulsante interno)
-        static void Premi(object finestra, string nome)
-        {
-            ((Button)Campo<ECS900Pulsante>(finestra, nome).Controls[0]).PerformClick();
-        }
-
-        static Form FormCon(Control c)
-        {
-            Form f = new Form();
-            f.Controls.Add(c);
-            f.Show();
-            return f;
         }
 
         [Fact]
@@ -287,19 +244,13 @@ namespace QuabeLix.Tests
                 n.Aggiorna();
                 Assert.Equal("a.pp", nome.Text);
                 // L'operatore sceglie b.pp nella finestra modale e preme Ok
-                Timer t = new Timer { Interval = 100 };
-                t.Tick += (s, e) =>
+                Module1.LivelloPasswordAttuale = 20;
+                using (QuandoAperta<ECS900OpenFile>(scelta =>
                 {
-                    ECS900OpenFile scelta = Application.OpenForms.OfType<ECS900OpenFile>().FirstOrDefault(x => x.Visible);
-                    if (scelta == null) return;
-                    t.Stop();
                     Campo<ListBox>(scelta, "lbListaFiles").SelectedItem = "b.pp";
                     Campo<Button>(scelta, "button1").PerformClick();
-                };
-                Module1.LivelloPasswordAttuale = 20;
-                t.Start();
-                Invoca(nome, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                t.Dispose();
+                }))
+                    Invoca(nome, "OnMouseClick", Mouse(MouseButtons.Left, 5, 5));
                 Assert.Equal(Path.Combine(dir, "pp", "b.pp"), Module1.PPSelezionato);
                 Assert.Equal("b.pp", nome.Text);
             }
@@ -344,20 +295,11 @@ namespace QuabeLix.Tests
             using (Form f = FormCon(n))
             {
                 Label nome = Campo<Label>(n, "lblNomePP");
-                Invoca(nome, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Invoca(nome, "OnMouseClick", Mouse(MouseButtons.Left, 5, 5));
                 Assert.Null(Campo<ECS900OpenFile>(n, "fODPP"));
                 Module1.LivelloPasswordAttuale = 20;
-                Timer t = new Timer { Interval = 100 };
-                t.Tick += (s, e) =>
-                {
-                    ECS900OpenFile scelta = Application.OpenForms.OfType<ECS900OpenFile>().FirstOrDefault(x => x.Visible);
-                    if (scelta == null) return;
-                    t.Stop();
-                    Campo<Button>(scelta, "button2").PerformClick();
-                };
-                t.Start();
-                Invoca(nome, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                t.Dispose();
+                using (QuandoAperta<ECS900OpenFile>(scelta => Campo<Button>(scelta, "button2").PerformClick()))
+                    Invoca(nome, "OnMouseClick", Mouse(MouseButtons.Left, 5, 5));
                 Assert.Equal(a, Module1.PPSelezionato);
                 n.TipoInfoPP = ECS900VisualizzaNomePartProgramSelezionato.eTipoInfoPP.MOSTRAPATHPP;
                 n.Aggiorna();

@@ -2,10 +2,10 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
@@ -15,21 +15,13 @@ namespace QuabeLix.Tests
         // e riporta l'operatore al livello password piu' basso.
         static string FileTemporaneo()
         {
-            string sFile = Path.Combine(Path.GetTempPath(), "FrameworkTests_WinvisConfig.xml");
-            File.Delete(sFile);
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = sFile;
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            string sFile = FileImpostazioni();
             Module1.LivelloPasswordAttuale = 0;
             return sFile;
         }
 
         // Chiama un gestore privato o protetto della classe base, come lo chiamerebbe il suo evento.
-        static void Evento(object o, Type t, string sMetodo, EventArgs e)
-        {
-            t.GetMethod(sMetodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { o, e });
-        }
-
-        static MouseEventArgs Mouse(MouseButtons b, int x = 0, int y = 0) { return new MouseEventArgs(b, 1, x, y, 0); }
+        static void Evento(object o, string sMetodo, EventArgs e) { Invoca(o, sMetodo, o, e); }
 
         [Fact]
         public void FinestraEPannello_SalvanoERileggonoLeImpostazioni()
@@ -44,10 +36,8 @@ namespace QuabeLix.Tests
             f.ScriveImpostazioniFinestra();
             f.Close();
 
-            Form host = new Form();
             ECS900UserControl p = new ECS900UserControl { ECS900IdentificationControlString = "PANNELLO_PROVA", ECS900Resizeable = true };
-            host.Controls.Add(p);
-            host.Show();
+            Form host = FormCon(p);
             Assert.True(p.Visible);
             p.SetBounds(5, 6, 70, 80);
             p.Visible = false;
@@ -62,10 +52,8 @@ namespace QuabeLix.Tests
             Assert.False(f2.ECS900Resizeable);
             f2.Close();
 
-            Form host2 = new Form();
             ECS900UserControl p2 = new ECS900UserControl { ECS900IdentificationControlString = "PANNELLO_PROVA" };
-            host2.Controls.Add(p2);
-            host2.Show();
+            Form host2 = FormCon(p2);
             Assert.Equal(new Rectangle(5, 6, 70, 80), p2.Bounds);
             Assert.True(p2.ECS900Resizeable);
             Assert.False(p2.Visible);
@@ -79,28 +67,27 @@ namespace QuabeLix.Tests
             ECS900Form f = new ECS900Form { ECS900IdentificationControlString = "FINESTRA_MOBILE", ECS900Moveable = true, ECS900Resizeable = true };
             f.SetBounds(100, 100, 300, 200);
             f.Show();
-            Type t = typeof(ECS900Form);
 
-            Evento(f, t, "ECS900Form_MouseDown", Mouse(MouseButtons.Middle));
-            Form overlay = (Form)t.GetField("FormTemp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            Evento(f, "ECS900Form_MouseDown", Mouse(MouseButtons.Middle));
+            Form overlay = Campo<Form>(f, "FormTemp");
             Assert.True(overlay.Visible);
 
             overlay.Width = 350;
-            Evento(f, t, "FormTemp_MouseDown", Mouse(MouseButtons.Left, 10, 10));
-            Evento(f, t, "FormTemp_MouseMove", Mouse(MouseButtons.Left, 30, 15));
-            Evento(f, t, "FormTemp_MouseUp", Mouse(MouseButtons.Left, 30, 15));
+            Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Left, 10, 10));
+            Evento(f, "FormTemp_MouseMove", Mouse(MouseButtons.Left, 30, 15));
+            Evento(f, "FormTemp_MouseUp", Mouse(MouseButtons.Left, 30, 15));
             Assert.Equal(new Rectangle(120, 105, 350, 200), f.Bounds);
             CWinvisConfigFile.ECS900LoadWinvisConfigFile();
             Assert.Equal("120", CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("FINESTRA_MOBILE", "Left"));
             Assert.Equal("350", CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("FINESTRA_MOBILE", "Width"));
 
             // Il clic destro passa alle impostazioni lette all'apertura, e un altro clic torna indietro
-            Evento(f, t, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
+            Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
             Assert.Equal(new Rectangle(100, 100, 300, 200), f.Bounds);
-            Evento(f, t, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
+            Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
             Assert.Equal(new Rectangle(120, 105, 350, 200), f.Bounds);
 
-            Evento(f, t, "ECS900Form_KeyDown", new KeyEventArgs(Keys.Alt | Keys.F12));
+            Evento(f, "ECS900Form_KeyDown", new KeyEventArgs(Keys.Alt | Keys.F12));
             Assert.False(overlay.Visible);
             f.Close();
         }
@@ -108,23 +95,19 @@ namespace QuabeLix.Tests
         [Fact]
         public void ModoProgettazione_PannelloFissoNonEntraColClicCentrale_MobileSegueLOverlay()
         {
-            Form host = new Form { FormBorderStyle = FormBorderStyle.None };
             ECS900UserControl p = new ECS900UserControl();
-            host.Controls.Add(p);
-            host.Show();
-            Type t = typeof(ECS900UserControl);
-            FieldInfo campo = t.GetField("FormTemp", BindingFlags.Instance | BindingFlags.NonPublic);
+            Form host = Mostra(new Form { FormBorderStyle = FormBorderStyle.None }, p);
 
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
-            Assert.Null(campo.GetValue(p));
+            Assert.Null(Campo<Form>(p, "FormTemp"));
 
             p.ECS900Moveable = true;
             p.SetBounds(10, 20, 100, 50);
-            Evento(p, t, "ECS900UserControl_KeyDown", new KeyEventArgs(Keys.Alt | Keys.F12));
-            Form overlay = (Form)campo.GetValue(p);
+            Evento(p, "ECS900UserControl_KeyDown", new KeyEventArgs(Keys.Alt | Keys.F12));
+            Form overlay = Campo<Form>(p, "FormTemp");
             Assert.True(overlay.Visible);
-            Evento(p, t, "FormTemp_MouseDown", Mouse(MouseButtons.Left, 5, 5));
-            Evento(p, t, "FormTemp_MouseMove", Mouse(MouseButtons.Left, 25, 5));
+            Evento(p, "FormTemp_MouseDown", Mouse(MouseButtons.Left, 5, 5));
+            Evento(p, "FormTemp_MouseMove", Mouse(MouseButtons.Left, 25, 5));
             Assert.Equal(new Point(30, 20), p.Location);
             p.ECS900Resizeable = true;
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
@@ -140,10 +123,8 @@ namespace QuabeLix.Tests
         public void Permesso_NegatoSottoIlLivelloDellaFunzione_ConcessoDaQuelLivello()
         {
             FileTemporaneo();
-            Form host = new Form();
             ECS900UserControl p = new ECS900UserControl { Name = "PANNELLO_PROTETTO", ECS900PasswordLockable = true };
-            host.Controls.Add(p);
-            host.Show();
+            Form host = FormCon(p);
 
             // Di default nessuno passa: la funzione entra nel file col livello del cliente
             Assert.False(p.ECS900RichiestaPermessoAvvioProcedura());
@@ -189,24 +170,21 @@ namespace QuabeLix.Tests
         [Fact]
         public void ControlliPiccoli_FannoCioCheDiconoIMembri()
         {
-            Form host = new Form();
             ECS900DoppiaLabel dl = new ECS900DoppiaLabel();
             ECS900ComboBoxButton cb = new ECS900ComboBoxButton();
-            host.Controls.Add(dl);
-            host.Controls.Add(cb);
-            host.Show();
+            Form host = FormCon(dl, cb);
 
             dl.Height = 30;
             Assert.Equal(24f, dl.label2.Font.Size);
             int iClic = 0;
             dl.ECS900Click += (s, e) => iClic++;
-            dl.label2_Click(dl.label2, EventArgs.Empty);
+            Clic(dl);
             Assert.Equal(1, iClic);
 
             int iCambi = 0;
             cb.ECS900CheckedChanged += (s, e) => iCambi++;
             CheckBox box = cb.Controls.OfType<CheckBox>().Single();
-            typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            Tocca(box);
             Assert.True(cb.ECS900RestituisceChecked());
             Assert.Equal(Color.Green, box.BackColor);
             cb.ECS900ImpostaChecked(false);

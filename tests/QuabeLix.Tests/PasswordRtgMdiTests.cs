@@ -1,10 +1,9 @@
 using System;
 using System.Drawing;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
@@ -13,8 +12,7 @@ namespace QuabeLix.Tests
         // Stato del CNC e file delle impostazioni nuovi per ogni test
         static void Azzera()
         {
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(Path.GetTempPath(), "winvis_" + Guid.NewGuid().ToString("N") + ".xml");
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            FileImpostazioni();
             Module1.LivelloPasswordAttuale = 0;
             Module1.NomeUtenteLivello = new string[31];
             Module1.PasswordLivello = new string[31];
@@ -22,33 +20,6 @@ namespace QuabeLix.Tests
             Module1.FormVisualizzazione = 0;
             Module1.UltimoComandoRicevuto = -1;
             Module1.RigheMDIRicevute.Clear();
-        }
-
-        static T Campo<T>(object o, string sCampo)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(sCampo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null)
-                    return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(sCampo);
-        }
-
-        static void Invoca(object o, string sMetodo, params object[] aArgomenti)
-        {
-            o.GetType().GetMethod(sMetodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, aArgomenti);
-        }
-
-        // Premo il pulsante come l'operatore: click sulla sua faccia (solo se visibile e abilitato)
-        static void Premi(ECS900Pulsante p)
-        {
-            Campo<Button>(p, "btnPulsante").PerformClick();
-        }
-
-        static string Testo(object o, string sLabel)
-        {
-            return Campo<ECS900Label>(o, sLabel).label1.Text;
         }
 
         static bool Visibile(object o, string sPulsante)
@@ -82,7 +53,7 @@ namespace QuabeLix.Tests
             Assert.True(d.Visible);
             Campo<TextBox>(d, "txtNuovaPassword").Text = "nuova3";
             Campo<TextBox>(d, "txtConfermaPassword").Text = "nuova3";
-            Premi(Campo<ECS900Pulsante>(d, "btnConferma"));
+            Premi(d, "btnConferma");
 
             Assert.False(d.Visible);
             Assert.Equal("nuova3", Module1.PasswordLivello[3]);
@@ -123,7 +94,7 @@ namespace QuabeLix.Tests
             // conferma diversa: niente scritto, il dialogo resta aperto
             Campo<TextBox>(c, "txtNuovaPassword").Text = "abc";
             Campo<TextBox>(c, "txtConfermaPassword").Text = "abd";
-            Premi(Campo<ECS900Pulsante>(c, "btnConferma"));
+            Premi(c, "btnConferma");
             Assert.True(c.Visible);
             Assert.Null(Module1.PasswordLivello[30]);
 
@@ -142,10 +113,8 @@ namespace QuabeLix.Tests
         public void RTG_PulsantiSeguonoIlModo_ComandiPassatiAlCNC_PrevNext()
         {
             Azzera();
-            Form host = new Form();
             ECS900GraficaRealTimeConPulsanti g = new ECS900GraficaRealTimeConPulsanti();
-            host.Controls.Add(g);
-            host.Show();
+            Form host = FormCon(g);
             DORDANOR900ComandiRTG c = Campo<DORDANOR900ComandiRTG>(g, "ComandiRTG");
             ECS900GraficaRealTime r = Campo<ECS900GraficaRealTime>(g, "ecS900GraficaRealTime1");
 
@@ -157,17 +126,17 @@ namespace QuabeLix.Tests
             Module1.ModoCNC = 1024;
             g.Aggiorna();
             Assert.True(Visibile(c, "btnPrev") && Visibile(c, "btnNext") && Visibile(c, "btnTestoPP"));
-            Premi(Campo<ECS900Pulsante>(c, "btnNext"));
-            Premi(Campo<ECS900Pulsante>(c, "btnNext"));
-            Premi(Campo<ECS900Pulsante>(c, "btnPrev"));
+            Premi(c, "btnNext");
+            Premi(c, "btnNext");
+            Premi(c, "btnPrev");
             Assert.Equal(1, r.IndiceRicercaGrafica);
 
-            Premi(Campo<ECS900Pulsante>(c, "btnViste"));
+            Premi(c, "btnViste");
             Assert.True(Visibile(c, "btnVis1") && Visibile(c, "btnUscita"));
             Assert.False(Visibile(c, "btnViste") || Visibile(c, "btnPrev"));
-            Premi(Campo<ECS900Pulsante>(c, "btnXZ"));
+            Premi(c, "btnXZ");
             Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.RTGVISTA13, Module1.UltimoComandoRicevuto);
-            Premi(Campo<ECS900Pulsante>(c, "btnUscita"));
+            Premi(c, "btnUscita");
             Assert.True(Visibile(c, "btnViste") && Visibile(c, "btnPrev"));
             Assert.False(Visibile(c, "btnVis1"));
 
@@ -181,23 +150,19 @@ namespace QuabeLix.Tests
         public void RTG_StatoGrandePiccolaEPosizioneSalvatiERiletti()
         {
             Azzera();
-            Form host = new Form { Size = new Size(1100, 1100) };
             ECS900GraficaRealTimeConPulsanti g = new ECS900GraficaRealTimeConPulsanti();
-            host.Controls.Add(g);
-            host.Show();
+            Form host = Mostra(new Form { Size = new Size(1100, 1100) }, g);
             g.SetBounds(10, 20, 500, 300);
-            Premi(Campo<ECS900Pulsante>(Campo<DORDANOR900ComandiRTG>(g, "ComandiRTG"), "btnBigWin"));
+            Premi(Campo<DORDANOR900ComandiRTG>(g, "ComandiRTG"), "btnBigWin");
             Assert.True(g.ECS900RestituisceStatoDimensioneFinestra());
             Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.RTGBIGWIN, Module1.UltimoComandoRicevuto);
             Rectangle Grande = g.Bounds;
 
-            Form host2 = new Form { Size = new Size(1100, 1100) };
             ECS900GraficaRealTimeConPulsanti g2 = new ECS900GraficaRealTimeConPulsanti();
-            host2.Controls.Add(g2);
-            host2.Show();
+            Form host2 = Mostra(new Form { Size = new Size(1100, 1100) }, g2);
             Assert.True(g2.ECS900RestituisceStatoDimensioneFinestra());
             Assert.Equal(Grande, g2.Bounds);
-            Premi(Campo<ECS900Pulsante>(Campo<DORDANOR900ComandiRTG>(g2, "ComandiRTG"), "btnBigWin"));
+            Premi(Campo<DORDANOR900ComandiRTG>(g2, "ComandiRTG"), "btnBigWin");
             Assert.False(g2.ECS900RestituisceStatoDimensioneFinestra());
             Assert.Equal(new Rectangle(10, 20, 500, 300), g2.Bounds);
             host.Close();
@@ -215,29 +180,29 @@ namespace QuabeLix.Tests
             Assert.Equal(new Size(75, 68), k.Size);
 
             // il tasto di ritorno apre e richiude la tastiera
-            Premi(Campo<ECS900Pulsante>(k, "btnUscita"));
+            Premi(k, "btnUscita");
             Assert.Equal(.8, k.Opacity);
             Assert.Same(Campo<ECS900Pulsante>(k, "btnUscita"), k.GetChildAtPoint(new Point(35, k.ClientSize.Height - 10)));
-            Premi(Campo<ECS900Pulsante>(k, "btnUscita"));
+            Premi(k, "btnUscita");
             Assert.Equal(.3, k.Opacity);
             Assert.Same(Campo<ECS900Pulsante>(k, "btnUscita"), k.GetChildAtPoint(new Point(35, 10)));
-            Premi(Campo<ECS900Pulsante>(k, "btnUscita"));
+            Premi(k, "btnUscita");
             Assert.True(Visibile(k, "btnViste") && Visibile(k, "btnFind"));
             // senza il bit 1024 il tasto Find non apre il gruppo find
-            Premi(Campo<ECS900Pulsante>(k, "btnFind"));
+            Premi(k, "btnFind");
             Assert.False(Visibile(k, "btnFindGrafico"));
 
-            Premi(Campo<ECS900Pulsante>(k, "btnViste"));
+            Premi(k, "btnViste");
             Assert.True(Visibile(k, "btnVis1") && Visibile(k, "btnRotazione90"));
-            Premi(Campo<ECS900Pulsante>(k, "btnVis1"));
+            Premi(k, "btnVis1");
             Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.RTGVISTA1, Module1.UltimoComandoRicevuto);
             Assert.Equal(.3, k.Opacity);
             Assert.Equal(new Size(75, 68), k.Size);
             Assert.Same(Campo<ECS900Pulsante>(k, "btnUscita"), k.GetChildAtPoint(new Point(35, 10)));
 
             Module1.ModoCNC = 1024;
-            Premi(Campo<ECS900Pulsante>(k, "btnUscita"));
-            Premi(Campo<ECS900Pulsante>(k, "btnFind"));
+            Premi(k, "btnUscita");
+            Premi(k, "btnFind");
             Assert.True(Visibile(k, "btnFindGrafico") && Visibile(k, "btnTestoPP"));
             Assert.False(Visibile(k, "btnViste"));
             k.Close();
@@ -249,11 +214,9 @@ namespace QuabeLix.Tests
         public void MDI_RigheAlCNC_VisibilitaEFont()
         {
             Azzera();
-            Form host = new Form();
             DORDANOR900MDI m = new DORDANOR900MDI();
-            host.Controls.Add(m);
             m.setActive(true);
-            host.Show();
+            Form host = FormCon(m);
             Assert.True(m.Visible);
             RichTextBox rtb = Campo<RichTextBox>(m, "rtbMDI");
 
@@ -261,7 +224,7 @@ namespace QuabeLix.Tests
             rtb.SelectionStart = rtb.TextLength;
             Invoca(m, "rtbMDI_KeyUp", rtb, new KeyEventArgs(Keys.Enter));
             rtb.SelectionStart = 2;
-            Invoca(m, "rtbMDI_MouseUp", rtb, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Invoca(m, "rtbMDI_MouseUp", rtb, Mouse(MouseButtons.Left));
             Assert.Equal(new[] { "G1 Y5", "G0 X10" }, Module1.RigheMDIRicevute);
 
             m.DORDANOR900ImpostaSizeFont(14f);
@@ -283,17 +246,15 @@ namespace QuabeLix.Tests
         public void MDI_ClickSullaStessaRigaNonRinvia_InvioRinviaLaRigaCorretta()
         {
             Azzera();
-            Form host = new Form();
             DORDANOR900MDI m = new DORDANOR900MDI();
-            host.Controls.Add(m);
             m.setActive(true);
-            host.Show();
+            Form host = FormCon(m);
             RichTextBox rtb = Campo<RichTextBox>(m, "rtbMDI");
 
             rtb.Text = "G0 X10\n";
             rtb.SelectionStart = 1;
-            Invoca(m, "rtbMDI_MouseUp", rtb, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            Invoca(m, "rtbMDI_MouseUp", rtb, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Invoca(m, "rtbMDI_MouseUp", rtb, Mouse(MouseButtons.Left));
+            Invoca(m, "rtbMDI_MouseUp", rtb, Mouse(MouseButtons.Left));
             rtb.Text = "G0 X20\n";
             rtb.SelectionStart = rtb.TextLength;
             Invoca(m, "rtbMDI_KeyUp", rtb, new KeyEventArgs(Keys.Enter));
@@ -304,10 +265,8 @@ namespace QuabeLix.Tests
         [Fact]
         public void ComandoMDIAttivo_LoadAllineaLEtichettaCheLHostRiempie()
         {
-            Form host = new Form();
             ECS900ComandoMDIAttivo a = new ECS900ComandoMDIAttivo();
-            host.Controls.Add(a);
-            host.Show();
+            Form host = FormCon(a);
             Assert.Equal(ContentAlignment.MiddleLeft, a.lblComandoAttivo.label1.TextAlign);
             host.Close();
         }

@@ -1,39 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
     public class SharedControlsTests
     {
-        // Chiama un metodo protetto o privato (OnClick, OnMouseDown, ...) di un controllo
-        static void Invoca(object o, string metodo, params object[] args)
-        {
-            Type t = o.GetType();
-            MethodInfo m = null;
-            for (; m == null && t != null; t = t.BaseType)
-                m = t.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            m.Invoke(o, args);
-        }
-
-        static T Campo<T>(object o, string nome)
-        {
-            return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static Form FormCon(Control c)
-        {
-            Form f = new Form();
-            f.Controls.Add(c);
-            f.Show();
-            return f;
-        }
-
         [Fact]
         public void Pulsante_MostraIlTestoInOgniClasseDiDimensione()
         {
@@ -84,8 +60,7 @@ namespace QuabeLix.Tests
                 Assert.Equal(-1, Module1.UltimoComandoRicevuto);
 
                 // Protetto da password, sotto il livello richiesto: nessun click, nessun comando
-                CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(Path.GetTempPath(), "pulsante_" + Guid.NewGuid().ToString("N") + ".xml");
-                CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+                FileImpostazioni();
                 Module1.LivelloPasswordAttuale = 0;
                 p.ECS900IdentificationControlString = "DEBUG_PLC";
                 p.ECS900PasswordLockable = true;
@@ -106,8 +81,8 @@ namespace QuabeLix.Tests
                 MouseEventArgs giu = null, su = null;
                 p.ECS900MouseDown += (s, e) => giu = e;
                 p.ECS900MouseUp += (s, e) => su = e;
-                Invoca(p.Controls[0], "OnMouseDown", new MouseEventArgs(MouseButtons.Middle, 1, 5, 7, 0));
-                Invoca(p.Controls[0], "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 6, 8, 0));
+                Invoca(p.Controls[0], "OnMouseDown", Mouse(MouseButtons.Middle, 5, 7));
+                Invoca(p.Controls[0], "OnMouseUp", Mouse(MouseButtons.Left, 6, 8));
                 Assert.Equal(MouseButtons.Middle, giu.Button);
                 Assert.Equal(new Point(5, 7), giu.Location);
                 Assert.Equal(new Point(6, 8), su.Location);
@@ -125,8 +100,8 @@ namespace QuabeLix.Tests
                 l.ECS900Click += (s, e) => clicks++;
                 l.ECS900MouseDown += (s, e) => giu = e;
                 l.label1.Text = "AUTO";
-                Invoca(l.label1, "OnClick", EventArgs.Empty);
-                Invoca(l.label1, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 3, 4, 0));
+                Tocca(l.label1);
+                Invoca(l.label1, "OnMouseDown", Mouse(MouseButtons.Left, 3, 4));
                 Assert.Equal(1, clicks);
                 Assert.Equal(new Point(3, 4), giu.Location);
             }
@@ -148,7 +123,7 @@ namespace QuabeLix.Tests
                 int scelta = -1;
                 lista.ECS900lwLista_MouseClick += () => scelta = lista.lwLista.SelectedIndices[0];
                 lista.lwLista.Items[4].Selected = true;
-                Invoca(lista.lwLista, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                Invoca(lista.lwLista, "OnMouseClick", Mouse(MouseButtons.Left, 10, 10));
                 Assert.Equal(4, scelta);
             }
         }
@@ -162,7 +137,7 @@ namespace QuabeLix.Tests
                 lista.ECS900CompilaLista(new[] { "1" }, new string[,] { { "a", "b" } }, 1, 2);
                 int avvisi = 0;
                 lista.ECS900lwLista_MouseClick += () => { avvisi++; int i = lista.lwLista.SelectedIndices[0]; };
-                Invoca(lista.lwLista, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 200, 190, 0));
+                Invoca(lista.lwLista, "OnMouseClick", Mouse(MouseButtons.Left, 200, 190));
                 Assert.Equal(0, avvisi);
             }
         }
@@ -186,7 +161,7 @@ namespace QuabeLix.Tests
                     Assert.Equal("Origini", m.ECS900ReadMessage(idPrima, 2801));
 
                     lista.Items[1].Selected = true;
-                    Invoca(lista, "OnClick", EventArgs.Empty);
+                    Tocca(lista);
                     Assert.Equal("ENGLISH", CGestioneMessaggi.ECS900LinguaImpostata);
 
                     // Il prossimo caricamento legge la nuova lingua; i testi gia' caricati restano

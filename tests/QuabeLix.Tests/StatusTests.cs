@@ -3,22 +3,20 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
     public class StatusTests : IDisposable
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "status_" + Guid.NewGuid().ToString("N"));
+        readonly string dir = CartellaNuova();
 
         public StatusTests()
         {
-            Directory.CreateDirectory(dir);
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(dir, "WinvisConfig.xml");
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            FileImpostazioni(Path.Combine(dir, "WinvisConfig.xml"));
             Module1.LivelloPasswordAttuale = 0;
             Module1.UltimoComandoRicevuto = -1;
             Module1.ModoCNC = 0;
@@ -35,39 +33,14 @@ namespace QuabeLix.Tests
 
         public void Dispose() { Directory.Delete(dir, true); }
 
-        static T Campo<T>(object o, string nome)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(nome);
-        }
-
-        static void Invoca(object o, string metodo, params object[] args)
-        {
-            o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
         static readonly MouseEventArgs Mouse = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
 
-        // Pressione di un pulsante: click sulla faccia, poi rilascio
+        // Pressione di un pulsante: click sulla faccia, poi rilascio (qui i gestori si chiamano direttamente)
         static void Premi(ECS900Pulsante b)
         {
             Invoca(b, "btnPulsante_Click", b, EventArgs.Empty);
             Invoca(b, "btnPulsante_MouseUp", b, Mouse);
         }
-
-        static Form FormCon(Control c)
-        {
-            Form f = new Form();
-            f.Controls.Add(c);
-            f.Show();
-            return f;
-        }
-
-        static string Testo(object o, string etichetta) { return Campo<ECS900Label>(o, etichetta).label1.Text; }
 
         // ---------------------------------------------------------------- selettore ambienti
 
@@ -343,14 +316,12 @@ namespace QuabeLix.Tests
             ECS900Speed s = new ECS900Speed();
             s.StringaIniziale = "S1";
             ECS900RTSAttivo r = new ECS900RTSAttivo();
-            using (Form f = new Form())
+            using (Form f = FormCon(o, s, r))
             {
-                f.Controls.AddRange(new Control[] { o, s, r });
-                f.Show();
                 Assert.Equal("S2%", o.label1.Text);
                 Assert.Equal("100", o.label2.Text);
                 Assert.Equal("S1", s.label1.Text);
-                Assert.Equal("RTSON", Campo<ECS900Label>(r, "label1").label1.Text);
+                Assert.Equal("RTSON", Testo(r, "label1"));
             }
         }
     }

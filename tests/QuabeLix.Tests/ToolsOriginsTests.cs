@@ -1,10 +1,10 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
 using Xunit;
+using static QuabeLix.Tests.Prova;
 
 namespace QuabeLix.Tests
 {
@@ -13,8 +13,7 @@ namespace QuabeLix.Tests
         // File delle impostazioni nuovo e stato utensili/origini/funzioni del CNC azzerato
         static void Azzera()
         {
-            CWinvisConfigFile.ECS900PercorsoWinvisConfigFile = Path.Combine(Path.GetTempPath(), "winvis_" + Guid.NewGuid().ToString("N") + ".xml");
-            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            FileImpostazioni();
             Module1.LivelloPasswordAttuale = 0;
             Module1.UltimoComandoRicevuto = -1;
             Module1.CorrettoreAttivo = 0;
@@ -25,37 +24,8 @@ namespace QuabeLix.Tests
             Module1.FunzioneMAttiva = Module1.FunzioneMMandrino = Module1.FunzioneMGamma = 0;
         }
 
-        static object Invoca(object o, string sMetodo, params object[] aArgomenti)
-        {
-            Type t = o.GetType();
-            MethodInfo m = null;
-            for (; m == null && t != null; t = t.BaseType)
-                m = t.GetMethod(sMetodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            return m.Invoke(o, aArgomenti);
-        }
-
-        static T Campo<T>(object o, string sCampo)
-        {
-            Type t = o.GetType();
-            FieldInfo f = null;
-            for (; f == null && t != null; t = t.BaseType)
-                f = t.GetField(sCampo, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-            return (T)f.GetValue(o);
-        }
-
-        static Form FormCon(params Control[] c)
-        {
-            Form f = new Form { Width = 900, Height = 500 };
-            f.Controls.AddRange(c);
-            f.Show();
-            return f;
-        }
-
-        // Un clic del operatore su una doppia label (ECS900Click dalla label del valore)
-        static void Clic(ECS900DoppiaLabel l) { l.label2_Click(l.label2, EventArgs.Empty); }
-
-        // Un clic sulla faccia di un ECS900Pulsante
-        static void Premi(ECS900Pulsante p) { ((Button)p.Controls[0]).PerformClick(); }
+        // Qui il form ospite e' piu' grande (900 x 500)
+        static Form FormCon(Control c) { return Mostra(new Form { Width = 900, Height = 500 }, c); }
 
         static T Figlio<T>(Control c) where T : Control { return c.Controls.OfType<T>().Single(); }
 
@@ -70,7 +40,7 @@ namespace QuabeLix.Tests
                 ECS900InfoTools barra = Figlio<ECS900InfoTools>(f);
                 Assert.True(barra.Visible);
 
-                Premi(Campo<ECS900Pulsante>(barra, "btnModificaOffset"));
+                Premi(barra, "btnModificaOffset");
                 Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.TOOLMODIF_OFFSET_MCODE, Module1.UltimoComandoRicevuto);
                 Assert.False(barra.Visible);
 
@@ -126,7 +96,7 @@ namespace QuabeLix.Tests
                 Assert.False(Campo<ECS900Pulsante>(barra, "btnPresetL1O").Visible);
 
                 // Secondo clic: il pannello dei dati si chiude
-                Premi(Campo<ECS900Pulsante>(barra, "btnVisualizzaUtensileAttuale"));
+                Premi(barra, "btnVisualizzaUtensileAttuale");
                 Assert.False(dati.Visible);
             }
         }
@@ -162,11 +132,11 @@ namespace QuabeLix.Tests
                 Assert.Equal("Origini", barra.Text);
 
                 // L'origine attiva consegna il comando e lascia la barra aperta
-                Premi(Campo<ECS900Pulsante>(barra, "btnMostraOrigineAttuale"));
+                Premi(barra, "btnMostraOrigineAttuale");
                 Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.ORIGVIEW_ACTIVE_MCODE, Module1.UltimoComandoRicevuto);
                 Assert.True(barra.Visible);
                 // Modifica: consegna e chiude
-                Premi(Campo<ECS900Pulsante>(barra, "btnModificaOrigini"));
+                Premi(barra, "btnModificaOrigini");
                 Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.ORIGMODIFY_MCODE, Module1.UltimoComandoRicevuto);
                 Assert.False(barra.Visible);
 
@@ -212,7 +182,7 @@ namespace QuabeLix.Tests
                 Assert.Equal("0  1.000  2.000  3.000  4.000", lista.Items[1].Text);
                 Assert.Equal("1  -10.500  0.000  250.125  90.000", lista.Items[2].Text);
 
-                Premi(Campo<ECS900Pulsante>(l, "dordaNor900Pulsante2"));
+                Premi(l, "dordaNor900Pulsante2");
                 Assert.False(l.Visible);
                 Assert.Equal(-1, Module1.UltimoComandoRicevuto);
             }
