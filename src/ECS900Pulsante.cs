@@ -109,7 +109,9 @@ namespace QuabeLix
 			// btnPulsante
 			// 
 			this.btnPulsante.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-			this.btnPulsante.Dock = System.Windows.Forms.DockStyle.Fill;
+			// Ancorata e non Dock Fill: con AutoSize il controllo resta grande quanto la faccia
+			this.btnPulsante.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.btnPulsante.Size = new System.Drawing.Size(68, 65);
 			this.btnPulsante.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.btnPulsante.Location = new System.Drawing.Point(1, 1);
 			this.btnPulsante.Margin = new System.Windows.Forms.Padding(0);
