@@ -39,27 +39,27 @@ static class Program
         Module1.TestiAllarmi[501] = new[] { "Asse X fuori limite", "Controllare il finecorsa" };
         Module1.ImpostaAllarmi(new short[] { 501 }, new short[] { 4 });
 
-        Form f = new Form { Text = "QuabeLix", ClientSize = new Size(1024, 768), BackColor = Color.Black, ForeColor = Color.White };
-        ECS900SelettoreAmbienti selettore = (ECS900SelettoreAmbienti)Metti(f, new ECS900SelettoreAmbienti(), 800, 0, 218, 300);
+        Form f = new Form { Text = "QuabeLix", ClientSize = new Size(1280, 800), BackColor = Color.Black, ForeColor = Color.White };
+        ECS900SelettoreAmbienti selettore = (ECS900SelettoreAmbienti)Metti(f, new ECS900SelettoreAmbienti(), 1010, 0, 260, 160);
         selettore.ECS900MostraPulsanteMenuConfigurabile();
-        ECS900VisualizzaModoCNCAttivo modo = (ECS900VisualizzaModoCNCAttivo)Metti(f, new ECS900VisualizzaModoCNCAttivo(), 0, 0, 400, 70);
-        ECS900VisualizzaStatiCNC stati = (ECS900VisualizzaStatiCNC)Metti(f, new ECS900VisualizzaStatiCNC(), 410, 0, 380, 70);
-        ECS900UtensileMontato t = (ECS900UtensileMontato)Metti(f, new ECS900UtensileMontato(), 0, 80, 120, 40);
-        ECS900CorrettoreAttivo d = (ECS900CorrettoreAttivo)Metti(f, new ECS900CorrettoreAttivo(), 130, 80, 120, 40);
-        ECS900OrigineAttiva o = (ECS900OrigineAttiva)Metti(f, new ECS900OrigineAttiva(), 260, 80, 120, 40);
-        Panel pGM = (Panel)Metti(f, new Panel(), 390, 80, 250, 40);
-        Metti(pGM, new DORDANOR900VisualizzaFunzioneG(), 0, 0, 120, 40);
-        Metti(pGM, new DORDANOR900VisualizzaFunzioneM(), 130, 0, 120, 40);
-        ECS900Override ov = (ECS900Override)Metti(f, new ECS900Override(), 650, 80, 140, 40);
-        ECS900Speed sp = (ECS900Speed)Metti(f, new ECS900Speed(), 650, 130, 140, 40);
-        ECS900VisualizzaNomePartProgramSelezionato nome = (ECS900VisualizzaNomePartProgramSelezionato)Metti(f, new ECS900VisualizzaNomePartProgramSelezionato(), 0, 130, 640, 40);
-        ECS900VisualizzazionePartProgram viewer = (ECS900VisualizzazionePartProgram)Metti(f, new ECS900VisualizzazionePartProgram(), 0, 180, 640, 200);
-        ECS900GraficaRealTimeConPulsanti rtg = (ECS900GraficaRealTimeConPulsanti)Metti(f, new ECS900GraficaRealTimeConPulsanti(), 0, 390, 640, 300);
-        ECS900VisualizzatoreQuoteAssiConfigurati2 quote = (ECS900VisualizzatoreQuoteAssiConfigurati2)Metti(f, new ECS900VisualizzatoreQuoteAssiConfigurati2(), 650, 180, 360, 200);
+        ECS900VisualizzaModoCNCAttivo modo = (ECS900VisualizzaModoCNCAttivo)Metti(f, new ECS900VisualizzaModoCNCAttivo(), 0, 0, 622, 106);
+        ECS900VisualizzaStatiCNC stati = (ECS900VisualizzaStatiCNC)Metti(f, new ECS900VisualizzaStatiCNC(), 630, 0, 380, 70);
+        ECS900UtensileMontato t = (ECS900UtensileMontato)Metti(f, new ECS900UtensileMontato(), 0, 110, 120, 40);
+        ECS900CorrettoreAttivo d = (ECS900CorrettoreAttivo)Metti(f, new ECS900CorrettoreAttivo(), 130, 110, 120, 40);
+        ECS900OrigineAttiva o = (ECS900OrigineAttiva)Metti(f, new ECS900OrigineAttiva(), 260, 110, 120, 40);
+        Panel pGM = (Panel)Metti(f, new Panel(), 390, 110, 300, 40);
+        Metti(pGM, new DORDANOR900VisualizzaFunzioneG(), 0, 0, 140, 40);
+        Metti(pGM, new DORDANOR900VisualizzaFunzioneM(), 150, 0, 150, 40);
+        ECS900Override ov = (ECS900Override)Metti(f, new ECS900Override(), 700, 110, 200, 40);
+        ECS900Speed sp = (ECS900Speed)Metti(f, new ECS900Speed { StringaIniziale = "SPEED" }, 700, 160, 300, 40);
+        ECS900VisualizzaNomePartProgramSelezionato nome = (ECS900VisualizzaNomePartProgramSelezionato)Metti(f, new ECS900VisualizzaNomePartProgramSelezionato(), 0, 160, 640, 40);
+        ECS900VisualizzazionePartProgram viewer = (ECS900VisualizzazionePartProgram)Metti(f, new ECS900VisualizzazionePartProgram(), 0, 210, 640, 200);
+        ECS900GraficaRealTimeConPulsanti rtg = (ECS900GraficaRealTimeConPulsanti)Metti(f, new ECS900GraficaRealTimeConPulsanti(), 0, 420, 640, 300);
+        ECS900VisualizzatoreQuoteAssiConfigurati2 quote = (ECS900VisualizzatoreQuoteAssiConfigurati2)Metti(f, new ECS900VisualizzatoreQuoteAssiConfigurati2(), 650, 210, 360, 200);
         quote.ECS900SetParent(f);
         DORDANOR900MDI mdi = new DORDANOR900MDI();
         mdi.setActive(true);
-        Metti(f, mdi, 650, 570, 360, 120);
+        Metti(f, mdi, 650, 600, 360, 120);
 
         Timer timer = new Timer { Interval = 500 };
         timer.Tick += (s, e) => { modo.Aggiorna(); stati.Aggiorna(); d.Aggiorna(); nome.Aggiorna(); viewer.Aggiorna(); rtg.Aggiorna(); mdi.Aggiorna(); quote.AggiornaVisualizzazione(); };
@@ -67,7 +67,7 @@ static class Program
         {
             ECS900VisualizzaAllarmi allarmi = new ECS900VisualizzaAllarmi();
             allarmi.Show(f);
-            allarmi.Location = new Point(f.Left + 957, f.Top + 700);
+            allarmi.Location = new Point(f.Left + 1100, f.Top + 680);
             t.label2.Text = "12"; o.label2.Text = "54"; ov.label2.Text = "100"; sp.label2.Text = "1200";
             timer.Start();
         };
