@@ -373,7 +373,8 @@ namespace QuabeLix
             // DORDANOR900ComandiRTG
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // Nessuna scala: i tasti hanno posizioni fisse in pixel e la loro dimensione non scala
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(32)))), ((int)(((byte)(32)))));
             this.Controls.Add(this.btnNext);
             this.Controls.Add(this.btnPrev);

@@ -190,6 +190,8 @@ namespace QuabeLix
         /// </summary>
         private void CompilaListaAssiDaFareSet(ushort modo)
         {
+            // La lista si ricompila a ogni aggiornamento: l'asse scelto dall'operatore resta scelto
+            object AsseSelezionato = this.lbAssiDaSettare.SelectedItem;
             this.SvuotaLista();
             this.NumeroAssiConfigurati = Module1.NumeroAssiConfigurati;
             this.NumeroAssiDaFareSet = 0;
@@ -201,6 +203,7 @@ namespace QuabeLix
                     this.NumeroAssiDaFareSet++;
                 }
             }
+            this.lbAssiDaSettare.SelectedItem = AsseSelezionato;
         }
   private void InitializeComponent()
         {

@@ -114,6 +114,8 @@ namespace QuabeLix
                 m_lOrigini = new ECS900ListView();
                 m_lOrigini.Name = "LISTATIPOQUOTADX";
                 m_lOrigini.ECS900Moveable = true;
+                // Una riga per origine (in vista a icone le righe andrebbero a capo troncate)
+                m_lOrigini.lwLista.View = View.List;
                 m_lOrigini.LeggeImpostazioniFinestra();
             }
             // Clearing first stops rows piling up when Load runs again.

@@ -40,7 +40,9 @@ namespace QuabeLix
             // 
             // lblTempo
             // 
-            this.lblTempo.BackColor = System.Drawing.Color.Black;
+            // Trasparente: il conto alla rovescia si legge sul grigio (testo bianco) e sul giallo (testo nero)
+            this.lblTempo.BackColor = System.Drawing.Color.Transparent;
+            this.lblTempo.ForeColor = System.Drawing.Color.White;
             this.lblTempo.Location = new System.Drawing.Point(61, 136);
             this.lblTempo.Name = "lblTempo";
             this.lblTempo.Size = new System.Drawing.Size(906, 460);

@@ -618,6 +618,8 @@ namespace QuabeLix
 			// disabled until something enables them again; OK and Exit themselves are not
 			// affected.
 			this.ECS900EnableButtons(false);
+			// Chiusa come dialogo modale: con il solo Hide, Mono lascia disabilitata la finestra sotto
+			this.DialogResult = DialogResult.OK;
 			this.Hide();
 		}
 
@@ -629,6 +631,7 @@ namespace QuabeLix
 		{
 			this.tbDestinationFileName.Text = "";
 			this.ECS900EnableButtons(false);
+			this.DialogResult = DialogResult.Cancel;
 			this.Hide();
 		}
 

@@ -608,6 +608,8 @@ namespace QuabeLix
             // The location buttons are disabled on the way out, and they remain disabled the next
             // time this instance is shown.
             this.ECS900EnableButtons(false);
+            // Chiusa come dialogo modale: con il solo Hide, Mono lascia disabilitata la finestra sotto
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
 
@@ -640,6 +642,7 @@ namespace QuabeLix
         private void btnOk_ECS900Click(object sender, EventArgs e)
         {
             this.ECS900EnableButtons(false);
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
 

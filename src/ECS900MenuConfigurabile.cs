@@ -162,7 +162,7 @@ namespace QuabeLix
             this.flpMenuContainer.Controls.Add(this.btnTempiExecPP);
             this.flpMenuContainer.Location = new System.Drawing.Point(1, 1);
             this.flpMenuContainer.Name = "flpMenuContainer";
-            this.flpMenuContainer.Size = new System.Drawing.Size(608, 137);
+            this.flpMenuContainer.Size = new System.Drawing.Size(608, 204);
             this.flpMenuContainer.TabIndex = 0;
             this.flpMenuContainer.Click += new System.EventHandler(this.flpMenuContainer_Click);
             this.flpMenuContainer.MouseDown += new System.Windows.Forms.MouseEventHandler(this.flpMenuContainer_MouseDown);
@@ -577,7 +577,7 @@ namespace QuabeLix
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.DarkOrange;
-            this.ClientSize = new System.Drawing.Size(610, 139);
+            this.ClientSize = new System.Drawing.Size(610, 206);
             this.Controls.Add(this.flpMenuContainer);
             this.ECS900IdentificationControlString = "MENU_CONFIGURABLE";
             this.ECS900Moveable = true;

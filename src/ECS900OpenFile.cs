@@ -272,6 +272,8 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
         {
             tbNomeFile.Text = "";
             sNomeFile = "";
+            // Chiusa come dialogo modale: con il solo Hide, Mono lascia disabilitata la finestra sotto
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
 
@@ -279,6 +281,7 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
         {
             sNomeFile = tbNomeFile.Text;
             sPath = cbPath.Text;
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
 

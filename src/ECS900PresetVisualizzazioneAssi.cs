@@ -325,9 +325,11 @@ namespace QuabeLix
                 m_cbStatoVisualizzazioneAsse[Asse].Checked = (sAsseVisibile != "False");
                 cb_CheckedChanged(m_cbStatoVisualizzazioneAsse[Asse], EventArgs.Empty);
             }
-            //Una riga di 27 punti per asse sopra i pulsanti
+            //Una riga di 30 punti per asse (casella alta 24 piu' i margini) sopra i pulsanti
             Larghezza = 158;
-            Altezza = (short)(NumeroAssiConfigurati * 27 + 48);
+            Altezza = (short)(NumeroAssiConfigurati * 30 + 48);
+            // Dimensione fissata qui: con AutoSize Mono non stende tlpFinestra sulla finestra
+            AutoSize = false;
             ClientSize = new Size(Larghezza, Altezza);
         }
 

@@ -472,7 +472,8 @@ namespace QuabeLix
 			// ECS900PulsantiRTG
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			// Nessuna scala: i tasti hanno posizioni fisse in pixel (anche nel codice), come la loro dimensione
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(70, 274);
 			this.Controls.Add(this.btnFindAvanzato);
 			this.Controls.Add(this.btnFindGrafico);

@@ -86,9 +86,13 @@ namespace QuabeLix
 			this.lwAllarmi.Name = "lwAllarmi";
 			this.lwAllarmi.View = System.Windows.Forms.View.Details;
 			this.lwAllarmi.MouseClick += new System.Windows.Forms.MouseEventHandler( this.lwAllarmi_MouseClick );
+			this.chOra.Text = "Ora";
 			this.chOra.Width = 90;
+			this.chTipo.Text = "Tipo";
 			this.chTipo.Width = 50;
+			this.chCodice.Text = "Codice";
 			this.chCodice.Width = 80;
+			this.chIntestazione.Text = "Intestazione";
 			this.chIntestazione.Width = 560;
 			// 
 			// ECS900VisualizzaListaAllarmi

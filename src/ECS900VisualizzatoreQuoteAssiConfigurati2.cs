@@ -164,7 +164,7 @@ namespace QuabeLix
             btnScorrimentoAssiGiu.UseVisualStyleBackColor = false;
             btnScorrimentoAssiGiu.Click += new EventHandler(btnScorrimentoAssiGiu_Click);
             pnlScrollBarAssi.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right);
-            pnlScrollBarAssi.AutoSize = true;
+            pnlScrollBarAssi.AutoSize = false;
             pnlScrollBarAssi.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
             pnlScrollBarAssi.ColumnCount = 1;
             pnlScrollBarAssi.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));

@@ -111,6 +111,7 @@ namespace QuabeLix.Tests
                 m.Show();
                 FlowLayoutPanel flp = Campo<FlowLayoutPanel>(m, "flpMenuContainer");
                 Assert.Equal(21, flp.Controls.OfType<ECS900Pulsante>().Count(b => b.Visible && b.Size == new Size(67, 67)));
+                Assert.True(flp.Controls.OfType<ECS900Pulsante>().All(b => flp.ClientRectangle.Contains(b.Bounds))); // nessuno tagliato
                 Premi(Campo<ECS900Pulsante>(m, "btnInfoProgram"));
                 Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.PRG_INFOPROGRAM, Module1.UltimoComandoRicevuto);
                 Assert.False(m.Visible);

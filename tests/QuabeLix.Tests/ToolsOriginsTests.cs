@@ -181,6 +181,7 @@ namespace QuabeLix.Tests
                 Assert.Equal(3, lista.Items.Count);
                 Assert.Equal("0  1.000  2.000  3.000  4.000", lista.Items[1].Text);
                 Assert.Equal("1  -10.500  0.000  250.125  90.000", lista.Items[2].Text);
+                Assert.True(lista.Items[1].Bounds.Top > lista.Items[0].Bounds.Top); // una riga per origine
 
                 Premi(l, "dordaNor900Pulsante2");
                 Assert.False(l.Visible);
