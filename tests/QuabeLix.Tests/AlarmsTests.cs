@@ -358,5 +358,21 @@ namespace QuabeLix.Tests
             Assert.False(t.Enabled);
             f.Close();
         }
+
+        [Fact]
+        public void BloccoTouch_ContoAllaRovesciaLeggibileSulGrigioESulGiallo()
+        {
+            Module1.StatoCNC = 1;
+            ECS900DisableTouchScreen f = new ECS900DisableTouchScreen();
+            f.Show();
+            ECS900Label tempo = Campo<ECS900Label>(f, "lblTempo");
+            Color Sfondo = tempo.BackColor == Color.Transparent ? f.BackColor : tempo.BackColor;
+            Assert.NotEqual(Sfondo.ToArgb(), tempo.label1.ForeColor.ToArgb());
+            Module1.StatoCNC = 0;
+            Invoca(f, "DisableTimer_Tick", f, EventArgs.Empty);
+            Sfondo = tempo.BackColor == Color.Transparent ? f.BackColor : tempo.BackColor;
+            Assert.NotEqual(Sfondo.ToArgb(), tempo.label1.ForeColor.ToArgb());
+            f.Close();
+        }
     }
 }

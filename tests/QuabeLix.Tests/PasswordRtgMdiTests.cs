@@ -270,5 +270,22 @@ namespace QuabeLix.Tests
             Assert.Equal(ContentAlignment.MiddleLeft, a.lblComandoAttivo.label1.TextAlign);
             host.Close();
         }
+
+        [Fact]
+        public void TastiRTG_BigWinDentroLaColonnaESottoIlRitornoDellaTastiera()
+        {
+            FileImpostazioni();
+            ECS900GraficaRealTimeConPulsanti g = new ECS900GraficaRealTimeConPulsanti();
+            Form host = Mostra(new Form { Size = new Size(800, 600) }, g);
+            DORDANOR900ComandiRTG c = Campo<DORDANOR900ComandiRTG>(g, "ComandiRTG");
+            Assert.True(c.ClientRectangle.Contains(Campo<ECS900Pulsante>(c, "btnBigWin").Bounds));
+            host.Close();
+
+            ECS900PulsantiRTG k = new ECS900PulsantiRTG();
+            k.Show();
+            Premi(k, "btnUscita");
+            Assert.True(Campo<ECS900Pulsante>(k, "btnUscita").Top >= Campo<ECS900Pulsante>(k, "btnBigWin").Bottom);
+            k.Close();
+        }
     }
 }
