@@ -24,7 +24,7 @@ static class Program
         Module1.StatoCNC = 0x3;
         Module1.CorrettoreAttivo = 2; Module1.FunzioniGAttive = new short[] { 1, 17, 40, 90, 94 };
         Module1.FunzioneMAttiva = 3; Module1.FunzioneMMandrino = 3; Module1.FunzioneMGamma = 41;
-        string pp = Path.Combine(Path.GetTempPath(), "ESEMPIO.PP");
+        string pp = Path.Combine(Path.GetTempPath(), "esempio.pp");
         File.WriteAllText(pp, "N10 G0 X0 Y0\r\nN20 G1 X100 F500\r\nN30 G1 Y50\r\nN40 M30\r\n");
         Module1.PPSelezionato = pp; Module1.PPInEsecuzione[0] = pp;
         Module1.OffsetBloccoInterpolato[0] = 14; Module1.OffsetBloccoInterpretato[0] = 32;

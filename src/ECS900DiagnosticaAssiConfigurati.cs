@@ -12,6 +12,7 @@ namespace QuabeLix
 		private void ECS900DiagnosticaAssiConfigurati_Load(object sender, EventArgs e)
 		{
 			IDMessaggi = Messaggi.ECS900LoadMessages("ECS900", "DIAGNOSTICAASSI");
+			lblCaption.label1.Text = "Diagnostica drive";
 			aDiagnosticaAsse = new ECS900DiagnosticaDriveAsse[m_iNumeroAssiConfigurati];
 			for (short i = 0; i < m_iNumeroAssiConfigurati; i++)
 			{

@@ -47,6 +47,7 @@ namespace QuabeLix
 			this.Padding = new System.Windows.Forms.Padding(1);
 			this.Size = new System.Drawing.Size(250, 200);
 			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 
 		[Category("CALMERIO")]
