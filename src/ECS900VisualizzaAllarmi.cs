@@ -795,6 +795,7 @@ namespace QuabeLix
 			this.NumeroDiAllarmiPresenti = this.CodiciAllarmi[0];
 			this.Now = DateTime.Now.ToString("HH:mm:ss");
 			this.m_sStringaCommentoPP = Module1.LeggeCommentoPP();
+			bool[] vecchiePrese = new bool[11];
 			for (int i = 1; i <= 10; i += 1)
 			{
 				if (i > this.NumeroDiAllarmiPresenti)
@@ -808,34 +809,43 @@ namespace QuabeLix
 					this.m_sMessaggioAllarme[i] = "";
 					continue;
 				}
-				// Una voce invariata tiene l'ora della sua comparsa.
-				if (this.CodiciAllarmi[i] == this.OldCodiciAllarmi[i] && this.TipoAllarmi[i] == this.OldTipoAllarmi[i])
+				// Una voce ancora presente (stesso codice e tipo, anche se spostata) ritrova la sua
+				// posizione precedente e tiene l'ora della sua comparsa; le altre sono nuove.
+				short vecchia = 0;
+				for (short j = 1; j <= this.m_iNumeroDiAllarmiPresentiMemorizzato && vecchia == 0; j += 1)
 				{
-					this.OraAllarmi[i] = this.OldOraAllarmi[i];
+					if (!vecchiePrese[j] && this.CodiciAllarmi[i] == this.OldCodiciAllarmi[j] && this.TipoAllarmi[i] == this.OldTipoAllarmi[j])
+					{
+						vecchia = j;
+						vecchiePrese[j] = true;
+					}
 				}
-				else
-				{
-					this.OraAllarmi[i] = this.Now;
-				}
+				this.OraAllarmi[i] = vecchia > 0 ? this.OldOraAllarmi[vecchia] : this.Now;
 				this.CompilaIntestazione(i);
 				this.m_iNumeroDiLineeMessaggio[i] = Module1.testoallarme(this.CodiciAllarmi[i], pBuff);
 				this.CompilaTestoMessaggio(i, pBuff);
-				if (this.VerificaTestoVariato((short)i, (short)i))
+				bool variataVecchia = this.m_bStringaTestoVariata[vecchia];
+				if (vecchia == 0 || this.VerificaTestoVariato(vecchia, (short)i))
 				{
-					// I colori sono ricalcolati solo per una voce variata: il colore del testo
-					// aggiorna ACTALAT, che deve seguire la voce mostrata (la rotazione riparte
+					// VerificaTestoVariato marca la posizione vecchia; la banda si apre sulla posizione
+					// attuale. I colori sono ricalcolati solo per una voce variata: il colore del
+					// testo aggiorna ACTALAT, che deve seguire la voce mostrata (la rotazione riparte
 					// in questo stesso ciclo).
+					this.m_bStringaTestoVariata[vecchia] = variataVecchia;
+					this.m_bStringaTestoVariata[i] = true;
 					this.m_Cmsgcol[i] = this.ImpostazioneColoreSfondoMessaggio(i);
 					this.m_Cmsgfrg[i] = this.ImpostazioneColoreTestoMessaggio(i);
 				}
 				else
 				{
-					// La banda di una voce invariata resta aperta fino al suo tempo.
-					this.m_pOldBandeMessaggiVisibili[i] = null;
+					// La banda di una voce invariata la segue e resta aperta fino al suo tempo.
+					this.m_pBandeMessaggiVisibili[i] = this.m_pOldBandeMessaggiVisibili[vecchia];
+					this.m_pOldBandeMessaggiVisibili[vecchia] = null;
 				}
 			}
 			this.VisualizzazioneNuoviAllarmi();
 			this.SalvaNuovaVisualizzazione();
+			this.m_iNumeroDiAllarmiPresentiMemorizzato = (short)this.NumeroDiAllarmiPresenti;
 		}
 
 		private void ECS900VisualizzaAllarmi_Move(object sender, EventArgs e)

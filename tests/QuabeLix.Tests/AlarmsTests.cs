@@ -108,6 +108,25 @@ namespace QuabeLix.Tests
             Module1.ImpostaAllarmi(new short[0], new short[0]);
             Cicli(p, 1);
             Assert.False(b2.Visible);
+
+            // Una voce che cambia posizione (ne sparisce una davanti, ne arriva una davanti) tiene la sua
+            // ora e la sua banda, qui gia' chiusa al suo tempo; una voce oltre quelle lette prima e' nuova.
+            Module1.ImpostaAllarmi(new short[] { 501, 502 }, new short[] { 1, 3 });
+            Cicli(p, 1);
+            ECS900MessaggioTemporaneo[] bande = Campo<ECS900MessaggioTemporaneo[]>(p, "m_pBandeMessaggiVisibili");
+            Invoca(bande[1], "timer1_Tick", p, EventArgs.Empty);
+            Invoca(bande[2], "timer1_Tick", p, EventArgs.Empty);
+            Campo<string[]>(p, "OldOraAllarmi")[2] = "08:00:00";
+            Module1.ImpostaAllarmi(new short[] { 502 }, new short[] { 3 });
+            Cicli(p, 1);
+            Assert.False(bande[1].Visible);
+            Assert.Equal("08:00:00", Campo<string[]>(p, "OraAllarmi")[1]);
+            Module1.ImpostaAllarmi(new short[] { 600, 502, 0 }, new short[] { 1, 3, 0 });
+            Cicli(p, 1);
+            Assert.False(bande[2].Visible);
+            Assert.True(bande[1].Visible);
+            Assert.Equal("08:00:00", Campo<string[]>(p, "OraAllarmi")[2]);
+            Assert.NotEqual("", Campo<string[]>(p, "OraAllarmi")[3]);
             p.Close();
         }
 
