@@ -380,10 +380,7 @@ namespace QuabeLix
 						this.Width = this.TempWp;
 						this.ParametriProgettualiRipristinati = false;
 					}
-					this.FormTemp.Top = this.Top;
-					this.FormTemp.Left = this.Left;
-					this.FormTemp.Height = this.Height;
-					this.FormTemp.Width = this.Width;
+					this.FormTemp.SetBounds(this.Left, this.Top, this.Width, this.Height);
 				}
 			}
 		}
@@ -572,10 +569,7 @@ namespace QuabeLix
 					this.Width = this.TempWp;
 					this.ParametriProgettualiRipristinati = false;
 				}
-				this.FormTemp.Top = this.Top;
-				this.FormTemp.Left = this.Left;
-				this.FormTemp.Height = this.Height;
-				this.FormTemp.Width = this.Width;
+				this.FormTemp.SetBounds(this.Left, this.Top, this.Width, this.Height);
 			}
 		}
 

@@ -191,10 +191,7 @@ namespace QuabeLix
 
 						// The overlay is realigned because it has its own bounds and does not
 						// follow the control.
-						FormTemp.Top = ParentForm.Top + Top;
-						FormTemp.Left = ParentForm.Left + Left;
-						FormTemp.Height = Height;
-						FormTemp.Width = Width;
+						FormTemp.SetBounds(ParentForm.Left + Left, ParentForm.Top + Top, Width, Height);
 					}
 				}
 			}
@@ -599,10 +596,7 @@ namespace QuabeLix
 						ParametriProgettualiRipristinati = false;
 					}
 
-					FormTemp.Top = ParentForm.Top + Top;
-					FormTemp.Left = ParentForm.Left + Left;
-					FormTemp.Height = this.Height;
-					FormTemp.Width = this.Width;
+					FormTemp.SetBounds(ParentForm.Left + Left, ParentForm.Top + Top, this.Width, this.Height);
 				}
 			}
 		}

@@ -72,11 +72,11 @@ namespace QuabeLix.Tests
             Form overlay = Campo<Form>(f, "FormTemp");
             Assert.True(overlay.Visible);
 
-            overlay.Width = 350;
+            overlay.Size = new Size(350, 230);
             Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Left, 10, 10));
             Evento(f, "FormTemp_MouseMove", Mouse(MouseButtons.Left, 30, 15));
             Evento(f, "FormTemp_MouseUp", Mouse(MouseButtons.Left, 30, 15));
-            Assert.Equal(new Rectangle(120, 105, 350, 200), f.Bounds);
+            Assert.Equal(new Rectangle(120, 105, 350, 230), f.Bounds);
             CWinvisConfigFile.ECS900LoadWinvisConfigFile();
             Assert.Equal("120", CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("FINESTRA_MOBILE", "Left"));
             Assert.Equal("350", CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("FINESTRA_MOBILE", "Width"));
@@ -85,7 +85,7 @@ namespace QuabeLix.Tests
             Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
             Assert.Equal(new Rectangle(100, 100, 300, 200), f.Bounds);
             Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
-            Assert.Equal(new Rectangle(120, 105, 350, 200), f.Bounds);
+            Assert.Equal(new Rectangle(120, 105, 350, 230), f.Bounds);
 
             Evento(f, "ECS900Form_KeyDown", new KeyEventArgs(Keys.Alt | Keys.F12));
             Assert.False(overlay.Visible);
@@ -95,8 +95,10 @@ namespace QuabeLix.Tests
         [Fact]
         public void ModoProgettazione_PannelloFissoNonEntraColClicCentrale_MobileSegueLOverlay()
         {
-            ECS900UserControl p = new ECS900UserControl();
+            FileTemporaneo();
+            ECS900UserControl p = new ECS900UserControl { ECS900IdentificationControlString = "PANNELLO_MOBILE" };
             Form host = Mostra(new Form { FormBorderStyle = FormBorderStyle.None }, p);
+            Rectangle letti = p.Bounds;
 
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
             Assert.Null(Campo<Form>(p, "FormTemp"));
@@ -112,8 +114,11 @@ namespace QuabeLix.Tests
             p.ECS900Resizeable = true;
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
-            overlay.SetBounds(overlay.Left - 10, overlay.Top, overlay.Width + 10, overlay.Height);
-            Assert.Equal(new Rectangle(20, 20, 110, 50), p.Bounds);
+            overlay.SetBounds(overlay.Left - 10, overlay.Top, overlay.Width + 10, overlay.Height + 8);
+            Assert.Equal(new Rectangle(20, 20, 110, 58), p.Bounds);
+            // Il clic destro torna alle impostazioni lette all'apertura
+            Evento(p, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
+            Assert.Equal(letti, p.Bounds);
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
             Assert.False(overlay.Visible);
             host.Close();
