@@ -25,11 +25,12 @@ namespace QuabeLix
 			if (sPath != PathPartProgram)
 			{
 				ECS900ChiudiProgramma();
-				PathPartProgram = sPath;
 				if (sPath != "")
 				{
 					rtbPP.ECS900LoadFile(sPath);
 				}
+				// Solo a file caricato: se il caricamento fallisce, l'aggiornamento successivo riprova
+				PathPartProgram = sPath;
 			}
 
 			if (TipoVisualizzazione % 2 == 0)

@@ -207,11 +207,15 @@ namespace QuabeLix.Tests
             Module1.OffsetBloccoInterpolato = new int[] { 11, 11, 0, 0 };
             Module1.OffsetBloccoInterpretato = new int[] { 34, 0, 0, 0 };
             ECS900VisualizzazionePartProgram v = new ECS900VisualizzazionePartProgram();
+            // Un aggiornamento prima che il visualizzatore sia mostrato (il caricamento fallisce: la casella
+            // di testo non ha ancora il suo buffer) non fa perdere il caricamento successivo
+            try { v.Aggiorna(); } catch (ArgumentNullException) { }
             using (Form f = FormCon(v))
             {
                 ECS900VisualizzaPPInEsecuzione3 mostra = Campo<ECS900VisualizzaPPInEsecuzione3>(v, "MostraPP");
                 RichTextBox testo = Campo<RichTextBox>(Campo<ECS900TextBoxAvanzata>(mostra, "rtbPP"), "Testo");
                 v.Aggiorna();
+                Assert.StartsWith("N10 G0 X0", testo.Text);
                 Assert.Equal("N20 G1 X10", testo.SelectedText.Trim());
                 Module1.OffsetBloccoInterpolato[0] = 23;
                 v.Aggiorna();
