@@ -7,7 +7,7 @@ namespace QuabeLix
 {
     /// <summary>
     /// Finestra con l'elenco degli organi (assi o dispositivi) da riposizionare, letto dal CNC.
-    /// La apre ECS900InfoCNC.Aggiorna; l'operatore la nasconde con OK, senza distruggerla.
+    /// La apre ECS900InfoCNC.Aggiorna; l'operatore la nasconde con OK o chiudendola, senza distruggerla.
     /// </summary>
     public class ECS900ListaOrganiDaRiposizionare : ECS900Form
     {
@@ -54,6 +54,7 @@ namespace QuabeLix
             this.Controls.Add(this.btnOk);
             this.Name = "ECS900ListaOrganiDaRiposizionare";
             this.Text = "ORGANI DA RIPOSIZIONARE";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ECS900ListaOrganiDaRiposizionare_FormClosing);
             this.ResumeLayout(false);
         }
 
@@ -74,6 +75,16 @@ namespace QuabeLix
         private void btnOk_ECS900Click(object sender, EventArgs e)
         {
             this.Hide();
+        }
+
+        private void ECS900ListaOrganiDaRiposizionare_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Chiusa dall'operatore (Alt+F4) si nasconde soltanto: ECS900InfoCNC la riapre
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -188,7 +188,8 @@ namespace QuabeLix.Tests
                 Module1.GesFormAutomaticiCNC = 150;
                 i.Aggiorna();
                 Assert.True(lista.Visible);
-                lista.Hide();
+                // Chiusa dall'operatore si nasconde e si riapre
+                lista.Close();
                 Module1.GesFormAutomaticiCNC = 0;
                 Module1.OrganiDaRiposizionare = new[] { "Y" };
                 i.Aggiorna();
