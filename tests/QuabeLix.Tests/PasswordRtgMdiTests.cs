@@ -266,6 +266,8 @@ namespace QuabeLix.Tests
         public void ComandoMDIAttivo_LoadAllineaLEtichettaCheLHostRiempie()
         {
             ECS900ComandoMDIAttivo a = new ECS900ComandoMDIAttivo();
+            // ECS900Label allinea gia' a sinistra: l'allineamento atteso arriva solo da un Load completo
+            a.lblComandoAttivo.label1.TextAlign = ContentAlignment.TopRight;
             Form host = FormCon(a);
             Assert.Equal(ContentAlignment.MiddleLeft, a.lblComandoAttivo.label1.TextAlign);
             host.Close();

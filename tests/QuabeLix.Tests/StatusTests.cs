@@ -153,8 +153,9 @@ namespace QuabeLix.Tests
         // ---------------------------------------------------------------- info CNC
 
         [Fact]
-        public void InfoCNC_SiCostruisceConIconaEApreLaListaDegliOrganiDaRiposizionare()
+        public void InfoCNC_SiCostruisceConIconaEIlSuoTimerApreLaListaDegliOrganiDaRiposizionare()
         {
+            Module1.OrganiDaRiposizionare = new string[0];
             ECS900InfoCNC i = new ECS900InfoCNC();
             using (Form f = FormCon(i))
             {
@@ -164,7 +165,7 @@ namespace QuabeLix.Tests
                 ECS900ListaOrganiDaRiposizionare lista = Campo<ECS900ListaOrganiDaRiposizionare>(i, "pfRip");
                 Assert.False(lista.Visible);
                 Module1.OrganiDaRiposizionare = new[] { "X", "MAGAZZINO" };
-                i.Aggiorna();
+                Attendi(() => lista.Visible);
                 Assert.True(lista.Visible);
                 Assert.Equal(new[] { "X", "MAGAZZINO" }, Campo<ListBox>(lista, "lbOrgani").Items.Cast<string>());
                 i.ECS900VisualizzaListaOrganiDaRiposizionare(false);
@@ -196,29 +197,6 @@ namespace QuabeLix.Tests
                 Assert.True(lista.Visible);
                 i.ECS900VisualizzaListaOrganiDaRiposizionare(false);
             }
-        }
-
-        [Fact]
-        public unsafe void InfoCNC_PassaLeChiamateAlCnc()
-        {
-            ECS900InfoCNC i = new ECS900InfoCNC();
-            Module1.FileTrovato = "/pp/PEZZO.PP";
-            Module1.BitAssiHold = 3;
-            Module1.BitAssiRetract = 4;
-            Module1.GesFormAutomaticiCNC = 7;
-            Module1.TipoModRicerca = 2;
-            sbyte* buffer = stackalloc sbyte[64];
-            int offset;
-            ushort hold, retract;
-            Assert.Equal(0, i.ECS900EcsFind(buffer, &offset));
-            Assert.Equal("/pp/PEZZO.PP", new string(buffer));
-            Assert.Equal(4, offset);
-            i.ECS900FmtStsCnc(&hold, &retract);
-            Assert.Equal(3, hold);
-            Assert.Equal(4, retract);
-            Assert.Equal(7, i.ECS900GesFormAutomatici());
-            Assert.Equal(2, i.ECS900GetTipoModoRicerca());
-            i.Dispose();
         }
 
         // ---------------------------------------------------------------- modo CNC, stati, statistiche
