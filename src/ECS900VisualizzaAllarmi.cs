@@ -343,6 +343,8 @@ namespace QuabeLix
 					this.m_pOldBandeMessaggiVisibili[i] = this.m_pBandeMessaggiVisibili[i];
 					this.m_sOldMessaggioAllarme[i] = this.m_sMessaggioAllarme[i];
 					this.m_sOldIntestazioni[i] = this.m_sIntestazioni[i];
+					this.m_COldmsgcol[i] = this.m_Cmsgcol[i];
+					this.m_COldmsgfrg[i] = this.m_Cmsgfrg[i];
 				}
 				else
 				{
@@ -402,9 +404,9 @@ namespace QuabeLix
 					this.m_pOldBandeMessaggiVisibili[i] = null;
 				}
 			}
-			// The list window is refilled only when something changed, to avoid rebuilding it
-			// every tick.
-			if (this.pf1 != null && flag)
+			// The list window is refilled only when something changed (a text, a band, an entry
+			// that moved or the count), to avoid rebuilding it every tick.
+			if (this.pf1 != null && (flag || this.m_VariatiAllarmi))
 			{
 				base.SuspendLayout();
 				this.pf1.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
@@ -796,6 +798,7 @@ namespace QuabeLix
 			this.Now = DateTime.Now.ToString("HH:mm:ss");
 			this.m_sStringaCommentoPP = Module1.LeggeCommentoPP();
 			bool[] vecchiePrese = new bool[11];
+			this.m_VariatiAllarmi = this.NumeroDiAllarmiPresenti != this.m_iNumeroDiAllarmiPresentiMemorizzato;
 			for (int i = 1; i <= 10; i += 1)
 			{
 				if (i > this.NumeroDiAllarmiPresenti)
@@ -838,9 +841,13 @@ namespace QuabeLix
 				}
 				else
 				{
-					// La banda di una voce invariata la segue e resta aperta fino al suo tempo.
+					// La banda di una voce invariata la segue e resta aperta fino al suo tempo; i suoi
+					// colori la seguono senza ricalcolo.
 					this.m_pBandeMessaggiVisibili[i] = this.m_pOldBandeMessaggiVisibili[vecchia];
 					this.m_pOldBandeMessaggiVisibili[vecchia] = null;
+					this.m_Cmsgcol[i] = this.m_COldmsgcol[vecchia];
+					this.m_Cmsgfrg[i] = this.m_COldmsgfrg[vecchia];
+					this.m_VariatiAllarmi |= vecchia != i;
 				}
 			}
 			this.VisualizzazioneNuoviAllarmi();

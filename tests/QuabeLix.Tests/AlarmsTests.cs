@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QuabeLix;
@@ -160,6 +161,19 @@ namespace QuabeLix.Tests
             Invoca(p, "lblIntestazioneAllarme_Click", p, EventArgs.Empty);
             Assert.True(det.Visible);
             Assert.Equal("Allarme 701 :\nTESTO 701\n", Campo<Label>(det, "lblTestoAllarme").Text);
+
+            // A lista aperta sparisce la prima di due voci di colori diversi: la lista resta con la voce
+            // spostata, che apre il suo dettaglio nei suoi colori.
+            det.Hide();
+            Module1.ImpostaAllarmi(new short[] { 205, 330 }, new short[] { 2, 6 });
+            Cicli(p, 1);
+            Invoca(p, "lblIntestazioneAllarme_Click", p, EventArgs.Empty);
+            Module1.ImpostaAllarmi(new short[] { 330 }, new short[] { 6 });
+            Cicli(p, 1);
+            Assert.Equal("330", Assert.Single(lw.Items.Cast<ListViewItem>()).SubItems[2].Text);
+            r = lw.GetItemRect(0);
+            Invoca(lista, "lwAllarmi_MouseClick", lw, Mouse(MouseButtons.Left, r.X + 5, r.Y + r.Height / 2));
+            Assert.Equal(Color.Cyan, Campo<Label>(det, "lblTestoAllarme").BackColor);
             p.Close();
         }
 
