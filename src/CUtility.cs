@@ -15,5 +15,20 @@ namespace QuabeLix
 		{
 			return "20";
 		}
+
+		/// <summary>
+		/// Da' al controllo il carattere nuovo e libera quello che sostituisce, se era suo e non
+		/// quello ereditato dal contenitore.
+		/// </summary>
+		public static void ECS900ImpostaFont(System.Windows.Forms.Control Controllo, System.Drawing.Font Carattere)
+		{
+			System.Drawing.Font Vecchio = Controllo.Font;
+			System.Drawing.Font Ereditato = (Controllo.Parent != null) ? Controllo.Parent.Font : System.Windows.Forms.Control.DefaultFont;
+			Controllo.Font = Carattere;
+			if (Vecchio != Ereditato)
+			{
+				Vecchio.Dispose();
+			}
+		}
 	}
 }

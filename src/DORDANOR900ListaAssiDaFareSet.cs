@@ -160,6 +160,7 @@ namespace QuabeLix
             LinearGradientBrush brush1 = new LinearGradientBrush(p, tf2, col1, col2);
             brush1.Blend = blend;
             e.Graphics.FillRectangle(brush1, 0, 0, base.Width, base.Height);
+            brush1.Dispose();
         }
 
         private void btnAnnulla_DORDANOR900MouseClick(object sender, EventArgs e)

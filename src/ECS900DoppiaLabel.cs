@@ -343,8 +343,8 @@ public void InitializeComponent() {
             // Load applies the same sizing that Resize repeats, so the fonts are correct before
             // the first size change.
             fsz = get_font_size(this, def_font_factor);
-            label1.Font = new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label2.Font = new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0);
+            CUtility.ECS900ImpostaFont(label1, new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0));
+            CUtility.ECS900ImpostaFont(label2, new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0));
             // The fonts are set first so the table width already reflects them. A changed Width
             // raises Resize again, and this stops once the width no longer changes.
             Width = tableLayoutPanel1.Width;
@@ -355,8 +355,8 @@ public void InitializeComponent() {
             float fsz;
 
             fsz = get_font_size(this, def_font_factor);
-            label1.Font = new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0);
-            label2.Font = new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0);
+            CUtility.ECS900ImpostaFont(label1, new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0));
+            CUtility.ECS900ImpostaFont(label2, new Font("OCRATTRegular", fsz, FontStyle.Regular, GraphicsUnit.Point, 0));
             Width = tableLayoutPanel1.Width;
         }
     }

@@ -183,29 +183,29 @@ namespace QuabeLix
 			this.Width = CScreen.ECS900ScreenWidth( 0 ) - 238;
             if ( intNumLines <= 5 )
             {
-                lblTestoAllarme.Font = new System.Drawing.Font(
+                CUtility.ECS900ImpostaFont(lblTestoAllarme, new System.Drawing.Font(
                                                         "Courier New",
                                                         15.75F,
                                                         System.Drawing.FontStyle.Regular,
-                                                        System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                                                        System.Drawing.GraphicsUnit.Point, ((byte)(0))));
                 this.Height = lblTestoAllarme.Font.Height * 5;
             }
             else if (intNumLines < 25)
 			{
-                lblTestoAllarme.Font = new System.Drawing.Font(
+                CUtility.ECS900ImpostaFont(lblTestoAllarme, new System.Drawing.Font(
                                                         "Courier New",
                                                         15.75F,
                                                         System.Drawing.FontStyle.Regular,
-                                                        System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                                                        System.Drawing.GraphicsUnit.Point, ((byte)(0))));
                 this.Height = lblTestoAllarme.Font.Height * intNumLines;
 			}
 			else
 			{
-                lblTestoAllarme.Font = new System.Drawing.Font(
+                CUtility.ECS900ImpostaFont(lblTestoAllarme, new System.Drawing.Font(
                                                         "Courier New",
                                                         12.75F,
                                                         System.Drawing.FontStyle.Regular,
-                                                        System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                                                        System.Drawing.GraphicsUnit.Point, ((byte)(0))));
                 this.Height = lblTestoAllarme.Font.Height * intNumLines;
 			}
 			// Centres the window vertically. For example, a 768-pixel screen and a 300-pixel

@@ -834,9 +834,9 @@ namespace QuabeLix {
 			if (FontPrimaQuota < 6) {
 				FontPrimaQuota = 6;
 			}
-			// Each resize creates new Font objects, and the old fonts are not disposed here.
-			lblNomeAsse.Font = new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			lblQuotaAsse.Font = new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			// Each resize creates new Font objects; ECS900ImpostaFont disposes the ones they replace.
+			CUtility.ECS900ImpostaFont(lblNomeAsse, new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0));
+			CUtility.ECS900ImpostaFont(lblQuotaAsse, new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0));
 		}
 
 
@@ -847,9 +847,9 @@ namespace QuabeLix {
 			if (FontPrimaQuota < 6) {
 				FontPrimaQuota = 6;
 			}
-			lblNomeAsseQuotePiccole.Font = new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			lblValoreQuotaSx.Font = new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			lblValoreQuotaDx.Font = new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			CUtility.ECS900ImpostaFont(lblNomeAsseQuotePiccole, new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0));
+			CUtility.ECS900ImpostaFont(lblValoreQuotaSx, new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0));
+			CUtility.ECS900ImpostaFont(lblValoreQuotaDx, new System.Drawing.Font("OCRATTRegular", FontPrimaQuota, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0));
 		}
 
 
@@ -885,18 +885,18 @@ namespace QuabeLix {
 						pnlQuotePiccole.Visible = Stato;
 						break;
 					case ECS900Def.eTipoQuota.eTipoQuotaStato:
+						pnlQuotePiccole.Visible = false;
 						pnlStato.Visible = Stato;
 						break;
 					case ECS900Def.eTipoQuota.eTipoQuotaLimiti:
+						pnlQuotePiccole.Visible = false;
 						pnlLimiti.Visible = Stato;
 						break;
 					case ECS900Def.eTipoQuota.eTipoQuotaNascondi:
+						// Nascosta e' solo la quota destra: nome e quota sinistra restano
+						pnlQuotePiccole.Visible = Stato;
 						break;
 				}
-				// Whatever the switch chose, this line sets the small-values panel to Stato. As a
-				// result the Stato and Limiti choices also leave it visible, and Nascondi shows it
-				// too.
-				pnlQuotePiccole.Visible = m_bQuotePiccole;
 			} else {
 				//Principale
 				pnlQuotePiccole.Visible = false;

@@ -235,8 +235,8 @@ namespace QuabeLix
       }
       // The name label also takes the size derived from label2, so both texts show at the same
       // height.
-      this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-      this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+      CUtility.ECS900ImpostaFont(this.label1, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
+      CUtility.ECS900ImpostaFont(this.label2, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
     }
     
     /// <summary>
@@ -257,8 +257,8 @@ namespace QuabeLix
       }
       // Solo se cambia: un nuovo Font ridisegna l'etichetta, e ridisegnare qui lo rifarebbe all'infinito
       if (this.label2.Font.Size != fontSize) {
-        this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        CUtility.ECS900ImpostaFont(this.label1, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
+        CUtility.ECS900ImpostaFont(this.label2, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
       }
     }
     
@@ -278,8 +278,8 @@ namespace QuabeLix
       if (fontSize < 6F) {
         fontSize = 6F;
       }
-      this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-      this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+      CUtility.ECS900ImpostaFont(this.label1, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
+      CUtility.ECS900ImpostaFont(this.label2, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
     }
     
     private void label2_Paint(object sender, PaintEventArgs e)
@@ -297,8 +297,8 @@ namespace QuabeLix
       }
       // Solo se cambia: un nuovo Font ridisegna l'etichetta, e ridisegnare qui lo rifarebbe all'infinito
       if (this.label2.Font.Size != fontSize) {
-        this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        CUtility.ECS900ImpostaFont(this.label1, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
+        CUtility.ECS900ImpostaFont(this.label2, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
       }
     }
     
@@ -318,8 +318,8 @@ namespace QuabeLix
       if (fontSize < 6F) {
         fontSize = 6F;
       }
-      this.label1.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-      this.label2.Font = new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+      CUtility.ECS900ImpostaFont(this.label1, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
+      CUtility.ECS900ImpostaFont(this.label2, new Font("OCRATTRegular", fontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
     }
     
     protected override void Dispose(bool disposing)

@@ -127,13 +127,13 @@ namespace QuabeLix
             {
                 Module1.mu = 2;
 
-                this.label2.Font = new System.Drawing.Font("OCRATTRegular", ECS900DoppiaLabel.get_font_size(this, 0.54), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                CUtility.ECS900ImpostaFont(this.label2, new System.Drawing.Font("OCRATTRegular", ECS900DoppiaLabel.get_font_size(this, 0.54), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
             }
             else
             {
                 Module1.mu = 1;
 
-                this.label2.Font = new System.Drawing.Font("OCRATTRegular", ECS900DoppiaLabel.get_font_size(this, ECS900DoppiaLabel.def_font_factor), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                CUtility.ECS900ImpostaFont(this.label2, new System.Drawing.Font("OCRATTRegular", ECS900DoppiaLabel.get_font_size(this, ECS900DoppiaLabel.def_font_factor), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))));
             }
 		}
 

@@ -162,6 +162,10 @@ namespace QuabeLix.Tests
                 TableLayoutPanel pnlStato = Campo<TableLayoutPanel>(x, "pnlStato");
                 Assert.True(pnlStato.Visible);
                 Assert.Equal("0x00000021", Campo<Label>(Campo<ECS900VisualizzaStatoAsse>(x, "StatoAsse"), "lblStato").Text);
+                // Le righe rifatte da un ridimensionamento tengono nascoste le quote piccole
+                v.Height += 20;
+                Assert.True(pnlStato.Visible);
+                Assert.False(Campo<TableLayoutPanel>(x, "pnlQuotePiccole").Visible);
 
                 // Il tocco sulla vista dello stato riapre la lista
                 Tocca(pnlStato);
@@ -456,9 +460,12 @@ namespace QuabeLix.Tests
                 Assert.Equal(atteso, quota.Font.Size, 1);
                 Assert.Equal(atteso, nome.Font.Size, 1);
 
+                Font vecchio = quota.Font;
                 q.Size = new Size(40, 20);
                 Application.DoEvents();
                 Assert.Equal(6f, quota.Font.Size);
+                // Il carattere sostituito e' liberato
+                Assert.Throws<ArgumentException>(() => vecchio.GetHeight());
             }
         }
     }
