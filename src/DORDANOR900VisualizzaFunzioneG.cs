@@ -105,10 +105,10 @@ namespace QuabeLix
         {
             //Quando faccio doppio clic sull'oggetto compare la finestra INFO contenente
             //la descrizione dettagliata della G attiva
-            if (pfG == null)
+            if (pfG == null || pfG.IsDisposed)
             {
                 // The info panel is static, so one instance is shared by every G display; it is
-                // created on first click and reused afterwards.
+                // created on first click and reused until the form holding it disposes it.
                 pfG = new ECS900InfoG();
                 // Rispetto alla versione corrente del parallelo lo aggiungo come figlio
                 // del parent del parent cioè di FormMdi così da poterlo muovere ma con un'icona in meno

@@ -102,10 +102,10 @@ namespace QuabeLix
         {
             //Se faccio clic o doppio clic sul componente compare la lista delle diverse funzioni M possibili
             //mostrando anche la spiegazione della funzione M
-            if (pfM == null)
+            if (pfM == null || pfM.IsDisposed)
             {
-                // Static panel shared by all M displays; created once on first click, unlike the G
-                // panel it is not made movable or resizable.
+                // Static panel shared by all M displays; created on first click and again once its
+                // form has disposed it. Unlike the G panel it is not made movable or resizable.
                 pfM = new ECS900InfoM();
                 // Needs a parent and grandparent; the panel goes into the grandparent's controls.
                 this.Parent.Parent.Controls.Add(pfM);

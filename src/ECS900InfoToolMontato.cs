@@ -35,7 +35,7 @@ namespace QuabeLix
 			{
 				if (!inizializzato)
 				{
-					base.Dispose(true);
+					this.Dispose(true);
 				}
 			}
 		}

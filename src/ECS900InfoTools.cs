@@ -331,9 +331,8 @@ namespace QuabeLix
 
 		private void btn_ECS900MouseUp(object sender, MouseEventArgs e)
 		{
-			// Forwards mouse-up from a child button to the base mouse-down handler, so a press
-			// that lands on a button still reaches the control's own drag and resize handling.
-			ECS900UserControl_MouseDown(sender, e);
+			// Forwards mouse-up from a child button as the bar's own ECS900MouseUp event.
+			raise_ECS900MouseUp(sender, e);
 		}
 
 		private Control pfToolAtt;

@@ -68,6 +68,11 @@ namespace QuabeLix.Tests
                 ECS900Pulsante btnTornio = Campo<ECS900Pulsante>(barra, "btnVisualizzaUtensileAttualeLathe");
                 Assert.True(btnTornio.Visible);
                 Assert.False(Campo<ECS900Pulsante>(barra, "btnVisualizzaUtensileAttuale").Visible);
+                // Il rilascio su un pulsante esce come ECS900MouseUp della barra
+                MouseEventArgs rilascio = null;
+                barra.ECS900MouseUp += (s, e) => rilascio = e;
+                Invoca(Campo<ECS900Pulsante>(barra, "btnModificaUtensile").Controls[0], "OnMouseUp", Mouse(MouseButtons.Left));
+                Assert.NotNull(rilascio);
                 Premi(btnTornio);
                 Assert.False(barra.Visible);
                 Assert.Equal((int)ECS900Pulsante.eComandiDaEseguire.TOOLINFO_UTENSILE_ATTIVO_LATHE, Module1.UltimoComandoRicevuto);
@@ -230,6 +235,16 @@ namespace QuabeLix.Tests
                 Assert.False(infoM.Visible);
                 Clic(g);
                 Assert.False(infoG.Visible);
+            }
+
+            // Chiuso quel form, la cella su un altro form apre un pannello nuovo
+            DORDANOR900VisualizzaFunzioneM m2 = new DORDANOR900VisualizzaFunzioneM();
+            Panel pannello2 = new Panel();
+            pannello2.Controls.Add(m2);
+            using (Form f2 = FormCon(pannello2))
+            {
+                Clic(m2);
+                Assert.True(Figlio<ECS900InfoM>(f2).Visible);
             }
         }
     }
