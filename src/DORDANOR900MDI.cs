@@ -156,13 +156,13 @@ namespace QuabeLix
 
         /// <summary>
         /// Every show or hide adds text: a newline when the last line is unterminated, otherwise
-        /// the literal text, and then takes the focus.
+        /// a backspace, and then takes the focus.
         /// </summary>
         private void rtbMDI_VisibleChanged(object sender, EventArgs e)
         {
             if (this.rtbMDI.Text.Length <= 0)
             {
-                this.rtbMDI.AppendText("\0x08");
+                this.rtbMDI.AppendText("\x08");
                 this.rtbMDI.ScrollToCaret();
             }
             else if (this.rtbMDI.Text[this.rtbMDI.Text.Length - 1] != '\n')
@@ -172,7 +172,7 @@ namespace QuabeLix
             }
             else
             {
-                this.rtbMDI.AppendText("\0x08");
+                this.rtbMDI.AppendText("\x08");
                 this.rtbMDI.ScrollToCaret();
             }
             this.rtbMDI.Focus();

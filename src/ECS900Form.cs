@@ -491,8 +491,8 @@ namespace QuabeLix
 				this.FormTemp.Top = this.Top;
 				this.FormTemp.Left = this.Left;
 				this.m_bResizeAttivo = this.ECS900Resizeable;
-				this.FormTemp.Height = this.Height;
-				this.FormTemp.Width = this.Width;
+				// Both sides in one step: FormTemp_Resize then copies no stale width back
+				this.FormTemp.Size = this.Size;
 			}
 			bool flag = !this.m_ModoProgettazioneAttivo;
 			this.m_ModoProgettazioneAttivo = flag;
@@ -577,15 +577,14 @@ namespace QuabeLix
 		{
 			bool flag = true;
 			// A mouse release in edit mode saves the new placement. The guard is forced open for
-			// the write and then left set, which blocks later reads and writes until something
-			// clears it.
+			// the write and left open after it, so later reads and writes still run.
 			if (this.m_ModoProgettazioneAttivo && !this.DesignMode)
 			{
 				if (this.Visible == flag)
 				{
 					this.InterbloccoLetturaScrittura = false;
 					this.ScriveImpostazioniFinestra();
-					this.InterbloccoLetturaScrittura = true;
+					this.InterbloccoLetturaScrittura = false;
 				}
 				this.m_ModoTrascinamentoAttivo = false;
 			}

@@ -182,7 +182,8 @@ namespace QuabeLix
             ECS900MessaggioTemporaneo pf = CreaNuovoMessaggio(FinestraPadre, TestoMessaggio, BackColor, ForeColor);
             if (pf != null)
             {
-                pf.Show(FinestraPadre);
+                // A reused form that is already visible is not shown again
+                if (!pf.Visible) pf.Show(FinestraPadre);
                 ImpostaPosizioneMessaggio();
                 if (TempoAttesaInSec > 0)
                 {

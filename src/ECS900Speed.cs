@@ -94,8 +94,9 @@ namespace QuabeLix
             label1.Text = StringaIniziale;
             // Placeholder text until a value is written.
             label2.Text = "12345";
-            // This ToolTip is not added to components, so Dispose does not release it.
-            toolTip1 = new System.Windows.Forms.ToolTip();
+            // The ToolTip goes in components, so Dispose releases it.
+            components = new System.ComponentModel.Container();
+            toolTip1 = new System.Windows.Forms.ToolTip(components);
             label2.TextAlign = ContentAlignment.MiddleRight;
             // Delays are in milliseconds: appears after 1 s, stays 5 s, 0.5 s between labels.
             toolTip1.AutoPopDelay = 5000;

@@ -60,6 +60,8 @@ namespace QuabeLix
 
 		public int ECS900LoadFile(string FileName)
 		{
+			// Un file ancora aperto si chiude, cosi' si apre quello chiesto
+			ECS900ChiudeFile();
 			if (sFile == null)
 			{
 				sFile = new System.IO.FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
@@ -90,7 +92,7 @@ namespace QuabeLix
 			int num = 0;
 			if (Offset < m_OffsetInizioBloccoLetto || Offset > m_OffsetFineBloccoLetto)
 			{
-				m_OffsetFineBloccoLetto = LeggiFilePP(Offset);
+				m_OffsetFineBloccoLetto = Offset + LeggiFilePP(Offset);
 				m_OffsetInizioBloccoLetto = Offset;
 			}
 			int num2 = Offset - m_OffsetInizioBloccoLetto;
@@ -169,6 +171,7 @@ namespace QuabeLix
 			{
 				try
 				{
+					ECS900ChiudeFile();
 					ReleaseComponents();
 					return;
 				}

@@ -503,10 +503,10 @@ namespace QuabeLix
 
 				// Resize tracking stays off until the overlay is shown and placed, so Show and the
 				// moves around it don't copy overlay sizes onto the control; size is applied after
-				// the flag is set so FormTemp_Resize can run.
+				// the flag is set so FormTemp_Resize can run; both sides in one step, so it copies no
+				// stale width back.
 				m_bResizeAttivo = ECS900Resizeable;
-				FormTemp.Height = this.Height;
-				FormTemp.Width = this.Width;
+				FormTemp.Size = this.Size;
 			}
 
 			// Assignment, not comparison: the flag is flipped first and the branch follows its new
@@ -609,12 +609,11 @@ namespace QuabeLix
 				{
 					if (Visible == true)
 					{
-						// Interlock is cleared so the save is not skipped, then set again; while
-						// set, Resize, VisibleChanged and LeggeImpostazioniFinestra cannot save or
-						// load until it is cleared elsewhere.
+						// Interlock is cleared so the save is not skipped, and stays clear after
+						// it, so Resize, VisibleChanged and LeggeImpostazioniFinestra still save and load.
 						InterbloccoLetturaScrittura = false;
 						ScriveImpostazioniFinestra();
-						InterbloccoLetturaScrittura = true;
+						InterbloccoLetturaScrittura = false;
 					}
 					m_ModoTrascinamentoAttivo = false;
 				}

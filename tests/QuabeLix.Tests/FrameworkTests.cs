@@ -84,6 +84,9 @@ namespace QuabeLix.Tests
             // Il clic destro passa alle impostazioni lette all'apertura, e un altro clic torna indietro
             Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
             Assert.Equal(new Rectangle(100, 100, 300, 200), f.Bounds);
+            // Anche dopo il rilascio sull'overlay il ridimensionamento si salva
+            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            Assert.Equal("300", CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("FINESTRA_MOBILE", "Width"));
             Evento(f, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
             Assert.Equal(new Rectangle(120, 105, 350, 230), f.Bounds);
 
@@ -110,12 +113,15 @@ namespace QuabeLix.Tests
             Assert.True(overlay.Visible);
             Evento(p, "FormTemp_MouseDown", Mouse(MouseButtons.Left, 5, 5));
             Evento(p, "FormTemp_MouseMove", Mouse(MouseButtons.Left, 25, 5));
+            Evento(p, "FormTemp_MouseUp", Mouse(MouseButtons.Left, 25, 5));
             Assert.Equal(new Point(30, 20), p.Location);
             p.ECS900Resizeable = true;
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
             p.ECS900UserControl_MouseDown(p, Mouse(MouseButtons.Middle));
             overlay.SetBounds(overlay.Left - 10, overlay.Top, overlay.Width + 10, overlay.Height + 8);
             Assert.Equal(new Rectangle(20, 20, 110, 58), p.Bounds);
+            CWinvisConfigFile.ECS900LoadWinvisConfigFile();
+            Assert.Equal("110", CWinvisConfigFile.ECS900ReadWinvisConfigFileElement("PANNELLO_MOBILE", "Width"));
             // Il clic destro torna alle impostazioni lette all'apertura
             Evento(p, "FormTemp_MouseDown", Mouse(MouseButtons.Right));
             Assert.Equal(letti, p.Bounds);

@@ -219,6 +219,8 @@ namespace QuabeLix.Tests
             Form host = FormCon(m);
             Assert.True(m.Visible);
             RichTextBox rtb = Campo<RichTextBox>(m, "rtbMDI");
+            // Mostrata vuota, la casella riceve un backspace
+            Assert.Equal("\b", rtb.Text);
 
             rtb.Text = "G0 X10\nG1 Y5\n";
             rtb.SelectionStart = rtb.TextLength;
