@@ -538,6 +538,7 @@ namespace QuabeLix
         public void ECS900SetBaseLayoutDestinationListBox(bool bTbPathPresent, bool bTbFileNamePresent)
         {
             this.tbDestinationPath.Visible = bTbPathPresent;
+            this.tbDestinationPathName.Visible = bTbFileNamePresent;
         }
 
         public void ECS900SetBaseLayoutSourceButtons(bool bBtnLocalPresent, bool bBtnNetPresent, bool bBtnUSBPresent)
@@ -550,6 +551,7 @@ namespace QuabeLix
         public void ECS900SetBaseLayoutSourceListBox(bool bTbPathPresent, bool bTbFileNamePresent)
         {
             this.tbSourcePath.Visible = bTbPathPresent;
+            this.tbSourcePathName.Visible = bTbFileNamePresent;
         }
 
         /// <summary>

@@ -12,8 +12,8 @@ namespace QuabeLix
 	{
 		#region memeber globali..
 			/// <summary>
-			/// Holds the result of the last button pressed; it stays at its previous value if the
-			/// dialog closes without a button press.
+			/// Holds the result of the button pressed; it is Cancel if the dialog closes without a
+			/// button press.
 			/// </summary>
 			public static DialogResult StatoRitorno;
 			static ECS900MsgBox m_pMsgBox=null;
@@ -40,8 +40,7 @@ namespace QuabeLix
 		public ECS900MsgBox()
 		{
 			InitializeComponent();
-			// Runs only when the shared instance is first built, so later displays that close
-			// without a button press return the previous result rather than Cancel.
+			// Later displays start again from Cancel in ECS900ImpostaPulsante.
 			StatoRitorno = DialogResult.Cancel;
 		}
 
@@ -341,6 +340,8 @@ namespace QuabeLix
 		/// </summary>
 		static void ECS900ImpostaPulsante(MessageBoxButtons Buttons)
 		{
+			// Chiusa senza pulsanti, la finestra restituisce Cancel e non la scelta precedente
+			StatoRitorno=DialogResult.Cancel;
 			if (Buttons==MessageBoxButtons.AbortRetryIgnore)
 			{
 				m_pMsgBox.btn0.TestoPulsante="Abort";

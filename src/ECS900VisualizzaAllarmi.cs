@@ -446,9 +446,8 @@ namespace QuabeLix
 				this.m_TempoDiRotazione = 3;
 				int indice = this.m_IndiceDiRotazione + 1;
 				this.m_IndiceDiRotazione = indice;
-				// Rotation wraps back to 1 at slot 10 even though the arrays have 11 slots. With
-				// 10 or more entries present, slot 10 is therefore never shown in the label.
-				if (indice > this.NumeroDiAllarmiPresenti || indice >= 10)
+				// Rotation wraps back to 1 after slot 10, the last of the arrays' 11 slots.
+				if (indice > this.NumeroDiAllarmiPresenti || indice > 10)
 				{
 					this.m_IndiceDiRotazione = 1;
 				}

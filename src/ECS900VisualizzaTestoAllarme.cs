@@ -305,7 +305,7 @@ namespace QuabeLix
         //</summary>
         public void ECS900SetParent(System.Windows.Forms.Form pfParent)
         {
-            // Must be called before Exit is pressed: btnExit_ECS900Click calls Focus on this form.
+            // btnExit_ECS900Click gives the focus back to this form; a standalone window has none.
             m_pfParent = pfParent;
         }
 
@@ -335,9 +335,9 @@ namespace QuabeLix
         //<summary>Chiudo la finestra di visualizzazione dell'help</summary>
         private void btnExit_ECS900Click(System.Object sender, System.EventArgs e)
         {
-            // Focus goes back to the parent before hiding, so keyboard input is not left on a
-            // hidden window.
-            m_pfParent.Focus();
+            // Focus goes back to the parent, if one was set, before hiding, so keyboard input is
+            // not left on a hidden window.
+            if (m_pfParent != null) m_pfParent.Focus();
             this.Hide();
         }
 

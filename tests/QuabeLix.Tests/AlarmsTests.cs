@@ -231,6 +231,13 @@ namespace QuabeLix.Tests
             Assert.False(f.Visible);
             f.Close();
             host.Close();
+
+            // Finestra a se stante, senza padre: Exit la nasconde
+            ECS900VisualizzaTestoAllarme g = new ECS900VisualizzaTestoAllarme();
+            g.Show();
+            Premi(Campo<ECS900Pulsante>(g, "btnExit"));
+            Assert.False(g.Visible);
+            g.Close();
         }
 
         [Fact]
@@ -307,6 +314,9 @@ namespace QuabeLix.Tests
             Assert.True(m_bIconaVisibile);
             Assert.NotNull(Campo<PictureBox>(box, "pbIcona").Image);
             Assert.Equal("Domanda", box.Titolo.Text);
+            // Chiusa dalla casella di chiusura dopo quel Si', restituisce Cancel
+            using (QuandoAperta<ECS900MsgBox>(b => b.Close()))
+                Assert.Equal(DialogResult.Cancel, ECS900MsgBox.Show("Sicuro?", "Domanda", MessageBoxButtons.YesNo));
             Assert.Equal(DialogResult.OK, Rispondi(() => ECS900MsgBox.Show("t", "c", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk), "btn1"));
             Assert.Equal(DialogResult.Cancel, Rispondi(() => ECS900MsgBox.Show("t", "c", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation), "btn2"));
             Assert.Equal(DialogResult.Abort, Rispondi(() => ECS900MsgBox.Show("t", "c", MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Hand), "btn0"));
