@@ -54,7 +54,7 @@ namespace QuabeLix
 		/// </summary>
 		public ECS900Form()
 		{
-			bool flag = false;
+			bool bInizializzato = false;
 			try
 			{
 				InterbloccoLetturaScrittura = false;
@@ -65,11 +65,11 @@ namespace QuabeLix
 				this.ECS900PasswordLockable = false;
 				this.m_bResizeAttivo = false;
 				this.ShowInTaskbar = false;
-				flag = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bInizializzato)
 				{
 					base.Dispose(true);
 				}
@@ -78,27 +78,22 @@ namespace QuabeLix
 
 		private void ReleaseComponents()
 		{
-			IContainer iContainer = this.components;
-			if (iContainer != null)
+			if (this.components != null)
 			{
-				iContainer.Dispose();
+				this.components.Dispose();
 			}
 		}
 
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
-			SizeF sizeF = new SizeF(6f, 13f);
-			this.AutoScaleDimensions = sizeF;
+			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			Color valueOrDefault = Color.Black;
-			base.BackColor = valueOrDefault;
-			Size size = new Size(244, 247);
-			base.ClientSize = size;
+			base.BackColor = Color.Black;
+			base.ClientSize = new Size(244, 247);
 			this.ControlBox = false;
 			this.Cursor = Cursors.Default;
-			valueOrDefault = Color.White;
-			this.ForeColor = valueOrDefault;
+			this.ForeColor = Color.White;
 			this.KeyPreview = true;
 			this.Name = "ECS900Form";
 			this.Opacity = 1.0;
@@ -176,25 +171,16 @@ namespace QuabeLix
 			{
 				return true;
 			}
-			string _ECS900IdentificationControlString;
+			string Funzione;
 			if (this.ECS900IdentificationControlString.Length == 0)
 			{
-				_ECS900IdentificationControlString = this.Name;
+				Funzione = this.Name;
 			}
 			else
 			{
-				_ECS900IdentificationControlString = this.ECS900IdentificationControlString;
+				Funzione = this.ECS900IdentificationControlString;
 			}
-			int num;
-			if (!this.ECS900LetturaPermessiFunzione(_ECS900IdentificationControlString))
-			{
-				num = 0;
-			}
-			else
-			{
-				num = 1;
-			}
-			return num != 0;
+			return this.ECS900LetturaPermessiFunzione(Funzione);
 		}
 
 		public bool ECS900RichiestaPermessoAvvioProcedura(string Funzione)
@@ -203,16 +189,7 @@ namespace QuabeLix
 			{
 				return true;
 			}
-			int num;
-			if (!this.ECS900LetturaPermessiFunzione(Funzione))
-			{
-				num = 0;
-			}
-			else
-			{
-				num = 1;
-			}
-			return num != 0;
+			return this.ECS900LetturaPermessiFunzione(Funzione);
 		}
 
 		/// <summary>
@@ -224,22 +201,14 @@ namespace QuabeLix
 			if (!this.InterbloccoLetturaScrittura)
 			{
 				this.InterbloccoLetturaScrittura = true;
-				bool flag = this.ECS900PasswordLockable;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.PasswordLockable, flag.ToString());
-				flag = this.ECS900Moveable;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Moveable, flag.ToString());
-				flag = this.ECS900Resizeable;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.ReSizeable, flag.ToString());
-				int top = this.Top;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Top, top.ToString());
-				int left = this.Left;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Left, left.ToString());
-				int width = this.Width;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Width, width.ToString());
-				int height = this.Height;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Height, height.ToString());
-				flag = this.Visible;
-				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Visible, flag.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.PasswordLockable, this.ECS900PasswordLockable.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Moveable, this.ECS900Moveable.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.ReSizeable, this.ECS900Resizeable.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Top, this.Top.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Left, this.Left.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Width, this.Width.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Height, this.Height.ToString());
+				CWinvisConfigFile.ECS900ChangeControlElementValue(this.ECS900IdentificationControlString, CWinvisConfigFile.eXmlElement.Visible, this.Visible.ToString());
 				this.InterbloccoLetturaScrittura = false;
 			}
 		}
@@ -256,8 +225,8 @@ namespace QuabeLix
 			if (!this.InterbloccoLetturaScrittura)
 			{
 				this.InterbloccoLetturaScrittura = true;
-				string text = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "PasswordLockable");
-				if (text == "" && this.ECS900IdentificationControlString != "" && this.ECS900IdentificationControlString != null)
+				string sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "PasswordLockable");
+				if (sValore == "" && this.ECS900IdentificationControlString != "" && this.ECS900IdentificationControlString != null)
 				{
 					// The guard is cleared only around the write, because
 					// ScriveImpostazioniFinestra would otherwise return without doing anything,
@@ -265,57 +234,57 @@ namespace QuabeLix
 					this.InterbloccoLetturaScrittura = false;
 					this.ScriveImpostazioniFinestra();
 					this.InterbloccoLetturaScrittura = true;
-					text = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "PasswordLockable");
+					sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "PasswordLockable");
 				}
-				if (text == "false" || text == "False" || text == "")
+				if (sValore == "false" || sValore == "False" || sValore == "")
 				{
 					this.ECS900PasswordLockable = false;
 				}
-				else if (text == "true" || text == "True")
+				else if (sValore == "true" || sValore == "True")
 				{
 					this.ECS900PasswordLockable = true;
 				}
-				string text2 = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Moveable");
-				if (text2 == "false" || text2 == "False" || text2 == "")
+				sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Moveable");
+				if (sValore == "false" || sValore == "False" || sValore == "")
 				{
 					this.ECS900Moveable = false;
 				}
-				else if (text2 == "true" || text2 == "True")
+				else if (sValore == "true" || sValore == "True")
 				{
 					this.ECS900Moveable = true;
 				}
-				text2 = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "ReSizeable");
-				if (text2 == "false" || text2 == "False" || text2 == "")
+				sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "ReSizeable");
+				if (sValore == "false" || sValore == "False" || sValore == "")
 				{
 					this.ECS900Resizeable = false;
 				}
-				else if (text2 == "true" || text2 == "True")
+				else if (sValore == "true" || sValore == "True")
 				{
 					this.ECS900Resizeable = true;
 				}
-				string text3 = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Top");
-				if (text3 != "")
+				sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Top");
+				if (sValore != "")
 				{
-					this.Top = Convert.ToInt32(text3);
+					this.Top = Convert.ToInt32(sValore);
 				}
-				text3 = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Left");
-				if (text3 != "")
+				sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Left");
+				if (sValore != "")
 				{
-					this.Left = Convert.ToInt32(text3);
+					this.Left = Convert.ToInt32(sValore);
 				}
-				text3 = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Width");
-				if (text3 != "")
+				sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Width");
+				if (sValore != "")
 				{
-					this.Width = Convert.ToInt32(text3);
+					this.Width = Convert.ToInt32(sValore);
 				}
-				text3 = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Height");
-				if (text3 != "")
+				sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Height");
+				if (sValore != "")
 				{
-					this.Height = Convert.ToInt32(text3);
+					this.Height = Convert.ToInt32(sValore);
 				}
 				// Any value other than false or False, empty included, makes the window visible.
-				text3 = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Visible");
-				if (text3 == "false" || text3 == "False")
+				sValore = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(this.ECS900IdentificationControlString, "Visible");
+				if (sValore == "false" || sValore == "False")
 				{
 					this.Visible = false;
 				}
@@ -392,14 +361,14 @@ namespace QuabeLix
 		/// </summary>
 		private short ECS900LeggiLivelloFunzioneImpostato(string Funzione)
 		{
-			string text = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Funzione, "PermissionsLevel");
-			if (text == "")
+			string sLivello = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Funzione, "PermissionsLevel");
+			if (sLivello == "")
 			{
 				CWinvisConfigFile.ECS900AddControlToWinvisConfigFile(Funzione);
 				CWinvisConfigFile.ECS900LoadWinvisConfigFile();
-				text = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Funzione, "PermissionsLevel");
+				sLivello = CWinvisConfigFile.ECS900ReadWinvisConfigFileElement(Funzione, "PermissionsLevel");
 			}
-			return Convert.ToInt16(text);
+			return Convert.ToInt16(sLivello);
 		}
 
 		/// <summary>
@@ -494,9 +463,8 @@ namespace QuabeLix
 				// Both sides in one step: FormTemp_Resize then copies no stale width back
 				this.FormTemp.Size = this.Size;
 			}
-			bool flag = !this.m_ModoProgettazioneAttivo;
-			this.m_ModoProgettazioneAttivo = flag;
-			if (flag)
+			this.m_ModoProgettazioneAttivo = !this.m_ModoProgettazioneAttivo;
+			if (this.m_ModoProgettazioneAttivo)
 			{
 				this.OldCursor = this.FormTemp.Cursor;
 				this.FormTemp.Cursor = Cursors.SizeAll;
@@ -510,8 +478,7 @@ namespace QuabeLix
 
 		private void ECS900Form_KeyDown(object sender, KeyEventArgs e)
 		{
-			bool flag = true;
-			if (e.Alt == flag && e.KeyCode == Keys.F12)
+			if (e.Alt && e.KeyCode == Keys.F12)
 			{
 				this.ECS900EnteringDesignMode();
 			}
@@ -519,11 +486,10 @@ namespace QuabeLix
 
 		private void ECS900Form_Resize(object sender, EventArgs e)
 		{
-			bool flag = true;
 			// Only resizes made during edit mode on a visible window are saved, which keeps
 			// ordinary layout changes out of the file.
 			if (!this.DesignMode && this.m_ModoProgettazioneAttivo && 
-				this.m_bResizeAttivo && this.Visible == flag)
+				this.m_bResizeAttivo && this.Visible)
 			{
 				this.ScriveImpostazioniFinestra();
 			}
@@ -575,12 +541,11 @@ namespace QuabeLix
 
 		private void FormTemp_MouseUp(object sender, MouseEventArgs e)
 		{
-			bool flag = true;
 			// A mouse release in edit mode saves the new placement. The guard is forced open for
 			// the write and left open after it, so later reads and writes still run.
 			if (this.m_ModoProgettazioneAttivo && !this.DesignMode)
 			{
-				if (this.Visible == flag)
+				if (this.Visible)
 				{
 					this.InterbloccoLetturaScrittura = false;
 					this.ScriveImpostazioniFinestra();
@@ -598,10 +563,10 @@ namespace QuabeLix
 				// With e.X = 40, m_i_CX = 10 and FormTemp.Left = 300, the new Left is 40 + (300 -
 				// 10) = 330, so the overlay moves by the pointer's offset from where it was
 				// pressed.
-				int num = this.FormTemp.Left - (int)this.m_i_CX;
-				this.FormTemp.Left = e.X + num;
-				int num2 = this.FormTemp.Top - (int)this.m_i_CY;
-				this.FormTemp.Top = e.Y + num2;
+				int iScostamentoX = this.FormTemp.Left - this.m_i_CX;
+				this.FormTemp.Left = e.X + iScostamentoX;
+				int iScostamentoY = this.FormTemp.Top - this.m_i_CY;
+				this.FormTemp.Top = e.Y + iScostamentoY;
 				this.Top = this.FormTemp.Top;
 				this.Left = this.FormTemp.Left;
 			}
@@ -613,12 +578,10 @@ namespace QuabeLix
 		/// </summary>
 		private void FormTemp_KeyDown(object sender, KeyEventArgs e)
 		{
-			bool flag = true;
-			if (e.Alt == flag && e.KeyCode == Keys.F12)
+			if (e.Alt && e.KeyCode == Keys.F12)
 			{
-				bool flag2 = !this.m_ModoProgettazioneAttivo;
-				this.m_ModoProgettazioneAttivo = flag2;
-				if (flag2)
+				this.m_ModoProgettazioneAttivo = !this.m_ModoProgettazioneAttivo;
+				if (this.m_ModoProgettazioneAttivo)
 				{
 					this.OldCursor = this.FormTemp.Cursor;
 					this.FormTemp.Cursor = Cursors.SizeAll;
