@@ -49,7 +49,7 @@ namespace QuabeLix
 
 		#region ProprietàPubbliche
 
-		string te;
+		string m_IdentificationControlString;
 
 		/// <summary>
 		/// Spesso per ogni utente per leggere il file XML di configurazione delle finestre, lo user
@@ -61,15 +61,15 @@ namespace QuabeLix
 		{
 			get
 			{
-				return te;
+				return m_IdentificationControlString;
 			}
 			set
 			{
-				te = value;
+				m_IdentificationControlString = value;
 			}
 		}
 
-		bool tf;
+		bool m_Resizeable;
 
 		/// <summary>
 		/// Questa proprietà seleziona se lo current user control è durante una funzione di progettazione
@@ -80,15 +80,15 @@ namespace QuabeLix
 		{
 			get
 			{
-				return tf;
+				return m_Resizeable;
 			}
 			set
 			{
-				tf = value;
+				m_Resizeable = value;
 			}
 		}
 
-		bool tg;
+		bool m_Moveable;
 
 		/// <summary>
 		/// Questa proprietà seleziona se lo user control è spostabile durante la fase di progettazione
@@ -99,15 +99,15 @@ namespace QuabeLix
 		{
 			get
 			{
-				return tg;
+				return m_Moveable;
 			}
 			set
 			{
-				tg = value;
+				m_Moveable = value;
 			}
 		}
 
-		bool th;
+		bool m_PasswordLockable;
 
 		/// <summary>
 		/// Proprietà usata successivamente per poter richiedere e conoscere i permessi di accesso da parte
@@ -118,11 +118,11 @@ namespace QuabeLix
 		{
 			get
 			{
-				return th;
+				return m_PasswordLockable;
 			}
 			set
 			{
-				th = value;
+				m_PasswordLockable = value;
 			}
 		}
 
@@ -629,10 +629,10 @@ namespace QuabeLix
 					// Drag keeps the grab point under the cursor: new position = old position +
 					// (mouse offset - offset at press). Example: Left 100, press at X 20, move to
 					// X 35 gives Left 115.
-					int DoctorPunch = FormTemp.Left - m_i_CX;
-					FormTemp.Left = e.X + DoctorPunch;
-					DoctorPunch = FormTemp.Top - m_i_CY;
-					FormTemp.Top = e.Y + DoctorPunch;
+					int iScostamento = FormTemp.Left - m_i_CX;
+					FormTemp.Left = e.X + iScostamento;
+					iScostamento = FormTemp.Top - m_i_CY;
+					FormTemp.Top = e.Y + iScostamento;
 					// The control follows the overlay, converted back to coordinates relative to
 					// the parent form.
 					Top = FormTemp.Top - ParentForm.Top;
