@@ -24,19 +24,19 @@ namespace QuabeLix
 			///
 			/// Necessario per il supporto della finestra di progettazione Windows Form
 			///
-			bool dummy01 = false;
+			bool bInizializzato = false;
 			// If adding to the container or initialization throws, the finally block disposes the
 			// half-built component before the exception leaves the constructor.
 			try
 			{
-				container.Add((System.ComponentModel.IComponent)(this));
+				container.Add(this);
 
 				InitializeComponent();
-				dummy01 = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (dummy01 == false)
+				if (bInizializzato == false)
 				{
 					base.Dispose(true);
 				}
@@ -48,18 +48,18 @@ namespace QuabeLix
 			///
 			/// Necessario per il supporto della finestra di progettazione Windows Form
 			///
-			bool dummy01 = false;
+			bool bInizializzato = false;
 			try
 			{
 				InitializeComponent();
 				// Creating any instance with this constructor resets the shared flag to false, so
 				// calling it after ImpostaModoProgettazione(true) turns design mode off again.
 				ModoProgettazioneAttivato = false;
-				dummy01 = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (dummy01 == false)
+				if (bInizializzato == false)
 				{
 					base.Dispose(true);
 				}
@@ -111,11 +111,11 @@ namespace QuabeLix
 
 		
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 			// Only a disposing call releases the owned container; a finalizer call goes straight
 			// to the base class.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -46,17 +46,17 @@ namespace QuabeLix
 			///
 			/// Necessario per il supporto della finestra di progettazione Windows Form
 			///
-			bool dummy01 = false;
+			bool bInizializzato = false;
 			try
 			{
-				container.Add((System.ComponentModel.IComponent)(this));
+				container.Add(this);
 
 				InitializeComponent();
-				dummy01 = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (dummy01 == false)
+				if (bInizializzato == false)
 				{
 					base.Dispose(true);
 				}
@@ -68,7 +68,7 @@ namespace QuabeLix
 			///
 			/// Necessario per il supporto della finestra di progettazione Windows Form
 			///
-			bool dummy01 = false;
+			bool bInizializzato = false;
 			try
 			{
 				InitializeComponent();
@@ -81,11 +81,11 @@ namespace QuabeLix
 				m_sModoDiChiusuraBande = "ALL";
 				// Clearing this makes the next element read reload the configuration file.
 				m_bFileLoaded = false;
-				dummy01 = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (dummy01 == false)
+				if (bInizializzato == false)
 				{
 					base.Dispose(true);
 				}
@@ -589,9 +589,9 @@ namespace QuabeLix
 
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
