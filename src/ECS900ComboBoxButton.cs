@@ -22,23 +22,23 @@ namespace QuabeLix
 
         public ECS900ComboBoxButton()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                     base.Dispose(true);
             }
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -55,10 +55,9 @@ namespace QuabeLix
 
         private void DisposeManaged()
         {
-            var disposing = components;
-            if (disposing == null)
+            if (components == null)
                 return;
-            disposing.Dispose();
+            components.Dispose();
         }
 
         private void InitializeComponent()
@@ -67,22 +66,18 @@ namespace QuabeLix
             SuspendLayout();
             cBox.Appearance = Appearance.Button;
             cBox.Dock = DockStyle.Fill;
-            var point = new Point(0, 0);
-            cBox.Location = point;
+            cBox.Location = new Point(0, 0);
             cBox.Name = "cBox";
-            var size1 = new Size(37, 37);
-            cBox.Size = size1;
+            cBox.Size = new Size(37, 37);
             cBox.TabIndex = 0;
             cBox.TextAlign = ContentAlignment.MiddleCenter;
             cBox.UseVisualStyleBackColor = false;
             cBox.CheckedChanged += cBox_CheckedChanged;
-            var sizeF = new SizeF(6f, 13f);
-            AutoScaleDimensions = sizeF;
+            AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(cBox);
             Name = "ECS900ComboBoxButton";
-            var size = new Size(37, 37);
-            Size = size;
+            Size = new Size(37, 37);
             Load += ECS900ComboBoxButton_Load;
             ResumeLayout(false);
         }
@@ -96,26 +91,26 @@ namespace QuabeLix
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                ECS900CheckedChangedEvent = (EventHandler) Delegate.Combine((Delegate) ECS900CheckedChangedEvent,
-                    (Delegate) value);
+                ECS900CheckedChangedEvent = (EventHandler) Delegate.Combine(ECS900CheckedChangedEvent,
+                    value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                ECS900CheckedChangedEvent = (EventHandler) Delegate.Remove((Delegate) ECS900CheckedChangedEvent,
-                    (Delegate) value);
+                ECS900CheckedChangedEvent = (EventHandler) Delegate.Remove(ECS900CheckedChangedEvent,
+                    value);
             }
         }
 
         [SpecialName]
-        protected void raise_ECS900CheckedChanged(object value0, EventArgs value1)
+        protected void raise_ECS900CheckedChanged(object sender, EventArgs e)
         {
             // Reading the field once means a handler removed between the check and the call cannot
             // cause a null invocation.
             var eventHandler = ECS900CheckedChangedEvent;
             if (eventHandler == null)
                 return;
-            eventHandler(value0, value1);
+            eventHandler(sender, e);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -135,13 +130,11 @@ namespace QuabeLix
         {
             if (cBox.Checked)
             {
-                var color = Color.Green;
-                cBox.BackColor = color;
+                cBox.BackColor = Color.Green;
             }
             else
             {
-                var color = Color.Red;
-                cBox.BackColor = color;
+                cBox.BackColor = Color.Red;
             }
 
             // The sender passed on is the inner cBox, not this control.
@@ -154,13 +147,11 @@ namespace QuabeLix
             // here. Without this the button keeps its default back colour until the first toggle.
             if (cBox.Checked)
             {
-                var color = Color.Green;
-                cBox.BackColor = color;
+                cBox.BackColor = Color.Green;
             }
             else
             {
-                var color = Color.Red;
-                cBox.BackColor = color;
+                cBox.BackColor = Color.Red;
             }
         }
     }

@@ -53,9 +53,9 @@ public ECS900DoppiaLabel() : base() {
         }
     }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -145,41 +145,41 @@ public ECS900DoppiaLabel() : base() {
         }
     }
     [SpecialName]
-    protected void raise_ECS900Click(object value0, EventArgs value1)
+    protected void raise_ECS900Click(object sender, EventArgs e)
     {
         // Reading the field once means a handler removed between the check and the call cannot
         // cause a null invocation.
         EventHandler eventHandler = ECS900ClickEvent;
         if(!(eventHandler == null))
         {
-            eventHandler.Invoke(value0, value1);
+            eventHandler.Invoke(sender, e);
         }
     }
     [SpecialName]
-    protected void raise_ECS900DoubleClick(object value0, EventArgs value1)
+    protected void raise_ECS900DoubleClick(object sender, EventArgs e)
     {
         EventHandler eventHandler = ECS900DoubleClickEvent;
         if(!(eventHandler == null))
         {
-            eventHandler.Invoke(value0, value1);
+            eventHandler.Invoke(sender, e);
         }
     }
     [SpecialName]
-    protected void raise_ECS900MouseUp(object value0, MouseEventArgs value1)
+    protected void raise_ECS900MouseUp(object sender, MouseEventArgs e)
     {
         MouseEventHandler mouseEventHandler = ECS900MouseUpEvent;
         if(!(mouseEventHandler == null))
         {
-            mouseEventHandler.Invoke(value0, value1);
+            mouseEventHandler.Invoke(sender, e);
         }
     }
     [SpecialName]
-    protected void raise_ECS900MouseDown(object value0, MouseEventArgs value1)
+    protected void raise_ECS900MouseDown(object sender, MouseEventArgs e)
     {
         MouseEventHandler mouseEventHandler = ECS900MouseDownEvent;
         if(!(mouseEventHandler == null))
         {
-            mouseEventHandler.Invoke(value0, value1);
+            mouseEventHandler.Invoke(sender, e);
         }
     }
 
@@ -272,25 +272,20 @@ public void InitializeComponent() {
             tableLayoutPanel1.Controls.Add(label1, 0, 0);
             tableLayoutPanel1.Controls.Add(label2, 1, 0);
             tableLayoutPanel1.Dock = DockStyle.Fill;
-            Point point = new Point(0, 0);
-            tableLayoutPanel1.Location = point;
+            tableLayoutPanel1.Location = new Point(0, 0);
             tableLayoutPanel1.Name = "tableLayoutPanel1";
             tableLayoutPanel1.RowCount = 1;
             tableLayoutPanel1.RowStyles.Add(new RowStyle());
-            Size size = new Size(143, 50);
-            tableLayoutPanel1.Size = size;
+            tableLayoutPanel1.Size = new Size(143, 50);
             tableLayoutPanel1.TabIndex = 0;
             tableLayoutPanel1.DoubleClick += tableLayoutPanel1_DoubleClick;
             tableLayoutPanel1.Click += tableLayoutPanel1_Click;
             label1.AutoSize = true;
             label1.Dock = DockStyle.Fill;
-            Color argbForColor = Color.FromArgb(255,128,0);
-            label1.ForeColor = argbForColor;
-            Point point264 = new Point(3, 0);
-            label1.Location = point264;
+            label1.ForeColor = Color.FromArgb(255,128,0);
+            label1.Location = new Point(3, 0);
             label1.Name = "label1";
-            Size size2 = new Size(35, 50);
-            label1.Size = size2;
+            label1.Size = new Size(35, 50);
             label1.TabIndex = 0;
             label1.Text = @"label1";
             label1.TextAlign = ContentAlignment.MiddleRight;
@@ -301,13 +296,10 @@ public void InitializeComponent() {
             label2.AutoSize = true;
             label2.Dock = DockStyle.Fill;
             label2.Font = new Font("OCRATTRegular",8.249999f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            Color argbForColor281 = Color.WhiteSmoke;
-            label2.ForeColor = argbForColor281;
-            Point point1 = new Point(44, 0);
-            label2.Location = point1;
+            label2.ForeColor = Color.WhiteSmoke;
+            label2.Location = new Point(44, 0);
             label2.Name = "label2";
-            Size size1 = new Size(96, 50);
-            label2.Size = size1;
+            label2.Size = new Size(96, 50);
             label2.TabIndex = 1;
             label2.Text = "label2";
             label2.TextAlign = ContentAlignment.MiddleLeft;
@@ -315,16 +307,13 @@ public void InitializeComponent() {
             label2.Click += label2_Click;
             label2.MouseDown += lbl_MouseDown;
             label2.MouseUp += lbl_MouseUp;
-            SizeF sizef = new SizeF(6, 13);
-            AutoScaleDimensions = sizef;
+            AutoScaleDimensions = new SizeF(6, 13);
             AutoScaleMode = AutoScaleMode.Font;
-            Color argbBackColor = Color.Black;
-            BackColor = argbBackColor;
+            BackColor = Color.Black;
             Controls.Add(tableLayoutPanel1);
             DoubleBuffered = true;
             Name = "ECS900DoppiaLabel";
-            Size size3 = new Size(143, 50);
-            Size = size3;
+            Size = new Size(143, 50);
             Load += ECS900DoppiaLabel_Load;
             DoubleClick += ECS900DoppiaLabel_DoubleClick;
             Click += ECS900DoppiaLabel_Click;

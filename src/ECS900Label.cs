@@ -26,13 +26,13 @@ public class ECS900Label : UserControl {
 public ECS900Label() : base() {
         InitializeComponent();
     }
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-        if (A_0 && components != null)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
-        base.Dispose(A_0);
+        base.Dispose(disposing);
     }
         #endregion
 
@@ -82,28 +82,28 @@ public ECS900Label() : base() {
             ECS900MouseDownEvent = (MouseEventHandler)Delegate.Remove(ECS900MouseDownEvent, value);
         }
     }
-    protected void raise_ECS900Click(object value0, EventArgs value1)
+    protected void raise_ECS900Click(object sender, EventArgs e)
     {
         EventHandler eventHandler = ECS900ClickEvent;
         if(!(eventHandler == null))
         {
-            eventHandler.Invoke(value0, value1);
+            eventHandler.Invoke(sender, e);
         }
     }
-    protected void raise_ECS900MouseUp(object value0, MouseEventArgs value1)
+    protected void raise_ECS900MouseUp(object sender, MouseEventArgs e)
     {
         MouseEventHandler mouseEventHandler = ECS900MouseUpEvent;
         if(!(mouseEventHandler == null))
         {
-            mouseEventHandler.Invoke(value0, value1);
+            mouseEventHandler.Invoke(sender, e);
         }
     }
-    protected void raise_ECS900MouseDown(object value0, MouseEventArgs value1)
+    protected void raise_ECS900MouseDown(object sender, MouseEventArgs e)
     {
         MouseEventHandler mouseEventHandler = ECS900MouseDownEvent;
         if(!(mouseEventHandler == null))
         {
-            mouseEventHandler.Invoke(value0, value1);
+            mouseEventHandler.Invoke(sender, e);
         }
     }
 
