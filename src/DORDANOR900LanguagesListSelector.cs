@@ -14,20 +14,20 @@ namespace QuabeLix
         private string[] m_asLingueConfigurate;
 
         /// <summary>
-        /// If InitializeComponent throws, the flag stays false and the finally block disposes the
+        /// If InitializeComponent throws, initialized stays false and the finally block disposes the
         /// half-built control so its window handle and child controls are released.
         /// </summary>
         public DORDANOR900LanguagesListSelector()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -79,9 +79,8 @@ namespace QuabeLix
         {
             if (this.lbLanguages.SelectedItems.Count > 0)
             {
-                string text = this.lbLanguages.SelectedItems[0].Text;
                 // La lingua scelta diventa quella impostata, letta dai prossimi caricamenti dei messaggi
-                CGestioneMessaggi.ECS900LinguaImpostata = text;
+                CGestioneMessaggi.ECS900LinguaImpostata = this.lbLanguages.SelectedItems[0].Text;
             }
         }
 

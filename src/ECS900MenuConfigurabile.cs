@@ -604,12 +604,12 @@ namespace QuabeLix
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                ww = (System.EventHandler)System.Delegate.Combine(ww, value);
+                ECS900MenuConfigurabile_ClickEvent = (System.EventHandler)System.Delegate.Combine(ECS900MenuConfigurabile_ClickEvent, value);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                ww = (System.EventHandler)System.Delegate.Remove(ww, value);
+                ECS900MenuConfigurabile_ClickEvent = (System.EventHandler)System.Delegate.Remove(ECS900MenuConfigurabile_ClickEvent, value);
             }
         }
 
@@ -715,7 +715,7 @@ namespace QuabeLix
         {
             // The delegate is copied first so that a subscriber removed between the check and the
             // call cannot cause a null invocation.
-            System.EventHandler handler = ww;
+            System.EventHandler handler = ECS900MenuConfigurabile_ClickEvent;
             if (handler != null)
             {
                 handler(sender, e);
@@ -778,7 +778,7 @@ namespace QuabeLix
         ///////////////////////////////////// VARIABILI PRIVATE DELLA CLASSE /////////////////////////////////////
 
 
-        private System.EventHandler ww = null;
+        private System.EventHandler ECS900MenuConfigurabile_ClickEvent = null;
         private string m_sNomeDelFileMenu;
         private System.Windows.Forms.Form m_fFormPadre;
 
