@@ -11,10 +11,10 @@ namespace QuabeLix {
 	public partial class ECS900QuotaAsse2 : System.Windows.Forms.UserControl
 	{
 		//UserControl esegue overrides per pulire la lista di componenti
-		protected override void Dispose(bool A_0) {
+		protected override void Dispose(bool disposing) {
 			// Disposing components also releases the three ImageLists created with it. The base
 			// Dispose runs even if that step throws.
-			if (A_0) {
+			if (disposing) {
 				try {
 					if (components != null) {
 						components.Dispose();
@@ -670,7 +670,7 @@ namespace QuabeLix {
 
 		//A causa di problemi di presentazione, conservo il tipo di quota in uso...
 		private string Formato;
-		private short OldRet;
+		private short OldDecimali;
 
 		private uint OldStato;
 		private ushort Oldaxico0;
@@ -708,9 +708,8 @@ namespace QuabeLix {
 				// is shown to the user rather than thrown into the UI loop.
 				Module1.InviaIndiceAsseSelezionato(IndiceAsse);
 			} catch (System.Exception excep) {
-				int ret = IndiceAsse;
 				// This message shows the axis index and the exception text.
-				ECS900MsgBox.Show(Messaggi.ECS900ReadMessage(IDMessaggi, 2758) + (ret).ToString() + "\n" + excep.Message, Messaggi.ECS900ReadMessage(IDMessaggi, 2759));
+				ECS900MsgBox.Show(Messaggi.ECS900ReadMessage(IDMessaggi, 2758) + IndiceAsse.ToString() + "\n" + excep.Message, Messaggi.ECS900ReadMessage(IDMessaggi, 2759));
 			}
 		}
 
@@ -719,9 +718,7 @@ namespace QuabeLix {
 			try {
 				Module1.InviaIndiceAsseSelezionato(IndiceAsse);
 			} catch (System.Exception excep) {
-				int ret = IndiceAsse;
-
-				ECS900MsgBox.Show(Messaggi.ECS900ReadMessage(IDMessaggi, 2758) + ret + "\n" + excep.Message, Messaggi.ECS900ReadMessage(IDMessaggi, 2759));
+				ECS900MsgBox.Show(Messaggi.ECS900ReadMessage(IDMessaggi, 2758) + IndiceAsse + "\n" + excep.Message, Messaggi.ECS900ReadMessage(IDMessaggi, 2759));
 			}
 		}
 
@@ -732,50 +729,50 @@ namespace QuabeLix {
 		/// ContiSA slot but never store into it, so those two always redraw unless the value equals
 		/// the last ContiSA reading.
 		/// </summary>
-		private void ScriveQuota(ECS900Def.eOldQuota OldQuotaLetta, double QuotaLetta, short ret, Label lblQuotaAsse) {
-			double Quota_ = default(double);
+		private void ScriveQuota(ECS900Def.eOldQuota OldQuotaLetta, double QuotaLetta, short Decimali, Label lblQuotaAsse) {
+			double QuotaPrecedente = default(double);
 			switch (OldQuotaLetta) {
 				case ECS900Def.eOldQuota.eOldQuotaNormale:
-					Quota_ = OldQuotaNormale;
+					QuotaPrecedente = OldQuotaNormale;
 					break;
 				case ECS900Def.eOldQuota.eOldQuotaPiccolaSx:
-					Quota_ = OldQuotaPiccolaSx;
+					QuotaPrecedente = OldQuotaPiccolaSx;
 					break;
 				case ECS900Def.eOldQuota.eOldQuotaPiccolaDxDistanceToGo:
-					Quota_ = OldQuotaPiccolaDxDistanceToGo;
+					QuotaPrecedente = OldQuotaPiccolaDxDistanceToGo;
 					break;
 				case ECS900Def.eOldQuota.eOldQuotaPiccolaDxError:
-					Quota_ = OldQuotaPiccolaDxError;
+					QuotaPrecedente = OldQuotaPiccolaDxError;
 					break;
 				case ECS900Def.eOldQuota.eOldQuotaPiccolaDxReal:
-					Quota_ = OldQuotaPiccolaDxReal;
+					QuotaPrecedente = OldQuotaPiccolaDxReal;
 					break;
 				case ECS900Def.eOldQuota.eOldQuotaPiccolaDxContiSA:
 				case ECS900Def.eOldQuota.eOldQuotaPiccolaDxContiSB:
 				case ECS900Def.eOldQuota.eOldQuotaCodeSwap:
-					Quota_ = OldQuotaPiccolaDxContiSA;
+					QuotaPrecedente = OldQuotaPiccolaDxContiSA;
 					break;
 				case ECS900Def.eOldQuota.eOldQuotaPiccolaDxDrf:
-					Quota_ = OldQuotaPiccolaDxDrf;
+					QuotaPrecedente = OldQuotaPiccolaDxDrf;
 					break;
 			}
-			if (QuotaLetta != Quota_) {
+			if (QuotaLetta != QuotaPrecedente) {
 				if (!(nfi == null)) {
 					// The decimal count on nfi is reset to zero on every redraw, before any check
-					// on ret. It is set again only when ret differs from OldRet.
+					// on Decimali. It is set again only when Decimali differs from OldDecimali.
 					nfi.NumberDecimalDigits = 0;
 				}
 				// The format string is rebuilt only when the decimal count changes and is not
-				// negative. With ret 3 it becomes "0.000", so 12.5 shows as "12.500". A negative
-				// ret keeps the previous format.
-				if (ret != OldRet && ret >= 0) {
-					string Cnt = new string('0', ret);
+				// negative. With Decimali 3 it becomes "0.000", so 12.5 shows as "12.500". A negative
+				// Decimali keeps the previous format.
+				if (Decimali != OldDecimali && Decimali >= 0) {
+					string Cnt = new string('0', Decimali);
 					Formato = "0" + "." + Cnt.ToString();
 
 					if (!(nfi == null)) {
-						nfi.NumberDecimalDigits = ret;
+						nfi.NumberDecimalDigits = Decimali;
 					}
-					OldRet = ret;
+					OldDecimali = Decimali;
 				}
 				// Swap codes are shown as hexadecimal of the value truncated to uint. For example,
 				// 255.0 becomes "0xFF".
@@ -830,7 +827,7 @@ namespace QuabeLix {
 		private void ImpostaCaratteriQuoteGrandi() {
 			// The font size scales with the panel width. For example, 662 px / 12.8 gives about
 			// 51.7 pt. Below 6 pt the size is held at 6.
-			float FontPrimaQuota = (float)((double)pnlQuoteGrandi.Width / 12.8);
+			float FontPrimaQuota = (float)(pnlQuoteGrandi.Width / 12.8);
 			if (FontPrimaQuota < 6) {
 				FontPrimaQuota = 6;
 			}
@@ -1042,17 +1039,17 @@ namespace QuabeLix {
 		[Category("ECS900")]
 		public void Aggiorna()
 		{
-			short ret = Module1.DecimaliQuote;
+			short Decimali = Module1.DecimaliQuote;
 			m_sNomeAsse = Module1.NomeAsse[IndiceAsse];
 			if (lblNomeAsse.Text != m_sNomeAsse) {
 				lblNomeAsse.Text = m_sNomeAsse;
 				lblNomeAsseQuotePiccole.Text = m_sNomeAsse;
 			}
 			if (m_bQuotePiccole == false) {
-				ScriveQuota(ECS900Def.eOldQuota.eOldQuotaNormale, Module1.QuotaAsse[IndiceAsse], ret, lblQuotaAsse);
+				ScriveQuota(ECS900Def.eOldQuota.eOldQuotaNormale, Module1.QuotaAsse[IndiceAsse], Decimali, lblQuotaAsse);
 				return;
 			}
-			ScriveQuota(ECS900Def.eOldQuota.eOldQuotaPiccolaSx, Module1.QuotaAsse[IndiceAsse], ret, lblValoreQuotaSx);
+			ScriveQuota(ECS900Def.eOldQuota.eOldQuotaPiccolaSx, Module1.QuotaAsse[IndiceAsse], Decimali, lblValoreQuotaSx);
 			switch (m_iTipoVisualizzazioneSecondaQuota) {
 				case ECS900Def.eTipoQuota.eTipoQuotaNascondi:
 					lblValoreQuotaDx.Text = "";
@@ -1061,10 +1058,10 @@ namespace QuabeLix {
 					StatoAsse.Aggiorna(IndiceAsse);
 					break;
 				case ECS900Def.eTipoQuota.eTipoQuotaLimiti:
-					LimitiAsse.Aggiorna(IndiceAsse, ret);
+					LimitiAsse.Aggiorna(IndiceAsse, Decimali);
 					break;
 				default:
-					ScriveQuota(ECS900Def.eOldQuota.eOldQuotaPiccolaDxReal, Module1.QuotaDxAsse[IndiceAsse, (int)m_iTipoVisualizzazioneSecondaQuota], ret, lblValoreQuotaDx);
+					ScriveQuota(ECS900Def.eOldQuota.eOldQuotaPiccolaDxReal, Module1.QuotaDxAsse[IndiceAsse, (int)m_iTipoVisualizzazioneSecondaQuota], Decimali, lblValoreQuotaDx);
 					break;
 			}
 		}

@@ -40,7 +40,7 @@ namespace QuabeLix
         private Int32 m_iWidthAssiConfigurati;
         private Int32 m_iHeightAssiConfigurati;
         private Int16 m_iOldStatoCncInAlt;
-        private static Int16 m_bRefreshVisualizzazionePerCambioPassword;
+        private static Int16 m_iRefreshVisualizzazionePerCambioPassword;
         private Int16[] m_aNumeroOrdineAsseDaVisualizzare;
         private bool[] m_aStatoVisualizzazioneAsse;
 
@@ -84,7 +84,7 @@ namespace QuabeLix
                 m_iHeightMassima = 99999;
                 m_iWidthAssiConfigurati = 99999;
                 m_iHeightAssiConfigurati = 99999;
-                m_iOldStatoCncInAlt = (Int16)(9999);
+                m_iOldStatoCncInAlt = 9999;
                 bInizializzato = true;
             }
             finally
@@ -99,10 +99,9 @@ namespace QuabeLix
         }
         private void DisposeComponenti()
         {
-            IContainer container = this.components;
-            if ((container != null))
+            if (components != null)
             {
-                container.Dispose();
+                components.Dispose();
             }
         }
 
@@ -216,11 +215,11 @@ namespace QuabeLix
         {
             if (NuovoLivelloDiProtezione >= ECS900Def.LivelliDiProtezione.OCS_CALIBRAZIONE)
             {
-                m_bRefreshVisualizzazionePerCambioPassword = 1;
+                m_iRefreshVisualizzazionePerCambioPassword = 1;
             }
             else
             {
-                m_bRefreshVisualizzazionePerCambioPassword = 2;
+                m_iRefreshVisualizzazionePerCambioPassword = 2;
             }
         }
 
@@ -291,7 +290,7 @@ namespace QuabeLix
         {
             if (plista == null || plista.Visible != true)
             {
-                m_bQuotePiccole = !(m_bQuotePiccole != false);
+                m_bQuotePiccole = !m_bQuotePiccole;
                 m_eoldTipoQuotePiccole = ECS900Def.eTipoQuota.eNumeroDiRipetizioni;
                 ECS900ImpostaFormatoAssi();
             }
@@ -304,7 +303,7 @@ namespace QuabeLix
         /// </summary>
         private void ECS900SelezionaTipoDiVisualizzazioneQuotaDX()
         {
-            ECS900Def.eTipoQuota[] numArray = 
+            ECS900Def.eTipoQuota[] aTipiQuota = 
 			{
 				ECS900Def.eTipoQuota.eNumeroOrdineAsse,
 				ECS900Def.eTipoQuota.eErroreDelloStandard,
@@ -317,7 +316,7 @@ namespace QuabeLix
 				ECS900Def.eTipoQuota.eNessunLimiteDiSoftware,
 				ECS900Def.eTipoQuota.eMsgTastoF11
 			};
-            ECS900Def.eTipoQuota eTipoQuota = numArray[plista.lwLista.SelectedIndices[0]];
+            ECS900Def.eTipoQuota eTipoQuota = aTipiQuota[plista.lwLista.SelectedIndices[0]];
             plista.Visible = false;
             // Repetitions fit only in large rows, so choosing them switches to large mode and
             // relays out instead of setting the right value type.
@@ -416,7 +415,7 @@ namespace QuabeLix
 
                 plista.lwLista.Clear();
 
-                string[] strArray = 
+                string[] aIntestazioni = 
 				{
 					"1",
 					"2"
@@ -433,7 +432,7 @@ namespace QuabeLix
                 items[0, 7] = Messaggi.ECS900ReadMessage(IDMessaggi, 2916);
                 items[0, 8] = Messaggi.ECS900ReadMessage(IDMessaggi, 2917);
                 items[0, 9] = Messaggi.ECS900ReadMessage(IDMessaggi, 2968);
-                plista.ECS900CompilaLista(strArray, items, 1, 7 + 2 + 1);
+                plista.ECS900CompilaLista(aIntestazioni, items, 1, 7 + 2 + 1);
                 Controls.Add(plista);
             }
             plista.BringToFront();
@@ -481,15 +480,15 @@ namespace QuabeLix
                 }
                 AggiornaVisualizzazione();
             }
-            m_bStatoAssiVisualizzato = !(m_bStatoAssiVisualizzato != false);
-            int num2 = 0;
-            if (num2 < m_iNUmeroDiAssiVisualizzati)
+            m_bStatoAssiVisualizzato = !m_bStatoAssiVisualizzato;
+            int iRiga = 0;
+            if (iRiga < m_iNUmeroDiAssiVisualizzati)
             {
-                while (num2 < NumeroAssiConfigurati)
+                while (iRiga < NumeroAssiConfigurati)
                 {
-                    m_aQuotaAsse[num2].ECS900VisualizzaStato(m_bStatoAssiVisualizzato);
-                    num2++;
-                    if (num2 >= m_iNUmeroDiAssiVisualizzati)
+                    m_aQuotaAsse[iRiga].ECS900VisualizzaStato(m_bStatoAssiVisualizzato);
+                    iRiga++;
+                    if (iRiga >= m_iNUmeroDiAssiVisualizzati)
                     {
                         break;
                     }
@@ -637,31 +636,28 @@ namespace QuabeLix
         /// </summary>
         private void btnScorrimentoAssiSu_Click(Object sender, EventArgs e)
         {
-            const bool flag = true;
-            int num1 = 0;
-            int num3 = m_iIndicePrimoAsseVisualizzato - 1;
-            int loop = num3;
+            int iAssiVisibili = 0;
+            int iNuovoIndice = m_iIndicePrimoAsseVisualizzato - 1;
+            int loop = iNuovoIndice;
             if (loop >= 0)
             {
-                bool[] statoVisualizzazioneAsse = m_aStatoVisualizzazioneAsse;
                 do
                 {
-                    if (statoVisualizzazioneAsse[loop] == flag)
+                    if (m_aStatoVisualizzazioneAsse[loop])
                     {
-                        num1++;
+                        iAssiVisibili++;
                     }
                     loop = loop - 1;
                 } while (loop >= 0);
-                if (num1 > 0)
+                if (iAssiVisibili > 0)
                 {
-                    m_iIndicePrimoAsseVisualizzato = num3;
+                    m_iIndicePrimoAsseVisualizzato = iNuovoIndice;
                 }
             }
             loop = m_iIndicePrimoAsseVisualizzato;
             if (loop >= 0)
             {
-                bool[] numArray2 = m_aStatoVisualizzazioneAsse;
-                while (loop >= 0 && numArray2[loop] != flag)
+                while (loop >= 0 && !m_aStatoVisualizzazioneAsse[loop])
                 {
                     loop = loop - 1;
                 }
@@ -680,29 +676,26 @@ namespace QuabeLix
         /// </summary>
         private void btnScorrimentoAssiGiu_Click(Object sender, EventArgs e)
         {
-            const bool flag = true;
             ECS900CalcoloNumeroMassimoDiAssiVisualizzabili();
-            int num;
-            int num1 = 0;
-            // loop keeps the candidate index (first + 1), while num is consumed as the counting
+            int iIndice;
+            int iAssiVisibili = 0;
+            // iNuovoIndice keeps the candidate index (first + 1), while iIndice is consumed as the counting
             // cursor.
-            int loop = num = m_iIndicePrimoAsseVisualizzato + 1;
-            int num2 = NumeroAssiConfigurati;
-            if (num < num2)
+            int iNuovoIndice = iIndice = m_iIndicePrimoAsseVisualizzato + 1;
+            if (iIndice < NumeroAssiConfigurati)
             {
-                bool[] statoVisualizzazioneAsse = m_aStatoVisualizzazioneAsse;
                 do
                 {
-                    if (statoVisualizzazioneAsse[num] == flag)
+                    if (m_aStatoVisualizzazioneAsse[iIndice])
                     {
-                        num1++;
+                        iAssiVisibili++;
                     }
-                    num++;
-                } while (num < num2);
+                    iIndice++;
+                } while (iIndice < NumeroAssiConfigurati);
             }
-            if (num1 >= m_iNUmeroDiAssiVisualizzati)
+            if (iAssiVisibili >= m_iNUmeroDiAssiVisualizzati)
             {
-                m_iIndicePrimoAsseVisualizzato = loop;
+                m_iIndicePrimoAsseVisualizzato = iNuovoIndice;
             }
             // The index starts at -1 before any layout; clamp it to 0 so the forward search and
             // the array index below stay in range.
@@ -710,19 +703,18 @@ namespace QuabeLix
             {
                 m_iIndicePrimoAsseVisualizzato = 0;
             }
-            int num4;
+            int iPrimoVisibile;
             // Skip forward past axes flagged hidden. If none is found, the index is left as it
             // was.
-            if ((num4 = m_iIndicePrimoAsseVisualizzato) < num2)
+            if ((iPrimoVisibile = m_iIndicePrimoAsseVisualizzato) < NumeroAssiConfigurati)
             {
-                bool[] numArray2 = m_aStatoVisualizzazioneAsse;
-                while (num4 < num2 && numArray2[num4] != flag)
+                while (iPrimoVisibile < NumeroAssiConfigurati && !m_aStatoVisualizzazioneAsse[iPrimoVisibile])
                 {
-                    num4 = num4 + 1;
+                    iPrimoVisibile = iPrimoVisibile + 1;
                 }
-                if (num4 < num2)
+                if (iPrimoVisibile < NumeroAssiConfigurati)
                 {
-                    m_iIndicePrimoAsseVisualizzato = num4;
+                    m_iIndicePrimoAsseVisualizzato = iPrimoVisibile;
                 }
             }
             ECS9000VisualizzaAssi();
@@ -747,8 +739,8 @@ namespace QuabeLix
                             m_iCtrlHeight = 62;
                             if (loop > 0)
                             {
-                                int num = loop - 1;
-                                m_aQuotaAsse[loop].Top = m_aQuotaAsse[num].Top + m_aQuotaAsse[num].Height;
+                                int iPrecedente = loop - 1;
+                                m_aQuotaAsse[loop].Top = m_aQuotaAsse[iPrecedente].Top + m_aQuotaAsse[iPrecedente].Height;
                             }
                         }
                         ECS900RicalcoloNumeroDiAssiVisualizzati();
@@ -793,8 +785,7 @@ namespace QuabeLix
                     }
                     // m_iCtrlHeight must already be set by the capacity calculation; while it is
                     // still 0 every row lands at y 15 with zero height.
-                    Point point = new Point(3, m_iCtrlHeight * loop + 15);
-                    m_aQuotaAsse[loop].Location = point;
+                    m_aQuotaAsse[loop].Location = new Point(3, m_iCtrlHeight * loop + 15);
                     m_aQuotaAsse[loop].Width = Width - pnlScrollBarAssi.Width;
                     m_aQuotaAsse[loop].Height = m_iCtrlHeight;
                     if (m_bQuotePiccole)
@@ -846,29 +837,26 @@ namespace QuabeLix
         /// </summary>
         private void ECS900RicalcoloNumeroDiAssiVisualizzati()
         {
-            int num1;
-            if ((num1 = m_iNUmeroDiAssiVisualizzatiDaFile) > 0 && m_iMassimoNumeroDiAssiVisualizzabili >= num1)
+            if (m_iNUmeroDiAssiVisualizzatiDaFile > 0 && m_iMassimoNumeroDiAssiVisualizzabili >= m_iNUmeroDiAssiVisualizzatiDaFile)
             {
-                m_iNUmeroDiAssiVisualizzati = num1;
+                m_iNUmeroDiAssiVisualizzati = m_iNUmeroDiAssiVisualizzatiDaFile;
             }
-            if (num1 > 0)
+            if (m_iNUmeroDiAssiVisualizzatiDaFile > 0)
             {
-                Int32 num2;
-                if ((num2 = m_iMassimoNumeroDiAssiVisualizzabili) < num1)
+                if (m_iMassimoNumeroDiAssiVisualizzabili < m_iNUmeroDiAssiVisualizzatiDaFile)
                 {
-                    m_iNUmeroDiAssiVisualizzati = num2;
+                    m_iNUmeroDiAssiVisualizzati = m_iMassimoNumeroDiAssiVisualizzabili;
                 }
             }
             if (Module1.NumAssiQuote > 0)
             {
-                Int32 num3;
-                if ((num3 = m_iMassimoNumeroDiAssiVisualizzabili) >= Module1.NumAssiQuote)
+                if (m_iMassimoNumeroDiAssiVisualizzabili >= Module1.NumAssiQuote)
                 {
                     m_iNUmeroDiAssiVisualizzati = Module1.NumAssiQuote;
                 }
-                if (Module1.NumAssiQuote > 0 && num3 < Module1.NumAssiQuote)
+                if (Module1.NumAssiQuote > 0 && m_iMassimoNumeroDiAssiVisualizzabili < Module1.NumAssiQuote)
                 {
-                    m_iNUmeroDiAssiVisualizzati = num3;
+                    m_iNUmeroDiAssiVisualizzati = m_iMassimoNumeroDiAssiVisualizzabili;
                 }
             }
         }
@@ -880,7 +868,6 @@ namespace QuabeLix
         /// </summary>
         private void ECS900CalcoloNumeroMassimoDiAssiVisualizzabili()
         {
-            Int32 num1;
             if (m_bQuotePiccole)
             {
                 m_iCtrlHeight = 31;
@@ -891,13 +878,11 @@ namespace QuabeLix
             }
             // m_iAltezzaControllo is stored here as a side effect; callers reading it depend on
             // this method having run.
-            Int32 num2 = m_iAltezzaControllo = Height - 15;
-            Int32 num3 = num1 = num2 / m_iCtrlHeight;
-            m_iMassimoNumeroDiAssiVisualizzabili = num3;
-            Int32 num4;
-            if ((num4 = NumeroAssiConfigurati) < num1)
+            m_iAltezzaControllo = Height - 15;
+            m_iMassimoNumeroDiAssiVisualizzabili = m_iAltezzaControllo / m_iCtrlHeight;
+            if (NumeroAssiConfigurati < m_iMassimoNumeroDiAssiVisualizzabili)
             {
-                m_iMassimoNumeroDiAssiVisualizzabili = num4;
+                m_iMassimoNumeroDiAssiVisualizzabili = NumeroAssiConfigurati;
             }
             m_iNUmeroDiAssiVisualizzati = m_iMassimoNumeroDiAssiVisualizzabili;
         }
