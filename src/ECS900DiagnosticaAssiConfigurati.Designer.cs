@@ -243,9 +243,9 @@ namespace QuabeLix
 		{
 			for (int i = 0; i < 16; i += 1)
 			{
-				ECS900DiagnosticaDriveAsse oTestAsse = aDiagnosticaAsse[i];
-				if (oTestAsse != null)
-					oTestAsse.Aggiorna();
+				ECS900DiagnosticaDriveAsse oDiagnosticaAsse = aDiagnosticaAsse[i];
+				if (oDiagnosticaAsse != null)
+					oDiagnosticaAsse.Aggiorna();
 			}
 
 		}

@@ -98,10 +98,9 @@ namespace QuabeLix
 
         private void DisposeComponents()
         {
-            IContainer container = this.components;
-            if (container != null)
+            if (components != null)
             {
-                container.Dispose();
+                components.Dispose();
             }
         }
 
@@ -343,15 +342,15 @@ namespace QuabeLix
         /// </summary>
         private void cb_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox Prova = (CheckBox)sender;
+            CheckBox cbAsse = (CheckBox)sender;
 
-            if (Prova.Checked)
+            if (cbAsse.Checked)
             {
-                Prova.BackColor = Color.Green;
+                cbAsse.BackColor = Color.Green;
             }
             else
             {
-                Prova.BackColor = Color.Red;
+                cbAsse.BackColor = Color.Red;
             }
         }
 
@@ -391,28 +390,28 @@ namespace QuabeLix
         /// </summary>
         private void lb_TextChanged(object sender, EventArgs e)
         {
-            ComboBox apObj;
+            ComboBox cmbOrdine;
 
             short indice = 0;
 
-            apObj = (ComboBox)sender;
+            cmbOrdine = (ComboBox)sender;
 
-            if (indice < apObj.Items.Count)
+            if (indice < cmbOrdine.Items.Count)
             {
                 do
                 {
                     // Partial match: typing "X" is kept when an item is "X1". An empty Text
                     // matches every item and is kept.
-                    if (apObj.Items[indice].ToString().IndexOf(apObj.Text, 0) >= 0)
+                    if (cmbOrdine.Items[indice].ToString().IndexOf(cmbOrdine.Text, 0) >= 0)
                     {
                         return;
                     }
                     indice = Convert.ToInt16(indice + 1);
-                } while (!(indice >= apObj.Items.Count));
+                } while (!(indice >= cmbOrdine.Items.Count));
             }
 
             // Also reached with an empty item list, so the text is always cleared in that case.
-            apObj.Text = "";
+            cmbOrdine.Text = "";
         }
         #endregion Component Designer generated code
     }
