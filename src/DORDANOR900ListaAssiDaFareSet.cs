@@ -27,18 +27,18 @@ namespace QuabeLix
         /// </summary>
         public DORDANOR900ListaAssiDaFareSet()
         {
-            bool flag = false;
+            bool bInizializzato = false;
             try
             {
                 this.IDMessaggi = this.Messaggi.ECS900LoadMessages("DORDANOR900", "LISTAASSISET");
                 this.InitializeComponent();
                 this.m_iOldNumeroDiAssiDaFareSet = 0;
                 this.m_uModoPrecedente = 0;
-                flag = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!flag)
+                if (!bInizializzato)
                 {
                     base.Dispose(true);
                 }
@@ -51,34 +51,33 @@ namespace QuabeLix
         /// </summary>
         public void Aggiorna()
         {
-            bool flag = true;
-            ushort num2;
-            bool flag3;
-            bool flag2 = false;
+            ushort uModo;
+            bool bInAllarme;
+            bool bInMarcia = false;
             int numeroAssiDaFareSet = 0;
-            ushort num;
-            flag3 = false;
+            ushort uFormAutomatici;
+            bInAllarme = false;
             try
             {
-                num2 = Module1.modocnc();
-                num = (ushort) Module1.GesFormAutomatici();
-                flag2 = Module1.cn_inrun() == 1;
-                flag3 = Module1.cn_inalt() == 1;
+                uModo = Module1.modocnc();
+                uFormAutomatici = (ushort) Module1.GesFormAutomatici();
+                bInMarcia = Module1.cn_inrun() == 1;
+                bInAllarme = Module1.cn_inalt() == 1;
             }
             catch (Exception)
             {
-                num2 = 0x10;
-                num = 0;
+                uModo = 0x10;
+                uFormAutomatici = 0;
             }
-            if (flag2 != flag)
+            if (!bInMarcia)
             {
-                if (flag3 != flag)
+                if (!bInAllarme)
                 {
                     // Bit 0x10 clear: hide, but store the mode so the next pass with the bit set
                     // counts as a fresh entry and reopens the panel.
-                    if ((num2 & 0x10) == 0)
+                    if ((uModo & 0x10) == 0)
                     {
-                        this.m_uModoPrecedente = num2;
+                        this.m_uModoPrecedente = uModo;
                         this.Visible = false;
                     }
                     else
@@ -86,7 +85,7 @@ namespace QuabeLix
                         // The count is saved before the list is rebuilt so a change in the number
                         // of axes can be detected below.
                         this.m_iOldNumeroDiAssiDaFareSet = (short) this.NumeroAssiDaFareSet;
-                        this.CompilaListaAssiDaFareSet(num2);
+                        this.CompilaListaAssiDaFareSet(uModo);
                         numeroAssiDaFareSet = this.NumeroAssiDaFareSet;
                         if (numeroAssiDaFareSet > 0)
                         {
@@ -94,7 +93,7 @@ namespace QuabeLix
                             // or when the count changed; otherwise a panel the operator closed
                             // stays closed while nothing changes. Example: 3 axes both before and
                             // after, still in the mode, so it is not reopened.
-                            if ((((this.m_uModoPrecedente & 0x10) == 0) || (num == 0x93)) || (((int) this.m_iOldNumeroDiAssiDaFareSet) != numeroAssiDaFareSet))
+                            if ((((this.m_uModoPrecedente & 0x10) == 0) || (uFormAutomatici == 0x93)) || (this.m_iOldNumeroDiAssiDaFareSet != numeroAssiDaFareSet))
                             {
                                 if (!this.Visible)
                                 {
@@ -106,7 +105,7 @@ namespace QuabeLix
                         {
                             this.Hide();
                         }
-                        this.m_uModoPrecedente = num2;
+                        this.m_uModoPrecedente = uModo;
                     }
                 }
                 else
@@ -118,7 +117,7 @@ namespace QuabeLix
                     this.Visible = false;
                 }
             }
-            else if (flag3 == flag)
+            else if (bInAllarme)
             {
                 // Running and alarmed: stored state is cleared as for an alarm.
                 this.m_iOldNumeroDiAssiDaFareSet = 0;
@@ -145,22 +144,22 @@ namespace QuabeLix
         private void BlendForm(PaintEventArgs e, Color col1, Color col2)
         {
             // The gradient runs from the bottom edge to the top, so col1 is at the bottom.
-            PointF p = new PointF(0f, (float) base.Height);
-            PointF tf2 = new PointF(0f, 0f);
-            float[] numArray = new float[6];
-            numArray[0] = 0f;
-            numArray[1] = 0.2f;
-            numArray[2] = 0.4f;
-            numArray[3] = 0.6f;
-            numArray[4] = 0.8f;
-            numArray[5] = 1f;
+            PointF ptInizio = new PointF(0f, base.Height);
+            PointF ptFine = new PointF(0f, 0f);
+            float[] aPosizioni = new float[6];
+            aPosizioni[0] = 0f;
+            aPosizioni[1] = 0.2f;
+            aPosizioni[2] = 0.4f;
+            aPosizioni[3] = 0.6f;
+            aPosizioni[4] = 0.8f;
+            aPosizioni[5] = 1f;
             Blend blend = new Blend();
-            blend.Positions = numArray;
-            blend.Factors = numArray;
-            LinearGradientBrush brush1 = new LinearGradientBrush(p, tf2, col1, col2);
-            brush1.Blend = blend;
-            e.Graphics.FillRectangle(brush1, 0, 0, base.Width, base.Height);
-            brush1.Dispose();
+            blend.Positions = aPosizioni;
+            blend.Factors = aPosizioni;
+            LinearGradientBrush brush = new LinearGradientBrush(ptInizio, ptFine, col1, col2);
+            brush.Blend = blend;
+            e.Graphics.FillRectangle(brush, 0, 0, base.Width, base.Height);
+            brush.Dispose();
         }
 
         private void btnAnnulla_DORDANOR900MouseClick(object sender, EventArgs e)
@@ -359,11 +358,11 @@ namespace QuabeLix
 
         private void DORDANOR900ListaAssiDaFareSet_Paint(object sender, PaintEventArgs e)
         {
-            Color blue = Color.DarkOrange;
-            Color col2 = Color.Black;
+            Color coloreAlto = Color.DarkOrange;
+            Color coloreBasso = Color.Black;
             // Black goes to col1, so the gradient is black at the bottom and dark orange at the
             // top.
-            this.BlendForm(e, col2, blue);
+            this.BlendForm(e, coloreBasso, coloreAlto);
         }
 
         private void DORDANOR900ListaAssiDaFareSet_Resize(object sender, EventArgs e)
