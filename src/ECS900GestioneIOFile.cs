@@ -12,9 +12,9 @@ namespace QuabeLix
 		/// Storage kind codes that the storage buttons pass along with the path combo box to be
 		/// filled.
 		/// </summary>
-		private const short MSSTG_RESOURCE_USB = 2;
-		private const short MSSTG_RESOURCE_LOCAL = 3;
-		private const short MSSTG_RESOURCE_NET = 4;
+		internal const short MSSTG_RESOURCE_USB = 2;
+		internal const short MSSTG_RESOURCE_LOCAL = 3;
+		internal const short MSSTG_RESOURCE_NET = 4;
 
 		/// <summary>
 		/// Cartella radice di ogni tipo di memoria, impostata dall'host; vale anche per ECS900GestioneIOFilePlus.
@@ -700,14 +700,14 @@ namespace QuabeLix
 		/// <summary>
 		/// Riempie la lista con la cartella radice del tipo di memoria e le sue cartelle.
 		/// </summary>
-		private void ECS900CompileItemsComboBox(System.Windows.Forms.ComboBox pLB, short iTipoMemoria)
+		private void ECS900CompileItemsComboBox(System.Windows.Forms.ComboBox pCB, short iTipoMemoria)
 		{
-			pLB.Items.Clear();
+			pCB.Items.Clear();
 			string sRadice = ECS900RestituisceRadiceMemoria(iTipoMemoria);
 			if (Directory.Exists(sRadice))
 			{
-				pLB.Items.Add(sRadice);
-				pLB.Items.AddRange(Directory.GetDirectories(sRadice));
+				pCB.Items.Add(sRadice);
+				pCB.Items.AddRange(Directory.GetDirectories(sRadice));
 			}
 		}
 

@@ -617,12 +617,12 @@ namespace QuabeLix
 
         private void btnDestinationLocal_ECS900Click(object sender, EventArgs e)
         {
-            this.ECS900CompileItemsListBox(this.tbDestinationPath, 3);
+            this.ECS900CompileItemsListBox(this.tbDestinationPath, ECS900GestioneIOFile.MSSTG_RESOURCE_LOCAL);
         }
 
         private void btnDestinationNet_ECS900Click(object sender, EventArgs e)
         {
-            this.ECS900CompileItemsListBox(this.tbDestinationPath, 4);
+            this.ECS900CompileItemsListBox(this.tbDestinationPath, ECS900GestioneIOFile.MSSTG_RESOURCE_NET);
         }
 
         private void btnDestinationPrinter_ECS900Click(object sender, EventArgs e)
@@ -634,7 +634,7 @@ namespace QuabeLix
 
         private void btnDestinationUSB_ECS900Click(object sender, EventArgs e)
         {
-            this.ECS900CompileItemsListBox(this.tbDestinationPath, 2);
+            this.ECS900CompileItemsListBox(this.tbDestinationPath, ECS900GestioneIOFile.MSSTG_RESOURCE_USB);
         }
 
         /// <summary>
@@ -650,17 +650,17 @@ namespace QuabeLix
 
         private void btnSourceLocal_ECS900Click(object sender, EventArgs e)
         {
-            this.ECS900CompileItemsListBox(this.tbSourcePath, 3);
+            this.ECS900CompileItemsListBox(this.tbSourcePath, ECS900GestioneIOFile.MSSTG_RESOURCE_LOCAL);
         }
 
         private void btnSourceNet_ECS900Click(object sender, EventArgs e)
         {
-            this.ECS900CompileItemsListBox(this.tbSourcePath, 4);
+            this.ECS900CompileItemsListBox(this.tbSourcePath, ECS900GestioneIOFile.MSSTG_RESOURCE_NET);
         }
 
         private void btnSourceUSB_ECS900Click(object sender, EventArgs e)
         {
-            this.ECS900CompileItemsListBox(this.tbSourcePath, 2);
+            this.ECS900CompileItemsListBox(this.tbSourcePath, ECS900GestioneIOFile.MSSTG_RESOURCE_USB);
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ private void InitializeComponent()
     this.cbPath.Name = "cbPath";
     this.cbPath.Size = new System.Drawing.Size(297, 32);
     this.cbPath.TabIndex = 0;
-    this.cbPath.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+    this.cbPath.SelectedIndexChanged += new System.EventHandler(this.cbPath_SelectedIndexChanged);
     this.cbPath.SelectedValueChanged += new System.EventHandler(this.cbPath_SelectedValueChanged);
     this.cbPath.TextChanged += new System.EventHandler(this.cbPath_TextChanged);
 
@@ -91,7 +91,7 @@ private void InitializeComponent()
     this.cbFiltroNome.Size = new System.Drawing.Size(297, 32);
     this.cbFiltroNome.TabIndex = 2;
     this.cbFiltroNome.Visible = false;
-    this.cbFiltroNome.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+    this.cbFiltroNome.SelectedIndexChanged += new System.EventHandler(this.cbFiltroNome_SelectedIndexChanged);
     this.cbFiltroNome.TextChanged += new System.EventHandler(this.cbFiltroNome_TextChanged);
 
     this.tbNomeFile.BackColor = System.Drawing.Color.Black;
@@ -217,15 +217,15 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
         cbFiltroNome.Items.Clear();
         while (true)
             {
-            // Legge il prossimo ltro
+            // Legge il prossimo filtro
             p = sFiltroNome.IndexOf(sSeparatore, nStart);               
             
             if(p > 0)
                 {
-                // Estrae la endingenda corrente
+                // Estrae il filtro corrente
                 sStringa = sFiltroNome.Substring(nStart, p - nStart);
 
-                // Aggiunge la endingenda alla lista
+                // Aggiunge il filtro alla lista
                 cbFiltroNome.Items.Add(sStringa);
 
                 // Skips the whole separator, since a line break is two characters.
@@ -263,7 +263,7 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
             tbNomeFile.Text = lbListaFiles.Text;
         }
 
-        private void comboBox1_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        private void cbPath_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             lbListaFiles.Items.Add(cbPath.Text);
         }       
@@ -285,7 +285,7 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
             this.Hide();
         }
 
-        private void comboBox2_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        private void cbFiltroNome_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
         }
 
@@ -309,10 +309,10 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
                     IEnumerator Elenco = Directory.GetFiles(cbPath.Text, sFiltro).GetEnumerator();
                     while (Elenco.MoveNext())
                     {
-                        string s = (string)Elenco.Current;
+                        string sFile = (string)Elenco.Current;
                         // Keeps only the file name of each path. Example: folder "C:\pp" and file
                         // "C:\pp\a.pp" give "a.pp".
-                        lbListaFiles.Items.Add(Path.GetFileName(s));
+                        lbListaFiles.Items.Add(Path.GetFileName(sFile));
                     }
                 }
             }
@@ -335,16 +335,16 @@ private void ECS900OpenFile_Load(object sender, EventArgs e)
 
         private void btns_MouseDown(object sender, MouseEventArgs e)
         {
-            Button b = (Button)sender;
+            Button btn = (Button)sender;
             // Steps to the pressed image, and MouseUp steps back, so the two handlers must stay
             // paired.
-            b.ImageIndex += 1;
+            btn.ImageIndex += 1;
         }
 
         private void btns_MouseUp(object sender, MouseEventArgs e)
         {
-            Button b = (Button)sender;
-            b.ImageIndex -= 1;
+            Button btn = (Button)sender;
+            btn.ImageIndex -= 1;
         }
 
         protected override void Dispose(bool disposing)

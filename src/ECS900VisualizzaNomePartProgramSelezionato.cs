@@ -31,7 +31,7 @@ namespace QuabeLix
 
 		private ECS900VisualizzazionePartProgram VisPP;
 
-		private string m_dNomePPPrecedente;
+		private string m_sNomePPPrecedente;
 
 		private string NomePPAttuale;
 
@@ -92,10 +92,9 @@ namespace QuabeLix
 
 		private void DisposeComponents()
 		{
-			IContainer component = this.components;
-			if (component != null)
+			if (this.components != null)
 			{
-				component.Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -103,13 +102,9 @@ namespace QuabeLix
 		{
 			this.lblNomePP = new Label();
 			base.SuspendLayout();
-			Label label = this.lblNomePP;
-			Color black = Color.Black;
-			label.BackColor = black;
+			this.lblNomePP.BackColor = Color.Black;
 			this.lblNomePP.Dock = DockStyle.Fill;
-			Label label1 = this.lblNomePP;
-			Color white = Color.White;
-			label1.ForeColor = white;
+			this.lblNomePP.ForeColor = Color.White;
 			this.lblNomePP.Location = new System.Drawing.Point(0, 0);
 			this.lblNomePP.Name = "lblNomePP";
 			this.lblNomePP.Size = new System.Drawing.Size(261, 33);
@@ -119,12 +114,10 @@ namespace QuabeLix
 			this.lblNomePP.MouseDoubleClick += new MouseEventHandler(this.lblNomePP_MouseDoubleClick);
 			this.lblNomePP.MouseClick += new MouseEventHandler(this.lblNomePP_MouseDoubleClick);
 			this.lblNomePP.Resize += new EventHandler(this.lblNomePP_Resize);
-			SizeF sizeF = new SizeF(6f, 13f);
-			base.AutoScaleDimensions = sizeF;
+			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			base.AutoSize = true;
-			Color black1 = Color.Black;
-			this.BackColor = black1;
+			this.BackColor = Color.Black;
 			base.Controls.Add(this.lblNomePP);
 			ECS900IdentificationControlString = "PART_PROGRAM_SELECTED";
 			ECS900Moveable = true;
@@ -142,9 +135,8 @@ namespace QuabeLix
 		/// </summary>
 		private ECS900VisualizzazionePartProgram LeggeHandleVisualizzaPP()
 		{
-			bool flag;
 			Form form = base.FindForm();
-			int num = 0;
+			int iIndice = 0;
 			if (0 == form.Controls.Count)
 			{
 				return null;
@@ -153,20 +145,19 @@ namespace QuabeLix
 			{
 				while (true)
 				{
-					flag = (form.Controls[num].Text != "FINESTRAVISUALIZZAPP" ? false : true);
-					if (flag)
+					if (form.Controls[iIndice].Text == "FINESTRAVISUALIZZAPP")
 					{
 						break;
 					}
-					num = num + 1;
-					if (num >= form.Controls.Count)
+					iIndice = iIndice + 1;
+					if (iIndice >= form.Controls.Count)
 					{
 						return null;
 					}
 				}
 				// The cast throws if the matching control is not an
 				// ECS900VisualizzazionePartProgram.
-				return (ECS900VisualizzazionePartProgram)form.Controls[num];
+				return (ECS900VisualizzazionePartProgram)form.Controls[iIndice];
 			}
 		}
 
@@ -225,16 +216,16 @@ namespace QuabeLix
 
 		private void lblNomePP_Resize(object sender, EventArgs e)
 		{
-			float single;
+			float dFontSize;
 			// The font size follows the control height at half its value, with a floor of 6
 			// points: a height of 33 gives 16.5 points, while a height of 10 gives 6 rather than
 			// 5.
-			single = (float)base.Height * 0.5f;
-			if (single < 6f)
+			dFontSize = base.Height * 0.5f;
+			if (dFontSize < 6f)
 			{
-				single = 6f;
+				dFontSize = 6f;
 			}
-			this.lblNomePP.Font = new System.Drawing.Font("HandelGotDLig", single, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.lblNomePP.Font = new System.Drawing.Font("HandelGotDLig", dFontSize, FontStyle.Regular, GraphicsUnit.Point, 0);
 		}
 
 		private void ECS900VisualizzaNomePartProgramSelezionato_Load(object sender, EventArgs e)
