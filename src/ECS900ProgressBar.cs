@@ -23,15 +23,15 @@ namespace QuabeLix
 
         public ECS900ProgressBar()
         {
-            bool flag = false;
+            bool bInizializzato = false;
             try
             {
                 InitializeComponent();
-                flag = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!flag)
+                if (!bInizializzato)
                 {
                     base.Dispose(true);
                 }
@@ -40,10 +40,9 @@ namespace QuabeLix
 
         private void ReleaseComponents()
         {
-            IContainer iContainer = this.components;
-            if (iContainer != null)
+            if (this.components != null)
             {
-                iContainer.Dispose();
+                this.components.Dispose();
             }
         }
 

@@ -14,21 +14,21 @@ namespace QuabeLix
 
 		private int m_OffsetFineBloccoLetto;
 
-		private System.IO.FileStream sFile;
+		private System.IO.FileStream fsFilePP;
 
 		private byte[] FileBuffer;
 
 		public ECS900TextBoxAvanzata()
 		{
-			bool flag = false;
+			bool bInizializzato = false;
 			try
 			{
 				InitializeComponent();
-				flag = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bInizializzato)
 				{
 					base.Dispose(true);
 				}
@@ -62,9 +62,9 @@ namespace QuabeLix
 		{
 			// Un file ancora aperto si chiude, cosi' si apre quello chiesto
 			ECS900ChiudeFile();
-			if (sFile == null)
+			if (fsFilePP == null)
 			{
-				sFile = new System.IO.FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+				fsFilePP = new System.IO.FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 			}
 			m_OffsetFineBloccoLetto = LeggiFilePP(0);
 			m_OffsetInizioBloccoLetto = 0;
@@ -74,10 +74,10 @@ namespace QuabeLix
 
 		public void ECS900ChiudeFile()
 		{
-			if (sFile != null)
+			if (fsFilePP != null)
 			{
-				sFile.Close();
-				System.IO.FileStream fileStream = (sFile = null);
+				fsFilePP.Close();
+				fsFilePP = null;
 				Testo.Clear();
 			}
 		}
@@ -89,28 +89,27 @@ namespace QuabeLix
 
 		public void ECS900SelectLine(int Offset)
 		{
-			int num = 0;
+			int iLunghezzaLinea = 0;
 			if (Offset < m_OffsetInizioBloccoLetto || Offset > m_OffsetFineBloccoLetto)
 			{
 				m_OffsetFineBloccoLetto = Offset + LeggiFilePP(Offset);
 				m_OffsetInizioBloccoLetto = Offset;
 			}
-			int num2 = Offset - m_OffsetInizioBloccoLetto;
-			if (num2 < 1000)
+			int iPosizione = Offset - m_OffsetInizioBloccoLetto;
+			if (iPosizione < 1000)
 			{
-				byte[] array = FileBuffer;
-				while (array[num2] != 10)
+				while (FileBuffer[iPosizione] != 10)
 				{
-					num = ((num != int.MaxValue) ? (num + 1) : int.MinValue);
-					num2 = ((num2 != int.MaxValue) ? (num2 + 1) : int.MinValue);
-					if (num2 >= 1000)
+					iLunghezzaLinea = ((iLunghezzaLinea != int.MaxValue) ? (iLunghezzaLinea + 1) : int.MinValue);
+					iPosizione = ((iPosizione != int.MaxValue) ? (iPosizione + 1) : int.MinValue);
+					if (iPosizione >= 1000)
 					{
 						break;
 					}
 				}
 			}
 			Testo.SelectionBackColor = Color.Black;
-			Testo.Select(Offset - m_OffsetInizioBloccoLetto, num);
+			Testo.Select(Offset - m_OffsetInizioBloccoLetto, iLunghezzaLinea);
 			Testo.SelectionBackColor = Color.DarkRed;
 			Testo.ScrollToCaret();
 		}
@@ -122,40 +121,40 @@ namespace QuabeLix
 
 		private int LeggiFilePP(int Offset)
 		{
-			sFile.Seek(Offset, System.IO.SeekOrigin.Begin);
-			int num = sFile.Read(FileBuffer, 0, 1000);
-			if (num <= 0)
+			fsFilePP.Seek(Offset, System.IO.SeekOrigin.Begin);
+			int iLetti = fsFilePP.Read(FileBuffer, 0, 1000);
+			if (iLetti <= 0)
 			{
 				return 0;
 			}
-			FileBuffer[num] = 0;
-			string text = null;
-			int num2 = 0;
-			int num3 = 0;
-			if (0 < num)
+			FileBuffer[iLetti] = 0;
+			string sTesto = null;
+			int iFineUltimaLinea = 0;
+			int iIndice = 0;
+			if (0 < iLetti)
 			{
-				while (num3 < 1001)
+				while (iIndice < 1001)
 				{
-					byte b = FileBuffer[num3];
-					if (b != 13)
+					byte byCarattere = FileBuffer[iIndice];
+					if (byCarattere != 13)
 					{
-						text = text + (char)b;
+						sTesto = sTesto + (char)byCarattere;
 					}
 					else
 					{
-						text = text + ' ';
-						num2 = ((num3 != int.MaxValue) ? (num3 + 1) : int.MinValue);
+						sTesto = sTesto + ' ';
+						iFineUltimaLinea = ((iIndice != int.MaxValue) ? (iIndice + 1) : int.MinValue);
 					}
-					num3 = ((num3 != int.MaxValue) ? (num3 + 1) : int.MinValue);
-					if (num3 >= num)
+					iIndice = ((iIndice != int.MaxValue) ? (iIndice + 1) : int.MinValue);
+					if (iIndice >= iLetti)
 					{
 						break;
 					}
 				}
 			}
 			Testo.SelectionBackColor = Color.Black;
-			Testo.Text = ((text != null) ? text.Substring(0, num2) : null);
-			return num2 + 1;
+			Testo.Text = ((sTesto != null) ? sTesto.Substring(0, iFineUltimaLinea) : null);
+			return iFineUltimaLinea + 1;
 		}
 
 		private void ECS900TextBoxAvanzata_Load(object sender, EventArgs e)
@@ -165,9 +164,9 @@ namespace QuabeLix
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -184,10 +183,9 @@ namespace QuabeLix
 		}
 		void ReleaseComponents()
 		{
-			Container container = components;
-			if (container != null)
+			if (components != null)
 			{
-				((IDisposable)container).Dispose();
+				components.Dispose();
 			}
 		}
 	}

@@ -55,17 +55,17 @@ namespace QuabeLix
 
 		public ECS900VisualizzaPPInEsecuzione3()
 		{
-			bool flag = false;
+			bool bInizializzato = false;
 			try
 			{
 				StringaPPNome = "";
 				InitializeComponent();
 				OffsetOld = -1;
-				flag = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bInizializzato)
 				{
 					base.Dispose(true);
 				}
@@ -145,7 +145,7 @@ namespace QuabeLix
 				ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Chiuso subroutine : " + pSottoPP.ECS900RestituisceNomeSubPP());
 				pSottoPP.ECS900ChiudeSottoProgramma();
 				Controls.Remove(pSottoPP);
-				((IDisposable)pSottoPP).Dispose();
+				pSottoPP.Dispose();
 				pSottoPP = null;
 			}
 		}
@@ -162,19 +162,18 @@ namespace QuabeLix
 			OffsetOld = -1;
 			if (!string.IsNullOrEmpty(PathPartProgram))
 			{
-				string text = PathPartProgram;
+				string sPathChiuso = PathPartProgram;
 				PathPartProgram = "";
-				ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Si chiude il PP " + text);
+				ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Si chiude il PP " + sPathChiuso);
 			}
 		}
 
 		public void ECS900ImpostaSizeFont(float dFontSize)
 		{
 			this.dFontSize = ((dFontSize > 0f) ? dFontSize : 10f);
-			ECS900VisualizzaPPInEsecuzione3 eCS900VisualizzaPPInEsecuzione = pSottoPP;
-			if (eCS900VisualizzaPPInEsecuzione != null)
+			if (pSottoPP != null)
 			{
-				eCS900VisualizzaPPInEsecuzione.ECS900ImpostaSizeFont(this.dFontSize);
+				pSottoPP.ECS900ImpostaSizeFont(this.dFontSize);
 			}
 			rtbPP.ECS900ImpostaSizeFont(this.dFontSize);
 		}
@@ -188,7 +187,7 @@ namespace QuabeLix
 			dataArray = new byte[1001];
 			if (!base.DesignMode)
 			{
-				((UserControl)(object)rtbPP).Text = "";
+				rtbPP.Text = "";
 			}
 			lblTitolo.ForeColor = Color.LightGreen;
 			lblTitolo.Text = "";
@@ -197,30 +196,30 @@ namespace QuabeLix
 
 		private void lblRigaPP_Resize(object sender, EventArgs e)
 		{
-			float num = (float)((double)base.Height * 0.1);
-			if (num < 6f)
+			float dSizeFont = (float)(base.Height * 0.1);
+			if (dSizeFont < 6f)
 			{
-				num = 6f;
+				dSizeFont = 6f;
 			}
-			lblTitolo.Font = new System.Drawing.Font("OCRATTRegular", num, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			rtbPP.Font = new System.Drawing.Font("OCRATTRegular", num, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			lblTitolo.Font = new System.Drawing.Font("OCRATTRegular", dSizeFont, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			rtbPP.Font = new System.Drawing.Font("OCRATTRegular", dSizeFont, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		}
 
 		private void lblRigaPP_Paint(object sender, PaintEventArgs e)
 		{
-			float num = (float)((double)base.Height * 0.1);
-			if (num < 6f)
+			float dSizeFont = (float)(base.Height * 0.1);
+			if (dSizeFont < 6f)
 			{
-				num = 6f;
+				dSizeFont = 6f;
 			}
-			lblTitolo.Font = new System.Drawing.Font("OCRATTRegular", num, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			rtbPP.Font = new System.Drawing.Font("OCRATTRegular", num, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			lblTitolo.Font = new System.Drawing.Font("OCRATTRegular", dSizeFont, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			rtbPP.Font = new System.Drawing.Font("OCRATTRegular", dSizeFont, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -236,10 +235,9 @@ namespace QuabeLix
 		}
 		void ReleaseComponents()
 		{
-			System.ComponentModel.Container container = components;
-			if (container != null)
+			if (components != null)
 			{
-				((IDisposable)container).Dispose();
+				components.Dispose();
 			}
 		}
 	}

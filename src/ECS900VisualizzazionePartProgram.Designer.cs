@@ -23,17 +23,17 @@ namespace QuabeLix
 
 		public ECS900VisualizzazionePartProgram()
 		{
-			bool flag = false;
+			bool bInizializzato = false;
 			try
 			{
 				InitializeComponent();
 				iTipoDiVisualizzazione = 0;
 				mem_of_visible = false;
-				flag = true;
+				bInizializzato = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bInizializzato)
 				{
 					base.Dispose(true);
 				}
@@ -89,7 +89,7 @@ namespace QuabeLix
 			MostraPP.Name = "MostraPP";
 			MostraPP.Size = new System.Drawing.Size(592, 133);
 			MostraPP.TabIndex = 1;
-			((UserControl)btnInterpretateHidden).AutoSize = true;
+			btnInterpretateHidden.AutoSize = true;
 			btnInterpretateHidden.BackColor = Color.Black;
 			btnInterpretateHidden.BackgroundImageLayout = ImageLayout.None;
 			btnInterpretateHidden.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
@@ -107,7 +107,7 @@ namespace QuabeLix
 			btnInterpretateHidden.TestoPulsante = "hR";
 			btnInterpretateHidden.ECS900Click += btnInterpretateHidden_Click;
 			btnInterpretateHidden.Click += btnInterpretateHidden_Click;
-			((UserControl)btnInterpolateHidden).AutoSize = true;
+			btnInterpolateHidden.AutoSize = true;
 			btnInterpolateHidden.BackColor = Color.Black;
 			btnInterpolateHidden.BackgroundImageLayout = ImageLayout.None;
 			btnInterpolateHidden.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
@@ -125,7 +125,7 @@ namespace QuabeLix
 			btnInterpolateHidden.TestoPulsante = "hW";
 			btnInterpolateHidden.ECS900Click += btnInterpolateHidden_Click;
 			btnInterpolateHidden.Click += btnInterpolateHidden_Click;
-			((UserControl)btnInterpretate).AutoSize = true;
+			btnInterpretate.AutoSize = true;
 			btnInterpretate.BackColor = Color.Black;
 			btnInterpretate.BackgroundImageLayout = ImageLayout.None;
 			btnInterpretate.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
@@ -143,7 +143,7 @@ namespace QuabeLix
 			btnInterpretate.TestoPulsante = "R";
 			btnInterpretate.ECS900Click += btnInterpretate_Click;
 			btnInterpretate.Click += btnInterpretate_Click;
-			((UserControl)btnInterpolate).AutoSize = true;
+			btnInterpolate.AutoSize = true;
 			btnInterpolate.BackColor = Color.Black;
 			btnInterpolate.BackgroundImageLayout = ImageLayout.None;
 			btnInterpolate.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.FREE_CUSTOM_USE;
@@ -191,7 +191,7 @@ namespace QuabeLix
 
 		private void ECS900VisualizzazionePartProgram_Load(object sender, EventArgs e)
 		{
-			((UserControl)(object)this).Text = "FINESTRAVISUALIZZAPP";
+			this.Text = "FINESTRAVISUALIZZAPP";
 			btnInterpolateHidden.Visible = false;
 			btnInterpretateHidden.Visible = false;
 			btnInterpolate.ForeColor = Color.Black;
@@ -225,9 +225,9 @@ namespace QuabeLix
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -243,10 +243,9 @@ namespace QuabeLix
 		}
 		void ReleaseComponents()
 		{
-			System.ComponentModel.Container container = components;
-			if (container != null)
+			if (components != null)
 			{
-				((IDisposable)container).Dispose();
+				components.Dispose();
 			}
 		}
 	}

@@ -204,16 +204,13 @@ namespace QuabeLix
             this.BringToFront();
 
             // leggo buffer messaggi
-            int iIDMessaggi = Messaggi.ECS900LoadMessages("ECS900", "TEMPIPP");
-            // The buffer id is kept in the field for reads outside Load; the two captions below
-            // use the same value through the local and the field.
-            IDMessaggi = iIDMessaggi;
+            IDMessaggi = Messaggi.ECS900LoadMessages("ECS900", "TEMPIPP");
 
             // assegno le scritte
             // *********************************************
 
             // @label:    "Tempo Esecuzione (sec.):"
-            lblLabelTempoEsecuzione.Text = Messaggi.ECS900ReadMessage(iIDMessaggi, 2948);
+            lblLabelTempoEsecuzione.Text = Messaggi.ECS900ReadMessage(IDMessaggi, 2948);
             // @label:    "Tempo Stimato"
             lblLabelValoreTempoStimato.Text = Messaggi.ECS900ReadMessage(IDMessaggi, 2947);
         }
