@@ -59,10 +59,9 @@ namespace QuabeLix
 
 		private void RilasciaComponenti()
 		{
-			IContainer contenitore = this.components;
-			if (contenitore != null)
+			if (this.components != null)
 			{
-				contenitore.Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -313,9 +312,9 @@ namespace QuabeLix
 			bool result;
 			// The current slot is compared with a possibly different old slot, so entries that
 			// shift position can be matched. The change flag is set on the old index.
-			if (this.m_sMessaggioAllarme[(int)IndiceAttuale] != this.m_sOldMessaggioAllarme[(int)IndiceVecchio])
+			if (this.m_sMessaggioAllarme[IndiceAttuale] != this.m_sOldMessaggioAllarme[IndiceVecchio])
 			{
-				this.m_bStringaTestoVariata[(int)IndiceVecchio] = true;
+				this.m_bStringaTestoVariata[IndiceVecchio] = true;
 				result = true;
 			}
 			else
@@ -362,7 +361,7 @@ namespace QuabeLix
 
 		private void VisualizzazioneNuoviAllarmi()
 		{
-			bool flag = false;
+			bool listaDaAggiornare = false;
 			for (int i = 1; i <= 10; i += 1)
 			{
 				// The text of a slot still in range has changed, so the old band is closed and a
@@ -378,7 +377,7 @@ namespace QuabeLix
 					this.ECS900ImpostaMessaggioAScomparsa((short)i, this.m_Cmsgcol[i], this.m_Cmsgfrg[i]);
 					base.Enabled = true;
 					this.m_TempoDiRotazione = 0;
-					flag = true;
+					listaDaAggiornare = true;
 				}
 				else
 				{
@@ -386,13 +385,13 @@ namespace QuabeLix
 					{
 						this.m_pOldBandeMessaggiVisibili[i].ECS900ChiudiMessaggioAScomparsa();
 						this.m_pOldBandeMessaggiVisibili[i] = null;
-						flag = true;
+						listaDaAggiornare = true;
 					}
 					else
 					{
 						if (this.m_bStringaTestoVariata[i])
 						{
-							flag = true;
+							listaDaAggiornare = true;
 						}
 					}
 				}
@@ -406,10 +405,10 @@ namespace QuabeLix
 			}
 			// The list window is refilled only when something changed (a text, a band, an entry
 			// that moved or the count), to avoid rebuilding it every tick.
-			if (this.pf1 != null && (flag || this.m_VariatiAllarmi))
+			if (this.pfLista != null && (listaDaAggiornare || this.m_VariatiAllarmi))
 			{
 				base.SuspendLayout();
-				this.pf1.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
+				this.pfLista.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
 				base.ResumeLayout(true);
 			}
 			// A last-alarm code of 0 means nothing is active. The panel, both windows and all
@@ -417,13 +416,13 @@ namespace QuabeLix
 			if (this.m_CodiceUltimoAllarme == 0)
 			{
 				base.Visible = false;
-				if (this.pf != null)
+				if (this.pfDettaglio != null)
 				{
-					this.pf.Visible = false;
+					this.pfDettaglio.Visible = false;
 				}
-				if (this.pf1 != null)
+				if (this.pfLista != null)
 				{
-					this.pf1.Visible = false;
+					this.pfLista.Visible = false;
 				}
 				ECS900MessaggioTemporaneo.ECS900ChiudiMessaggiTemporaneiAttivi(this);
 				this.m_CodiceUltimoAllarmeMemorizzato = 0;
@@ -432,9 +431,8 @@ namespace QuabeLix
 			// Each tick lowers the rotation countdown. The label moves to the next entry only when
 			// the countdown reaches zero, and it is then reset to 3, so each entry stays up for
 			// three ticks of timerAllarmi.
-			int tempoDiRotazione = this.m_TempoDiRotazione - 1;
-			this.m_TempoDiRotazione = tempoDiRotazione;
-			if (tempoDiRotazione <= 0)
+			this.m_TempoDiRotazione--;
+			if (this.m_TempoDiRotazione <= 0)
 			{
 				// This guards against the alarm count shrinking since the last rotation, which
 				// would otherwise make RuotaMessaggio read a stale slot.
@@ -444,10 +442,9 @@ namespace QuabeLix
 				}
 				this.RuotaMessaggio(this.m_IndiceDiRotazione);
 				this.m_TempoDiRotazione = 3;
-				int indice = this.m_IndiceDiRotazione + 1;
-				this.m_IndiceDiRotazione = indice;
+				this.m_IndiceDiRotazione++;
 				// Rotation wraps back to 1 after slot 10, the last of the arrays' 11 slots.
-				if (indice > this.NumeroDiAllarmiPresenti || indice > 10)
+				if (this.m_IndiceDiRotazione > this.NumeroDiAllarmiPresenti || this.m_IndiceDiRotazione > 10)
 				{
 					this.m_IndiceDiRotazione = 1;
 				}
@@ -465,31 +462,31 @@ namespace QuabeLix
 			// The band display mode is chosen by type. Types 1, 3 and 4 use the alarm mode, 2 and
 			// 5 the warning mode, 6 and 7 the TC/PLC mode, and 9 the program-comment mode. Type 8
 			// and unknown types open no band and leave the slot unchanged.
-			switch (this.TipoAllarmi[(int)IndAllarme])
+			switch (this.TipoAllarmi[IndAllarme])
 			{
 			case 1:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeAllarmi);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeAllarmi);
 				break;
 			case 2:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeAttenzioni);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeAttenzioni);
 				break;
 			case 3:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeAllarmi);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeAllarmi);
 				break;
 			case 4:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeAllarmi);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeAllarmi);
 				break;
 			case 5:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeAttenzioni);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeAttenzioni);
 				break;
 			case 6:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeMessaggiTCePLC);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeMessaggiTCePLC);
 				break;
 			case 7:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeMessaggiTCePLC);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeMessaggiTCePLC);
 				break;
 			case 9:
-				this.m_pBandeMessaggiVisibili[(int)IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[(int)IndAllarme], msgcol, msgfrg, (int)this.ModoDiVisualizzazioneBandeCommentiPP);
+				this.m_pBandeMessaggiVisibili[IndAllarme] = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa(this, this.m_sIntestazioni[IndAllarme], msgcol, msgfrg, this.ModoDiVisualizzazioneBandeCommentiPP);
 				break;
 			}
 		}
@@ -682,42 +679,40 @@ namespace QuabeLix
 		private void RuotaMessaggio(int IndiceDiRotazione)
 		{
 			this.lblIntestazioneAllarme.Text = this.m_sIntestazioni[IndiceDiRotazione];
-			Color color = this.ImpostazioneColoreSfondoMessaggio(IndiceDiRotazione);
-			this.lblIntestazioneAllarme.BackColor = color;
-			color = this.ImpostazioneColoreTestoMessaggio(IndiceDiRotazione);
-			this.lblIntestazioneAllarme.ForeColor = color;
+			this.lblIntestazioneAllarme.BackColor = this.ImpostazioneColoreSfondoMessaggio(IndiceDiRotazione);
+			this.lblIntestazioneAllarme.ForeColor = this.ImpostazioneColoreTestoMessaggio(IndiceDiRotazione);
 		}
 
-		private void pf_ECS900MouseUp(object sender, MouseEventArgs e)
+		private void pfDettaglio_ECS900MouseUp(object sender, MouseEventArgs e)
 		{
 			// When the detail window is released, the list reopens only if more than one alarm is
 			// present.
-			if (this.pf1 != null && !this.pf1.Visible && this.NumeroDiAllarmiPresenti > 1)
+			if (this.pfLista != null && !this.pfLista.Visible && this.NumeroDiAllarmiPresenti > 1)
 			{
-				this.pf1.Show(this);
+				this.pfLista.Show(this);
 			}
 			base.Enabled = true;
 		}
 
-		private void pf1_ECS900MouseClick(object sender, MouseEventArgs e)
+		private void pfLista_ECS900MouseClick(object sender, MouseEventArgs e)
 		{
-			if (this.pf == null)
+			if (this.pfDettaglio == null)
 			{
-				this.pf = new ECS900FormVisualizzaAllarmi();
-				this.pf.ECS900MouseUp += new MouseEventHandler(this.pf_ECS900MouseUp);
+				this.pfDettaglio = new ECS900FormVisualizzaAllarmi();
+				this.pfDettaglio.ECS900MouseUp += new MouseEventHandler(this.pfDettaglio_ECS900MouseUp);
 			}
 			// The list selection is 0-based, while the detail window takes 1-based alarm slots,
 			// hence the + 1.
-			this.pf.ECS900ImpostaTestoAllarme(this.m_sMessaggioAllarme, this.m_Cmsgcol, this.m_Cmsgfrg, (short)this.NumeroDiAllarmiPresenti, (short)(this.pf1.ECS900RestituisceIndiceSelezionato() + 1));
-			if (!this.pf.Visible)
+			this.pfDettaglio.ECS900ImpostaTestoAllarme(this.m_sMessaggioAllarme, this.m_Cmsgcol, this.m_Cmsgfrg, (short)this.NumeroDiAllarmiPresenti, (short)(this.pfLista.ECS900RestituisceIndiceSelezionato() + 1));
+			if (!this.pfDettaglio.Visible)
 			{
-				this.pf1.Visible = false;
-				this.pf.Show(this);
+				this.pfLista.Visible = false;
+				this.pfDettaglio.Show(this);
 			}
 			// This sets the horizontal position from the panel's left edge, not from the screen
 			// width.
-			this.pf.Left = (base.Left - this.pf.Width) / 2;
-			this.pf.Top = (CScreen.ECS900ScreenHeight(0) - this.pf.Height) / 2;
+			this.pfDettaglio.Left = (base.Left - this.pfDettaglio.Width) / 2;
+			this.pfDettaglio.Top = (CScreen.ECS900ScreenHeight(0) - this.pfDettaglio.Height) / 2;
 		}
 
 		private void lblIntestazioneAllarme_Click(object sender, EventArgs e)
@@ -727,58 +722,58 @@ namespace QuabeLix
 			ECS900MessaggioTemporaneo.ECS900ChiudiMessaggiTemporaneiAttivi(this);
 			if (this.NumeroDiAllarmiPresenti > 1)
 			{
-				if (this.pf1 == null)
+				if (this.pfLista == null)
 				{
-					this.pf1 = new ECS900VisualizzaListaAllarmi();
-					this.pf1.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
-					this.pf1.ECS900MouseClick += new MouseEventHandler(this.pf1_ECS900MouseClick);
+					this.pfLista = new ECS900VisualizzaListaAllarmi();
+					this.pfLista.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
+					this.pfLista.ECS900MouseClick += new MouseEventHandler(this.pfLista_ECS900MouseClick);
 				}
-				if (!this.pf1.Visible)
+				if (!this.pfLista.Visible)
 				{
-					if (this.pf != null)
+					if (this.pfDettaglio != null)
 					{
-						if (!this.pf.Visible)
+						if (!this.pfDettaglio.Visible)
 						{
-							this.pf1.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
-							this.pf1.Show(this);
+							this.pfLista.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
+							this.pfLista.Show(this);
 						}
 						else
 						{
 							// If the detail window is open, a click only hides it, and the list is
 							// not shown in the same click.
-							this.pf.Hide();
+							this.pfDettaglio.Hide();
 						}
 					}
 					else
 					{
-						this.pf1.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
-						this.pf1.Show(this);
+						this.pfLista.ECS900CompilaLista(this.OraAllarmi, this.TipoAllarmi, this.CodiciAllarmi, this.m_sIntestazioni, (short)this.NumeroDiAllarmiPresenti);
+						this.pfLista.Show(this);
 					}
 				}
 				else
 				{
-					this.pf1.Hide();
+					this.pfLista.Hide();
 				}
-				this.pf1.Left = (base.Left - this.pf1.Width) / 2;
-				this.pf1.Top = (CScreen.ECS900ScreenHeight(0) - this.pf1.Height) / 2;
+				this.pfLista.Left = (base.Left - this.pfLista.Width) / 2;
+				this.pfLista.Top = (CScreen.ECS900ScreenHeight(0) - this.pfLista.Height) / 2;
 				return;
 			}
-			if (this.pf == null)
+			if (this.pfDettaglio == null)
 			{
-				this.pf = new ECS900FormVisualizzaAllarmi();
-				this.pf.ECS900MouseUp += new MouseEventHandler(this.pf_ECS900MouseUp);
+				this.pfDettaglio = new ECS900FormVisualizzaAllarmi();
+				this.pfDettaglio.ECS900MouseUp += new MouseEventHandler(this.pfDettaglio_ECS900MouseUp);
 			}
-			this.pf.ECS900ImpostaTestoAllarme(this.m_sMessaggioAllarme, this.m_Cmsgcol, this.m_Cmsgfrg, (short)this.NumeroDiAllarmiPresenti, 1);
-			if (!this.pf.Visible)
+			this.pfDettaglio.ECS900ImpostaTestoAllarme(this.m_sMessaggioAllarme, this.m_Cmsgcol, this.m_Cmsgfrg, (short)this.NumeroDiAllarmiPresenti, 1);
+			if (!this.pfDettaglio.Visible)
 			{
-				this.pf.Show(this);
+				this.pfDettaglio.Show(this);
 			}
 			else
 			{
-				this.pf.Hide();
+				this.pfDettaglio.Hide();
 			}
-			this.pf.Left = (base.Left - this.pf.Width) / 2;
-			this.pf.Top = (CScreen.ECS900ScreenHeight(0) - this.pf.Height) / 2;
+			this.pfDettaglio.Left = (base.Left - this.pfDettaglio.Width) / 2;
+			this.pfDettaglio.Top = (CScreen.ECS900ScreenHeight(0) - this.pfDettaglio.Height) / 2;
 		}
 
 		/// <summary>
@@ -857,13 +852,13 @@ namespace QuabeLix
 		private void ECS900VisualizzaAllarmi_Move(object sender, EventArgs e)
 		{
 			// Lista e dettaglio seguono il pannello, come quando vengono aperti.
-			if (this.pf1 != null)
+			if (this.pfLista != null)
 			{
-				this.pf1.Left = (base.Left - this.pf1.Width) / 2;
+				this.pfLista.Left = (base.Left - this.pfLista.Width) / 2;
 			}
-			if (this.pf != null)
+			if (this.pfDettaglio != null)
 			{
-				this.pf.Left = (base.Left - this.pf.Width) / 2;
+				this.pfDettaglio.Left = (base.Left - this.pfDettaglio.Width) / 2;
 			}
 		}
 
@@ -953,8 +948,8 @@ namespace QuabeLix
 
 		private int m_IndiceDiRotazione;
 
-		private ECS900FormVisualizzaAllarmi pf;
+		private ECS900FormVisualizzaAllarmi pfDettaglio;
 
-		private ECS900VisualizzaListaAllarmi pf1;
+		private ECS900VisualizzaListaAllarmi pfLista;
 	}
 }

@@ -141,7 +141,7 @@ namespace QuabeLix.Tests
             Cicli(p, 1);
 
             Invoca(p, "lblIntestazioneAllarme_Click", p, EventArgs.Empty);
-            ECS900VisualizzaListaAllarmi lista = Campo<ECS900VisualizzaListaAllarmi>(p, "pf1");
+            ECS900VisualizzaListaAllarmi lista = Campo<ECS900VisualizzaListaAllarmi>(p, "pfLista");
             Assert.True(lista.Visible);
             ListView lw = Campo<ListView>(lista, "lwAllarmi");
             Assert.Equal(2, lw.Items.Count);
@@ -150,7 +150,7 @@ namespace QuabeLix.Tests
 
             Rectangle r = lw.GetItemRect(1);
             Invoca(lista, "lwAllarmi_MouseClick", lw, Mouse(MouseButtons.Left, r.X + 5, r.Y + r.Height / 2));
-            ECS900FormVisualizzaAllarmi det = Campo<ECS900FormVisualizzaAllarmi>(p, "pf");
+            ECS900FormVisualizzaAllarmi det = Campo<ECS900FormVisualizzaAllarmi>(p, "pfDettaglio");
             Assert.True(det.Visible);
             Assert.False(lista.Visible);
             Assert.Equal("Allarme 702 :\n", Campo<Label>(det, "lblTestoAllarme").Text);
