@@ -53,9 +53,9 @@ namespace QuabeLix
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -149,8 +149,7 @@ namespace QuabeLix
 				// The count goes back to 101 so a list created later can show again on its first
 				// non-empty fill.
 				this.PrecedenteNumeroOrganiDaRiposizionare = 101;
-				ECS900ListaOrganiDaRiposizionare eCS900ListaOrganiDaRiposizionare = null;
-				this.pfRip = eCS900ListaOrganiDaRiposizionare;
+				this.pfRip = null;
 			}
 		}
 
@@ -164,10 +163,10 @@ namespace QuabeLix
 		{
 			if (this.pfRip != null && !this.pfRip.Visible)
 			{
-				short num = this.pfRip.CompilaListaOrganiDaRiposizionare();
-				if (num > 0 && ((num < this.PrecedenteNumeroOrganiDaRiposizionare) || (Module1.GesFormAutomatici() == 150)))
+				short numeroOrgani = this.pfRip.CompilaListaOrganiDaRiposizionare();
+				if (numeroOrgani > 0 && ((numeroOrgani < this.PrecedenteNumeroOrganiDaRiposizionare) || (Module1.GesFormAutomatici() == 150)))
 				{
-					this.PrecedenteNumeroOrganiDaRiposizionare = num;
+					this.PrecedenteNumeroOrganiDaRiposizionare = numeroOrgani;
 					this.pfRip.Show(this);
 				}
 			}

@@ -34,7 +34,7 @@ namespace QuabeLix
             }
         }
 
-        private void td()
+        private void DisposeComponents()
         {
             if (components != null)
             {
@@ -50,7 +50,7 @@ namespace QuabeLix
                 // form dispose even if that throws.
                 try
                 {
-                    td();
+                    DisposeComponents();
                 }
                 finally
                 {
@@ -83,7 +83,7 @@ namespace QuabeLix
             this.label1.TabIndex = 0;
             this.label1.Text = "Messaggio Temporaneo";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMessaggioTemporaneo_KeyDown);
+            this.label1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMessaggioTemporaneo_MouseDown);
             // 
             // timer1
             // 
@@ -106,7 +106,7 @@ namespace QuabeLix
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.frmMessaggioTemporaneo_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMessaggioTemporaneo_KeyDown);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmMessaggioTemporaneo_MouseDown);
             this.ResumeLayout(false);
 
         }
@@ -153,7 +153,7 @@ namespace QuabeLix
         public static void ECS900ChiudiMessaggioAScomparsa(string TestoMessaggio)
         {
             // Only the first slot whose text matches is closed.
-            ECS900MessaggioTemporaneo pf = RestituisceIndiceMessaggio(TestoMessaggio);
+            ECS900MessaggioTemporaneo pf = RestituisceMessaggio(TestoMessaggio);
             if (pf != null)
             {
                 pf.ChiudiMessaggio();
@@ -187,7 +187,7 @@ namespace QuabeLix
                 ImpostaPosizioneMessaggio();
                 if (TempoAttesaInSec > 0)
                 {
-                    SetTimerMessaggio(pf, (int)TempoAttesaInSec, true);
+                    SetTimerMessaggio(pf, TempoAttesaInSec, true);
                 }
                 return pf;
             }
@@ -211,7 +211,7 @@ namespace QuabeLix
                     pf.ResumeLayout();
                     if (TempoAttesaInSec > 0)
                     {
-                        SetTimerMessaggio(pf, (int)TempoAttesaInSec, true);
+                        SetTimerMessaggio(pf, TempoAttesaInSec, true);
                     }
                 }
                 return pf;
@@ -230,14 +230,14 @@ namespace QuabeLix
                 ImpostaPosizioneMessaggio();
                 if (TempoAttesaInSec > 0)
                 {
-                    SetTimerMessaggio(pf, (int)TempoAttesaInSec, true);
+                    SetTimerMessaggio(pf, TempoAttesaInSec, true);
                 }
                 return pf;
             }
             else return null;
         }
 
-        private static ECS900MessaggioTemporaneo RestituisceIndiceMessaggio(string TestoMessaggio)
+        private static ECS900MessaggioTemporaneo RestituisceMessaggio(string TestoMessaggio)
         {
             Int16 index;
             string TestoCorto = null;
@@ -333,8 +333,8 @@ namespace QuabeLix
                     ParentControl[index] = new Control();
                     ParentControl[index].Left = 0;
                     ParentControl[index].Top = 0;
-                    ParentControl[index].Width = (int)CScreen.ECS900ScreenWidth(0);
-                    ParentControl[index].Height = (int)CScreen.ECS900ScreenHeight(0);
+                    ParentControl[index].Width = CScreen.ECS900ScreenWidth(0);
+                    ParentControl[index].Height = CScreen.ECS900ScreenHeight(0);
 
                 }
 
@@ -371,7 +371,7 @@ namespace QuabeLix
             {
                 if (pfMem[index] != null)
                 {
-                    pfMem[index].Left = ((int)CScreen.ECS900ScreenWidth(0) - pfMem[index].Width) / 2;
+                    pfMem[index].Left = (CScreen.ECS900ScreenWidth(0) - pfMem[index].Width) / 2;
                     pfMem[index].Top = Riga * pfMem[index].Height;
                     Riga++;
                 }
@@ -414,7 +414,7 @@ namespace QuabeLix
             ChiudiMessaggio();
         }
 
-        private void frmMessaggioTemporaneo_KeyDown(object sender, MouseEventArgs e)
+        private void frmMessaggioTemporaneo_MouseDown(object sender, MouseEventArgs e)
         {
             string strAutoCloseBands = "ALL";
 

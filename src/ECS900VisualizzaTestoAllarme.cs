@@ -35,7 +35,7 @@ namespace QuabeLix
         /// </summary>
         public ECS900VisualizzaTestoAllarme()
         {
-            bool flag = false;
+            bool completato = false;
             try
             {
 
@@ -48,11 +48,11 @@ namespace QuabeLix
 
                 // Reached only if both message loads succeed; otherwise the finally disposes the
                 // form.
-                flag = true;
+                completato = true;
             }
             finally
             {
-                if (!flag)
+                if (!completato)
                 {
                     base.Dispose(true);
                 }
@@ -85,10 +85,9 @@ namespace QuabeLix
 
         private void DisposeComponents()
         {
-            IContainer container = this.components;
-            if (container != null)
+            if (this.components != null)
             {
-                container.Dispose();
+                this.components.Dispose();
             }
         }
 

@@ -261,7 +261,7 @@ namespace QuabeLix.Tests
             Assert.Equal(0, b.Top);
 
             // Con AutoCloseBands diverso da ALL il clic chiude solo quella banda
-            Invoca(b, "frmMessaggioTemporaneo_KeyDown", b, Mouse(MouseButtons.Left, 5, 5));
+            Invoca(b, "frmMessaggioTemporaneo_MouseDown", b, Mouse(MouseButtons.Left, 5, 5));
             Assert.False(b.Visible);
             Assert.True(c.Visible);
             Assert.Equal(0, c.Top);
@@ -270,7 +270,7 @@ namespace QuabeLix.Tests
             ECS900MessaggioTemporaneo d = ECS900MessaggioTemporaneo.ECS900MessaggioAScomparsa("QUARTO", Color.Cyan, Color.Black, -1);
             CWinvisConfigFile.ECS900AddElementToWinvisConfigFile("AutoCloseBands", "ALL");
             CWinvisConfigFile.ECS900LoadWinvisConfigFile();
-            Invoca(c, "frmMessaggioTemporaneo_KeyDown", Campo<Label>(c, "label1"), Mouse(MouseButtons.Left, 5, 5));
+            Invoca(c, "frmMessaggioTemporaneo_MouseDown", Campo<Label>(c, "label1"), Mouse(MouseButtons.Left, 5, 5));
             Assert.False(c.Visible);
             Assert.False(d.Visible);
         }
