@@ -484,7 +484,7 @@ namespace QuabeLix
             this.btnUscita.Visible= !Stato;
             
             // Bit 1024 of ModoCNC decides whether the find buttons appear with the base set. If it
-            // is clear they stay hidden. When Stato is false the view set is visible, so line 429
+            // is clear they stay hidden. When Stato is false the view set is visible, so MostraTastiFind
             // hides them either way.
             if ((ModoCNC & 1024) != 0)
             {

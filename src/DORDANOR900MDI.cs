@@ -21,7 +21,7 @@ namespace QuabeLix
 
         public DORDANOR900MDI()
         {
-            bool flag = false;
+            bool bInizializzato = false;
             try
             {
                 this.InitializeComponent();
@@ -29,11 +29,11 @@ namespace QuabeLix
                 this.LunghezzaStringa = 0;
                 this.IndiceCarattere = 0;
                 this.NumeroLinea = 0;
-                flag = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!flag)
+                if (!bInizializzato)
                 {
                     base.Dispose(true);
                 }
@@ -51,16 +51,16 @@ namespace QuabeLix
             }
             else
             {
-                ushort num = 0;
+                ushort uStatoVisualizzazione = 0;
                 try
                 {
-                    num = Module1.GesFormVisualizzazione();
+                    uStatoVisualizzazione = Module1.GesFormVisualizzazione();
                 }
                 catch (Exception)
                 {
                 }
                 // Bit 0x2000 of the display state hides the entry box.
-                if ((num & 0x2000) != 0)
+                if ((uStatoVisualizzazione & 0x2000) != 0)
                 {
                     base.Visible = false;
                     this.rtbMDI.Visible = false;

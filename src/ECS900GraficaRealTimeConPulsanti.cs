@@ -39,12 +39,12 @@ namespace QuabeLix
         private bool m_bRTGGrande;
 
         /// <summary>
-        /// If InitializeComponent or the size capture throws, flag stays false and the base part is
+        /// If InitializeComponent or the size capture throws, bInizializzato stays false and the base part is
         /// disposed, so partly built child controls are released before the exception propagates.
         /// </summary>
         public ECS900GraficaRealTimeConPulsanti()
         {
-            bool flag = false;
+            bool bInizializzato = false;
             try
             {
                 InitializeComponent();
@@ -55,20 +55,20 @@ namespace QuabeLix
                 // values (548 by 305), not where a parent later places or sizes the control.
                 DimRTGPiccola = new CDimensioneRTG(Top, Left, Width, Height);
                 DimRTGGrande = new CDimensioneRTG();
-                flag = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!flag)
+                if (!bInizializzato)
                     base.Dispose(true);
             }
         }
 
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -89,10 +89,9 @@ namespace QuabeLix
             // ECS900RestituisceStatoDimensioneFinestra returns false from here on.
             m_bRTGGrande = false;
             ECS900SalvaImpostazioneFinestra();
-            var disposing = components;
-            if (disposing == null)
+            if (components == null)
                 return;
-            disposing.Dispose();
+            components.Dispose();
         }
 
         private void InitializeComponent()
@@ -102,52 +101,40 @@ namespace QuabeLix
             ComandiRTG = new DORDANOR900ComandiRTG();
             tableLayoutPanel1.SuspendLayout();
             SuspendLayout();
-            var color1 = Color.Black;
-            ecS900GraficaRealTime1.BackColor = color1;
+            ecS900GraficaRealTime1.BackColor = Color.Black;
             ecS900GraficaRealTime1.BorderStyle = BorderStyle.Fixed3D;
             ecS900GraficaRealTime1.Cursor = Cursors.Cross;
             ecS900GraficaRealTime1.Dock = DockStyle.Fill;
-            var color2 = Color.White;
-            ecS900GraficaRealTime1.ForeColor = color2;
-            var point1 = new Point(83, 3);
-            ecS900GraficaRealTime1.Location = point1;
+            ecS900GraficaRealTime1.ForeColor = Color.White;
+            ecS900GraficaRealTime1.Location = new Point(83, 3);
             ecS900GraficaRealTime1.Name = "ecS900GraficaRealTime1";
-            var size1 = new Size(462, 299);
-            ecS900GraficaRealTime1.Size = size1;
+            ecS900GraficaRealTime1.Size = new Size(462, 299);
             ecS900GraficaRealTime1.TabIndex = 0;
-            var colorPanel = Color.Black;
-            tableLayoutPanel1.BackColor = colorPanel;
+            tableLayoutPanel1.BackColor = Color.Black;
             tableLayoutPanel1.ColumnCount = 2;
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80f));
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
             tableLayoutPanel1.Controls.Add(ecS900GraficaRealTime1, 1, 0);
             tableLayoutPanel1.Controls.Add(ComandiRTG, 0, 0);
             tableLayoutPanel1.Dock = DockStyle.Fill;
-            var point2 = new Point(0, 0);
-            tableLayoutPanel1.Location = point2;
+            tableLayoutPanel1.Location = new Point(0, 0);
             tableLayoutPanel1.Name = "tableLayoutPanel1";
             tableLayoutPanel1.RowCount = 1;
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
-            var size2 = new Size(548, 305);
-            tableLayoutPanel1.Size = size2;
+            tableLayoutPanel1.Size = new Size(548, 305);
             tableLayoutPanel1.TabIndex = 1;
             ComandiRTG.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            var color3 = Color.Black;
-            ComandiRTG.BackColor = color3;
-            var point3 = new Point(3, 3);
-            ComandiRTG.Location = point3;
+            ComandiRTG.BackColor = Color.Black;
+            ComandiRTG.Location = new Point(3, 3);
             ComandiRTG.Name = "ComandiRTG";
-            var size3 = new Size(74, 299);
-            ComandiRTG.Size = size3;
+            ComandiRTG.Size = new Size(74, 299);
             ComandiRTG.TabIndex = 1;
-            var sizeF = new SizeF(6f, 13f);
-            AutoScaleDimensions = sizeF;
+            AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             BorderStyle = BorderStyle.Fixed3D;
             Controls.Add(tableLayoutPanel1);
             Name = "ECS900GraficaRealTimeConPulsanti";
-            var size4 = new Size(548, 305);
-            Size = size4;
+            Size = new Size(548, 305);
             Load += ECS900GraficaRealTimeConPulsanti_Load;
             VisibleChanged += ECS900GraficaRealTimeConPulsanti_VisibleChanged;
             Resize += ECS900GraficaRealTimeConPulsanti_Resize;

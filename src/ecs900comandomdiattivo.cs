@@ -22,25 +22,25 @@ namespace QuabeLix
 
         public ECS900ComandoMDIAttivo()
         {
-            bool flag = false;
+            bool bInizializzato = false;
             // If InitializeComponent throws, the base part is disposed before the exception
             // propagates.
             try
             {
                 InitializeComponent();
-                flag = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!flag)
+                if (!bInizializzato)
                     base.Dispose(true);
             }
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -57,32 +57,26 @@ namespace QuabeLix
 
         private void DisposeManaged()
         {
-            var disposing = components;
-            if (disposing == null)
+            if (components == null)
                 return;
-            disposing.Dispose();
+            components.Dispose();
         }
 
         private void InitializeComponent()
         {
             lblComandoAttivo = new ECS900Label();
             SuspendLayout();
-            var color1 = Color.Black;
-            lblComandoAttivo.BackColor = color1;
+            lblComandoAttivo.BackColor = Color.Black;
             lblComandoAttivo.Dock = DockStyle.Fill;
-            var point = new Point(0, 0);
-            lblComandoAttivo.Location = point;
+            lblComandoAttivo.Location = new Point(0, 0);
             lblComandoAttivo.Name = "lblComandoAttivo";
-            var size1 = new Size(554, 27);
-            lblComandoAttivo.Size = size1;
+            lblComandoAttivo.Size = new Size(554, 27);
             lblComandoAttivo.TabIndex = 0;
-            var sizeF = new SizeF(6f, 13f);
-            AutoScaleDimensions = sizeF;
+            AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(lblComandoAttivo);
             Name = "ECS900ComandoMDIAttivo";
-            var size = new Size(554, 27);
-            Size = size;
+            Size = new Size(554, 27);
             Load += ECS900ComandoMDIAttivo_Load;
             ResumeLayout(false);
         }
