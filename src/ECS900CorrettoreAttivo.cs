@@ -50,8 +50,8 @@ namespace QuabeLix {
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if ((A_0)) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if ((disposing)) {
                 try {
                     DisposeManaged();
                 } finally {
@@ -90,11 +90,8 @@ namespace QuabeLix {
         private void ECS900CorrettoreAttivo_Load(object sender, EventArgs e)
         {
             // With useUserOverride false, the OS regional settings do not change the separators.
-            // nfi and nfi1 are the same object, so setting zero decimal digits after the
-            // assignment still applies to nfi.
-            NumberFormatInfo nfi1 = new CultureInfo("en-US", false).NumberFormat;
-            nfi = nfi1;
-            nfi1.NumberDecimalDigits = 0;
+            nfi = new CultureInfo("en-US", false).NumberFormat;
+            nfi.NumberDecimalDigits = 0;
             label1.Text = "D";
             label2.Text = "1";
         }

@@ -144,14 +144,14 @@ namespace QuabeLix
 			if (this.RilevamentoTipoUtensileAttuale() != 0)
 			{
 				colonne[1].Width = this.LarghezzaColonna1;
-				base.Width = (int)this.LarghezzaControllo;
+				base.Width = this.LarghezzaControllo;
 			}
 			else
 			{
 				// A zero percent width collapses the second-length and quadrant column while a
 				// zero-type tool is mounted.
 				colonne[1].Width = 0f;
-				base.Width = (int)this.LarghezzaControllo;
+				base.Width = this.LarghezzaControllo;
 			}
 			this.lblLunghezzaUtensile.Aggiorna();
 			this.lblSecondaLunghezzaUtensile.Aggiorna();
@@ -201,9 +201,9 @@ namespace QuabeLix
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -52,7 +52,7 @@ namespace QuabeLix
 			// 
 			// btnVisualizzaUtensileAttuale
 			// 
-			((System.Windows.Forms.UserControl)(this.btnVisualizzaUtensileAttuale)).AutoSize = true;
+			this.btnVisualizzaUtensileAttuale.AutoSize = true;
 			this.btnVisualizzaUtensileAttuale.BackColor = System.Drawing.Color.Black;
 			this.btnVisualizzaUtensileAttuale.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnVisualizzaUtensileAttuale.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLINFO_UTENSILE_ATTIVO;
@@ -72,7 +72,7 @@ namespace QuabeLix
 			// 
 			// btnVisualizzaTabellaUtensili
 			// 
-			((System.Windows.Forms.UserControl)(this.btnVisualizzaTabellaUtensili)).AutoSize = true;
+			this.btnVisualizzaTabellaUtensili.AutoSize = true;
 			this.btnVisualizzaTabellaUtensili.BackColor = System.Drawing.Color.Black;
 			this.btnVisualizzaTabellaUtensili.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnVisualizzaTabellaUtensili.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLVIEW_MCODE;
@@ -92,7 +92,7 @@ namespace QuabeLix
 			// 
 			// btnModificaUtensile
 			// 
-			((System.Windows.Forms.UserControl)(this.btnModificaUtensile)).AutoSize = true;
+			this.btnModificaUtensile.AutoSize = true;
 			this.btnModificaUtensile.BackColor = System.Drawing.Color.Black;
 			this.btnModificaUtensile.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnModificaUtensile.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLMODIFY_MCODE;
@@ -112,7 +112,7 @@ namespace QuabeLix
 			// 
 			// btnModificaOffset
 			// 
-			((System.Windows.Forms.UserControl)(this.btnModificaOffset)).AutoSize = true;
+			this.btnModificaOffset.AutoSize = true;
 			this.btnModificaOffset.BackColor = System.Drawing.Color.Black;
 			this.btnModificaOffset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnModificaOffset.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLMODIF_OFFSET_MCODE;
@@ -132,7 +132,7 @@ namespace QuabeLix
 			// 
 			// btnPreset
 			// 
-			((System.Windows.Forms.UserControl)(this.btnPreset)).AutoSize = true;
+			this.btnPreset.AutoSize = true;
 			this.btnPreset.BackColor = System.Drawing.Color.Black;
 			this.btnPreset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnPreset.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLPRESET_MCODE;
@@ -152,7 +152,7 @@ namespace QuabeLix
 			// 
 			// btnPresetL1O
 			// 
-			((System.Windows.Forms.UserControl)(this.btnPresetL1O)).AutoSize = true;
+			this.btnPresetL1O.AutoSize = true;
 			this.btnPresetL1O.BackColor = System.Drawing.Color.Black;
 			this.btnPresetL1O.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnPresetL1O.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLPRESET_L1O_MCODE;
@@ -170,7 +170,7 @@ namespace QuabeLix
 			// 
 			// btnPresetL1V
 			// 
-			((System.Windows.Forms.UserControl)(this.btnPresetL1V)).AutoSize = true;
+			this.btnPresetL1V.AutoSize = true;
 			this.btnPresetL1V.BackColor = System.Drawing.Color.Black;
 			this.btnPresetL1V.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnPresetL1V.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLPRESET_L1V_MCODE;
@@ -188,7 +188,7 @@ namespace QuabeLix
 			// 
 			// btnPresetL2O
 			// 
-			((System.Windows.Forms.UserControl)(this.btnPresetL2O)).AutoSize = true;
+			this.btnPresetL2O.AutoSize = true;
 			this.btnPresetL2O.BackColor = System.Drawing.Color.Black;
 			this.btnPresetL2O.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnPresetL2O.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLPRESET_L2O_MCODE;
@@ -206,7 +206,7 @@ namespace QuabeLix
 			// 
 			// btnPresetL2V
 			// 
-			((System.Windows.Forms.UserControl)(this.btnPresetL2V)).AutoSize = true;
+			this.btnPresetL2V.AutoSize = true;
 			this.btnPresetL2V.BackColor = System.Drawing.Color.Black;
 			this.btnPresetL2V.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnPresetL2V.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLPRESET_L2V_MCODE;
@@ -224,7 +224,7 @@ namespace QuabeLix
 			// 
 			// btnVisualizzaUtensileAttualeLathe
 			// 
-			((System.Windows.Forms.UserControl)(this.btnVisualizzaUtensileAttualeLathe)).AutoSize = true;
+			this.btnVisualizzaUtensileAttualeLathe.AutoSize = true;
 			this.btnVisualizzaUtensileAttualeLathe.BackColor = System.Drawing.Color.Black;
 			this.btnVisualizzaUtensileAttualeLathe.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnVisualizzaUtensileAttualeLathe.ComandoDaEseguire = ECS900Pulsante.eComandiDaEseguire.TOOLINFO_UTENSILE_ATTIVO_LATHE;
@@ -274,12 +274,12 @@ namespace QuabeLix
 		/// Copies the delegate into a local before testing it, so a handler removed between the
 		/// null check and the call cannot cause a null invocation.
 		/// </summary>
-		protected void raise_ECS900MouseUp(object value0, System.Windows.Forms.MouseEventArgs value1)
+		protected void raise_ECS900MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			MouseEventHandler handler0;
-			handler0 = ECS900MouseUp;
+			MouseEventHandler handler;
+			handler = ECS900MouseUp;
 
-			if (handler0 != null) handler0(value0, value1);
+			if (handler != null) handler(sender, e);
 		}
 
 		#region UserControl overrides

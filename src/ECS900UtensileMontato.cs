@@ -11,7 +11,7 @@ namespace QuabeLix
 	public class ECS900UtensileMontato : ECS900DoppiaLabel
 	{
 		private System.ComponentModel.Container components = null;
-		private ECS900InfoTools pToolMontato;
+		private ECS900InfoTools pInfoTools;
 
 		private int IDMessaggi;
 		private CGestioneMessaggi Messaggi = new CGestioneMessaggi();
@@ -69,8 +69,7 @@ namespace QuabeLix
 
 			// Passing false ignores user overrides to the culture. The clone is writable, so
 			// setting NumberDecimalDigits is allowed.
-			NumberFormatInfo provider_US = new CultureInfo("en-US", false).NumberFormat;
-			nfi = provider_US;
+			nfi = new CultureInfo("en-US", false).NumberFormat;
 
 			nfi.NumberDecimalDigits = 0;
 
@@ -84,10 +83,8 @@ namespace QuabeLix
 			tt.InitialDelay = 1000;
 			tt.ReshowDelay = 500;
 			tt.ShowAlways = true;
-            Color clBck = System.Drawing.Color.Black;         // Gestione colori
-            Color clDef = System.Drawing.Color.White;         // Gestione colori
-			tt.BackColor = clBck;
-			tt.ForeColor = clDef;
+			tt.BackColor = System.Drawing.Color.Black;
+			tt.ForeColor = System.Drawing.Color.White;
             // Both halves of the label show the same message, 2749.
             tt.SetToolTip(this.label1, Messaggi.ECS900ReadMessage(IDMessaggi, 2749));
             tt.SetToolTip(this.label2, Messaggi.ECS900ReadMessage(IDMessaggi, 2749));
@@ -100,24 +97,24 @@ namespace QuabeLix
 		private void ECS900UtensileMontato_ECS900DoubleClick(object sender, EventArgs e)
 		{
 			//
-			if (pToolMontato == null)
+			if (pInfoTools == null)
 			{
-				pToolMontato = new ECS900InfoTools();
+				pInfoTools = new ECS900InfoTools();
 				// The bar is created once and added to the host form; this needs FindForm() to
 				// return a form.
-				this.FindForm().Controls.Add(pToolMontato);
-				pToolMontato.Show();
-				pToolMontato.BringToFront(); // sopra i controlli gia' presenti nella form
+				this.FindForm().Controls.Add(pInfoTools);
+				pInfoTools.Show();
+				pInfoTools.BringToFront(); // sopra i controlli gia' presenti nella form
 			}
 			else
 			{
-				if (!pToolMontato.Visible)
+				if (!pInfoTools.Visible)
 				{
-					pToolMontato.Show();
+					pInfoTools.Show();
 				}
 				else
 				{
-					pToolMontato.Hide();
+					pInfoTools.Hide();
 				}
 			}
 
