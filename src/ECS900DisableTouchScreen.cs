@@ -38,8 +38,8 @@ namespace QuabeLix
             DisableTimer.Interval = 1000;
             lblTempo.label1.Text = TempoDiBloccaggio.ToString()+'\"';
             DisableTimer.Enabled = true;
-            Width = (int)CScreen.ECS900ScreenWidth(0);
-            Height = (int)CScreen.ECS900ScreenHeight(0);
+            Width = CScreen.ECS900ScreenWidth(0);
+            Height = CScreen.ECS900ScreenHeight(0);
             Left = 0;
             Top = 0;
         }

@@ -36,7 +36,7 @@ namespace QuabeLix
 
         public ECS900Override()
         {
-            bool flag = false;
+            bool bInizializzato = false;
             try
             {
                 InitializeComponent();
@@ -49,11 +49,11 @@ namespace QuabeLix
 
                 // Set only after every init step succeeds; if one throws, the finally block
                 // disposes the half-built control before the exception leaves the constructor.
-                flag = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!flag)
+                if (!bInizializzato)
                 {
                     base.Dispose(true);
                 }
@@ -89,10 +89,9 @@ namespace QuabeLix
 
         private void DisposeComponents()
         {
-            IContainer container = this.components;
-            if (container != null)
+            if (this.components != null)
             {
-                container.Dispose();
+                this.components.Dispose();
             }
         }
 
@@ -158,12 +157,10 @@ namespace QuabeLix
 
         private void ECS900Override_Load(object sender, EventArgs e)
         {
-            System.Globalization.NumberFormatInfo nFormatInfo;
             // The false argument ignores user overrides of the Windows regional settings, so
             // number formatting is the same on every machine.
             this.MyCI = new System.Globalization.CultureInfo("en-US", false);
-            nFormatInfo = this.MyCI.NumberFormat;
-            this.nfi = nFormatInfo;
+            this.nfi = this.MyCI.NumberFormat;
             // Zero decimal digits for whole-number percentages, e.g. 100 rather than 100.00.
             this.nfi.NumberDecimalDigits = 0;
 

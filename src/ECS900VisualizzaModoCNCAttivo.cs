@@ -10,7 +10,7 @@ namespace QuabeLix
 	{
 		private IntPtr RTGhWnd;
 
-		private bool RTGCicloaAttivo;
+		private bool RTGCicloAttivo;
 
 		private short ModoCNC;
 
@@ -56,13 +56,13 @@ namespace QuabeLix
 
 		public void ImpostaStatoRTGAttiva(bool Stato)
 		{
-			this.RTGCicloaAttivo = Stato;
+			this.RTGCicloAttivo = Stato;
 		}
 
 		[Category("ECS900")]
 		public bool RestitusceStatoRTGAttiva()
 		{
-			return this.RTGCicloaAttivo;
+			return this.RTGCicloAttivo;
 		}
 
 		public ECS900VisualizzaModoCNCAttivo()
@@ -70,7 +70,7 @@ namespace QuabeLix
 			try
 			{
 				this.InitializeComponent();
-				this.RTGCicloaAttivo = false;
+				this.RTGCicloAttivo = false;
 			}
 			catch
 			{
@@ -82,17 +82,17 @@ namespace QuabeLix
 		[Category("ECS900")]
 		public void Aggiorna()
 		{
-			ushort num = 0;
+			ushort FlagVisualizzazione = 0;
 			try
 			{
-				num = Module1.GesFormVisualizzazione();
+				FlagVisualizzazione = Module1.GesFormVisualizzazione();
 			}
 			catch (Exception)
 			{
 			}
 			// Bit 64 (0x40) of the display flags hides the control. If reading the flags fails,
 			// they stay 0, so the control remains visible.
-			if ((num & 64) == 0)
+			if ((FlagVisualizzazione & 64) == 0)
 			{
 				this.Visible = true;
 				this.VisualizzaModoCncAttivo();
@@ -118,8 +118,7 @@ namespace QuabeLix
 				this.lblSottoModi.label1.Text = string.Concat(this.lblSottoModi.label1.Text, ".TST");
 				return;
 			}
-			Label text = this.lblSottoModi.label1;
-			text.Text = string.Concat(text.Text, ".EXE");
+			this.lblSottoModi.label1.Text = string.Concat(this.lblSottoModi.label1.Text, ".EXE");
 		}
 
 		/// <summary>
@@ -165,7 +164,7 @@ namespace QuabeLix
 			this.pbVolantino.BackgroundImage = ((this.SottoModoJogAttivo & 4) != 0) ? this.pVol : this.pNotVol;
 			this.lblValoreStep.label1.Text = Module1.LeggeValoreStepJog().ToString("0.000", nfi);
 			this.lblValoreStepVolantino.label1.Text = Module1.LeggeValoreStepVolantino().ToString("0.000", nfi);
-			this.lblRTG.label1.Text = this.RTGCicloaAttivo ? "RTG" : "";
+			this.lblRTG.label1.Text = this.RTGCicloAttivo ? "RTG" : "";
 		}
 
 		/// <summary>
@@ -271,7 +270,7 @@ namespace QuabeLix
 		private void lblRTG_ECS900MouseUp(object sender, MouseEventArgs e)
 		{
 			this.lblRTG.BackColor = Color.Black;
-			this.lblRTG.label1.Text = this.RTGCicloaAttivo ? "RTG" : "";
+			this.lblRTG.label1.Text = this.RTGCicloAttivo ? "RTG" : "";
 		}
 
 		private void ECS900VisualizzaModoCNCAttivo_Load(object sender, EventArgs e)
@@ -313,9 +312,7 @@ namespace QuabeLix
 			((ISupportInitialize)this.pbStepVelocita).BeginInit();
 			((ISupportInitialize)this.pbRapidoLavoro).BeginInit();
 			base.SuspendLayout();
-			TableLayoutPanel tableLayoutPanel = this.tlpModiCnc;
-			Color black = Color.Black;
-			tableLayoutPanel.BackColor = black;
+			this.tlpModiCnc.BackColor = Color.Black;
 			this.tlpModiCnc.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
 			this.tlpModiCnc.ColumnCount = 3;
 			this.tlpModiCnc.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
@@ -390,9 +387,7 @@ namespace QuabeLix
 			this.pbRapidoLavoro.TabStop = false;
 			this.pbRapidoLavoro.MouseDown += new MouseEventHandler(this.pbRapidoLavoro_MouseDown);
 			this.pbRapidoLavoro.MouseUp += new MouseEventHandler(this.pbRapidoLavoro_MouseUp);
-			ECS900Label eCS900Label = this.lblRTG;
-			Color color = Color.Black;
-			eCS900Label.BackColor = color;
+			this.lblRTG.BackColor = Color.Black;
 			this.lblRTG.Cursor = Cursors.Hand;
 			this.lblRTG.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblRTG.Location = new Point(4, 4);
@@ -402,9 +397,7 @@ namespace QuabeLix
 			this.lblRTG.ECS900Click += new EventHandler(this.lblRTG_ECS900Click);
 			this.lblRTG.ECS900MouseDown += new MouseEventHandler(this.lblRTG_ECS900MouseDown);
 			this.lblRTG.ECS900MouseUp += new MouseEventHandler(this.lblRTG_ECS900MouseUp);
-			ECS900Label eCS900Label1 = this.lblSottoModi;
-			Color black1 = Color.Black;
-			eCS900Label1.BackColor = black1;
+			this.lblSottoModi.BackColor = Color.Black;
 			this.lblSottoModi.Cursor = Cursors.Hand;
 			this.lblSottoModi.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblSottoModi.Location = new Point(4, 56);
@@ -413,9 +406,7 @@ namespace QuabeLix
 			this.lblSottoModi.TabIndex = 4;
 			this.lblSottoModi.ECS900MouseDown += new MouseEventHandler(this.lblSottoModi_ECS900MouseDown);
 			this.lblSottoModi.ECS900MouseUp += new MouseEventHandler(this.lblSottoModi_ECS900MouseUp);
-			ECS900Label eCS900Label2 = this.lblModo;
-			Color color1 = Color.Black;
-			eCS900Label2.BackColor = color1;
+			this.lblModo.BackColor = Color.Black;
 			this.lblModo.Cursor = Cursors.Hand;
 			this.lblModo.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblModo.Location = new Point(4, 4);
@@ -424,9 +415,7 @@ namespace QuabeLix
 			this.lblModo.TabIndex = 0;
 			this.lblModo.ECS900MouseDown += new MouseEventHandler(this.lblModo_ECS900MouseDown);
 			this.lblModo.ECS900MouseUp += new MouseEventHandler(this.lblModo_ECS900MouseUp);
-			ECS900Label eCS900Label3 = this.lblValoreStep;
-			Color black2 = Color.Black;
-			eCS900Label3.BackColor = black2;
+			this.lblValoreStep.BackColor = Color.Black;
 			this.lblValoreStep.Cursor = Cursors.Hand;
 			this.lblValoreStep.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblValoreStep.Location = new Point(418, 4);
@@ -435,9 +424,7 @@ namespace QuabeLix
 			this.lblValoreStep.TabIndex = 5;
 			this.lblValoreStep.ECS900MouseDown += new MouseEventHandler(this.lblValoreStep_ECS900MouseDown);
 			this.lblValoreStep.ECS900MouseUp += new MouseEventHandler(this.lblValoreStep_ECS900MouseUp);
-			ECS900Label eCS900Label4 = this.lblValoreStepVolantino;
-			Color black3 = Color.Black;
-			eCS900Label4.BackColor = black3;
+			this.lblValoreStepVolantino.BackColor = Color.Black;
 			this.lblValoreStepVolantino.Cursor = Cursors.Hand;
 			this.lblValoreStepVolantino.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblValoreStepVolantino.Location = new Point(418, 56);
@@ -446,8 +433,7 @@ namespace QuabeLix
 			this.lblValoreStepVolantino.TabIndex = 6;
 			this.lblValoreStepVolantino.ECS900MouseDown += new MouseEventHandler(this.lblValoreStepVolantino_ECS900MouseDown);
 			this.lblValoreStepVolantino.ECS900MouseUp += new MouseEventHandler(this.lblValoreStepVolantino_ECS900MouseUp);
-			SizeF sizeF = new SizeF(6f, 13f);
-			base.AutoScaleDimensions = sizeF;
+			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			base.Controls.Add(this.tlpModiCnc);
 			base.Name = "ECS900VisualizzaModoCNCAttivo";
@@ -464,11 +450,9 @@ namespace QuabeLix
 
 		private void lblRTG_ECS900Click(object sender, EventArgs e)
 		{
-			bool rTGCicloaAttivo;
 			// Clicking the RTG label flips only the local flag; nothing is sent to the controller
 			// here.
-			rTGCicloaAttivo = (!this.RTGCicloaAttivo ? true : false);
-			this.RTGCicloaAttivo = rTGCicloaAttivo;
+			this.RTGCicloAttivo = !this.RTGCicloAttivo;
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -493,10 +477,9 @@ namespace QuabeLix
 
 		private void DisposeComponents()
 		{
-			IContainer component = this.components;
-			if (component != null)
+			if (this.components != null)
 			{
-				component.Dispose();
+				this.components.Dispose();
 			}
 		}
 	}
