@@ -93,7 +93,7 @@ namespace QuabeLix
             // 
             // DORDANOR900VisualizzaListaOrigini
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF((float)(6F), (float)(13F));
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
             this.Controls.Add(this.tlpBase);

@@ -89,16 +89,16 @@ namespace QuabeLix
 						
 			// One tooltip serves both halves of the label with the same text, so hovering either
 			// part shows the same hint.
-			ToolTip tTipTour = new ToolTip();
-			tTipTour.AutoPopDelay = 5000;
-            tTipTour.InitialDelay = 1000;
-            tTipTour.ReshowDelay  = 500;
-            tTipTour.ShowAlways   = true;
-            tTipTour.BackColor    = Color.Black;
-            tTipTour.ForeColor    = Color.White;
+			ToolTip tTipOrigine = new ToolTip();
+			tTipOrigine.AutoPopDelay = 5000;
+            tTipOrigine.InitialDelay = 1000;
+            tTipOrigine.ReshowDelay  = 500;
+            tTipOrigine.ShowAlways   = true;
+            tTipOrigine.BackColor    = Color.Black;
+            tTipOrigine.ForeColor    = Color.White;
             
-			tTipTour.SetToolTip(this.label1, Messaggi.ECS900ReadMessage(IDMessaggi, 2789));
-			tTipTour.SetToolTip(this.label2, Messaggi.ECS900ReadMessage(IDMessaggi, 2789));
+			tTipOrigine.SetToolTip(this.label1, Messaggi.ECS900ReadMessage(IDMessaggi, 2789));
+			tTipOrigine.SetToolTip(this.label2, Messaggi.ECS900ReadMessage(IDMessaggi, 2789));
 		}
 
 		/// <summary>
