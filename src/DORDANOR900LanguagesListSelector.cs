@@ -14,20 +14,20 @@ namespace QuabeLix
         private string[] m_asLingueConfigurate;
 
         /// <summary>
-        /// If InitializeComponent throws, initialized stays false and the finally block disposes the
+        /// If InitializeComponent throws, bInizializzato stays false and the finally block disposes the
         /// half-built control so its window handle and child controls are released.
         /// </summary>
         public DORDANOR900LanguagesListSelector()
         {
-            bool initialized = false;
+            bool bInizializzato = false;
             try
             {
                 this.InitializeComponent();
-                initialized = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!initialized)
+                if (!bInizializzato)
                 {
                     base.Dispose(true);
                 }

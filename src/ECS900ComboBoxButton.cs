@@ -22,15 +22,15 @@ namespace QuabeLix
 
         public ECS900ComboBoxButton()
         {
-            bool initialized = false;
+            bool bInizializzato = false;
             try
             {
                 InitializeComponent();
-                initialized = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!initialized)
+                if (!bInizializzato)
                     base.Dispose(true);
             }
         }

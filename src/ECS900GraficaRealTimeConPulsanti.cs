@@ -170,7 +170,7 @@ namespace QuabeLix
                 return;
             Messaggi = new CGestioneMessaggi(); // Accesso alla classe di gestione messaggi
             IDMessaggi = Messaggi.ECS900LoadMessages("CALMERIO", "RTG");
-            ECS900SLeggeImpostazioneFinestra();
+            ECS900LeggeImpostazioneFinestra();
             ComandiRTG.RTGFormHandle = ecS900GraficaRealTime1;
             ComandiRTG.btnBigWin.ECS900Click += ComandiRTG_BigWin_ECS900Click;
         }
@@ -208,7 +208,7 @@ namespace QuabeLix
         /// Legge dal file le due finestre e quale e' attiva, e la applica se il file la contiene.
         /// Mentre applica non salva.
         /// </summary>
-        private void ECS900SLeggeImpostazioneFinestra()
+        private void ECS900LeggeImpostazioneFinestra()
         {
             NoSaveWinInfo = true;
             bool bPiccola = LeggeDimensioneFinestra("RTG_FINESTRA_PICCOLA", DimRTGPiccola);

@@ -261,14 +261,14 @@ namespace QuabeLix
         }
 
 
-        protected void raise_ECS900AssiRiconfigurati(bool value0)
+        protected void raise_ECS900AssiRiconfigurati(bool bRiconfigurati)
         {
             // Copied to a local first so a handler removed on another thread between the null
             // check and the call cannot cause a null call.
-            ECS900EventHandler eCS900AssiRiconfigurati = this.m_ECS900AssiRiconfigurati;
-            if (eCS900AssiRiconfigurati != null)
+            ECS900EventHandler eventHandler = this.m_ECS900AssiRiconfigurati;
+            if (eventHandler != null)
             {
-                eCS900AssiRiconfigurati(value0);
+                eventHandler(bRiconfigurati);
             }
         }
 

@@ -595,51 +595,51 @@ namespace QuabeLix {
 
 		[Category("ECS900")]
 		public event EventHandler ECS900QuotaDoubleClick;
-		protected void raise_ECS900QuotaDoubleClick(object value0, System.EventArgs value1)
+		protected void raise_ECS900QuotaDoubleClick(object sender, System.EventArgs e)
 		{
 			// The handler is copied to a local first, so that an unsubscribe between the null
 			// check and the call cannot cause a null invocation.
 			EventHandler multiEvent = ECS900QuotaDoubleClick;
 			if (multiEvent != null)
-				multiEvent(value0, value1);
+				multiEvent(sender, e);
 		}
 
 
 		[Category("ECS900")]
 		public event EventHandler ECS900QuotaDestraDoubleClick;
-		protected void raise_ECS900QuotaDestraDoubleClick(object value0, System.EventArgs value1)
+		protected void raise_ECS900QuotaDestraDoubleClick(object sender, System.EventArgs e)
 		{
 			EventHandler multiEvent = ECS900QuotaDestraDoubleClick;
 			if (multiEvent != null)
-				multiEvent(value0, value1);
+				multiEvent(sender, e);
 		}
 
 		[Category("ECS900")]
 		public event EventHandler ECS900IconeStatoAsseDoubleClick;
-		protected void raise_ECS900IconeStatoAsseDoubleClick(object value0, System.EventArgs value1)
+		protected void raise_ECS900IconeStatoAsseDoubleClick(object sender, System.EventArgs e)
 		{
 			EventHandler multiEvent = ECS900IconeStatoAsseDoubleClick;
 			if (multiEvent != null)
-				multiEvent(value0, value1);
+				multiEvent(sender, e);
 		}
 
 		[Category("ECS900")]
 		public event EventHandler ECS900StatoAsseDoubleClick;
-		protected void raise_ECS900StatoAsseDoubleClick(object value0, System.EventArgs value1)
+		protected void raise_ECS900StatoAsseDoubleClick(object sender, System.EventArgs e)
 		{
 			EventHandler multiEvent = ECS900StatoAsseDoubleClick;
 			if (multiEvent != null)
-				multiEvent(value0, value1);
+				multiEvent(sender, e);
 		}
 
 
 		[Category("ECS900")]
 		public event EventHandler ECS900LimitiAsseDoubleClick;
-		protected void raise_ECS900LimitiAsseDoubleClick(object value0, System.EventArgs value1)
+		protected void raise_ECS900LimitiAsseDoubleClick(object sender, System.EventArgs e)
 		{
 			EventHandler multiEvent = ECS900LimitiAsseDoubleClick;
 			if (multiEvent != null)
-				multiEvent(value0, value1);
+				multiEvent(sender, e);
 		}
 
 

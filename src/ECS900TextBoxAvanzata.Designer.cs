@@ -100,8 +100,8 @@ namespace QuabeLix
 			{
 				while (FileBuffer[iPosizione] != 10)
 				{
-					iLunghezzaLinea = ((iLunghezzaLinea != int.MaxValue) ? (iLunghezzaLinea + 1) : int.MinValue);
-					iPosizione = ((iPosizione != int.MaxValue) ? (iPosizione + 1) : int.MinValue);
+					iLunghezzaLinea = iLunghezzaLinea + 1;
+					iPosizione = iPosizione + 1;
 					if (iPosizione >= 1000)
 					{
 						break;
@@ -143,9 +143,9 @@ namespace QuabeLix
 					else
 					{
 						sTesto = sTesto + ' ';
-						iFineUltimaLinea = ((iIndice != int.MaxValue) ? (iIndice + 1) : int.MinValue);
+						iFineUltimaLinea = iIndice + 1;
 					}
-					iIndice = ((iIndice != int.MaxValue) ? (iIndice + 1) : int.MinValue);
+					iIndice = iIndice + 1;
 					if (iIndice >= iLetti)
 					{
 						break;

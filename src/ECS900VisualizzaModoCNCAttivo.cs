@@ -82,17 +82,17 @@ namespace QuabeLix
 		[Category("ECS900")]
 		public void Aggiorna()
 		{
-			ushort FlagVisualizzazione = 0;
+			ushort uStatoVisualizzazione = 0;
 			try
 			{
-				FlagVisualizzazione = Module1.GesFormVisualizzazione();
+				uStatoVisualizzazione = Module1.GesFormVisualizzazione();
 			}
 			catch (Exception)
 			{
 			}
 			// Bit 64 (0x40) of the display flags hides the control. If reading the flags fails,
 			// they stay 0, so the control remains visible.
-			if ((FlagVisualizzazione & 64) == 0)
+			if ((uStatoVisualizzazione & 64) == 0)
 			{
 				this.Visible = true;
 				this.VisualizzaModoCncAttivo();

@@ -35,7 +35,7 @@ namespace QuabeLix
         /// </summary>
         public ECS900VisualizzaTestoAllarme()
         {
-            bool completato = false;
+            bool bInizializzato = false;
             try
             {
 
@@ -48,11 +48,11 @@ namespace QuabeLix
 
                 // Reached only if both message loads succeed; otherwise the finally disposes the
                 // form.
-                completato = true;
+                bInizializzato = true;
             }
             finally
             {
-                if (!completato)
+                if (!bInizializzato)
                 {
                     base.Dispose(true);
                 }

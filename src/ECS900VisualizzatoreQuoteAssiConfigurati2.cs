@@ -544,14 +544,14 @@ namespace QuabeLix
                 return;
             }
             ECS900RicalcoloNumeroDiAssiVisualizzati();
-            ECS9000VisualizzaAssi();
+            ECS900VisualizzaAssi();
         }
 
         /// <summary>
         /// Assegna alle righe, dalla prima, gli assi a partire da m_iIndicePrimoAsseVisualizzato,
         /// saltando quelli da non visualizzare, e le aggiorna; le righe in piu' si nascondono.
         /// </summary>
-        private void ECS9000VisualizzaAssi()
+        private void ECS900VisualizzaAssi()
         {
             int Posizione = m_iIndicePrimoAsseVisualizzato;
             int loop = 0;
@@ -666,7 +666,7 @@ namespace QuabeLix
                     m_iIndicePrimoAsseVisualizzato = loop;
                 }
             }
-            ECS9000VisualizzaAssi();
+            ECS900VisualizzaAssi();
         }
         /// <summary>
         /// Scroll down. The first shown index advances by one only if, from that next index to the
@@ -717,7 +717,7 @@ namespace QuabeLix
                     m_iIndicePrimoAsseVisualizzato = iPrimoVisibile;
                 }
             }
-            ECS9000VisualizzaAssi();
+            ECS900VisualizzaAssi();
         }
         /// <summary>
         /// In design mode, rows are stacked at a fixed 62-pixel height so the designer shows large
