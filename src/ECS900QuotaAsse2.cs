@@ -879,6 +879,7 @@ namespace QuabeLix {
 					case ECS900Def.eTipoQuota.eTipoQuotaVelocitàEffettiva:
 					case ECS900Def.eTipoQuota.eTipoQuotaTorque:
 					case ECS900Def.eTipoQuota.eTipoQuotaFollowerTorque:
+					default:
 						pnlQuotePiccole.Visible = Stato;
 						break;
 					case ECS900Def.eTipoQuota.eTipoQuotaStato:

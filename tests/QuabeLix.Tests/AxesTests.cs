@@ -103,6 +103,8 @@ namespace QuabeLix.Tests
 
                 Tocca(Campo<Label>(x, "lblQuotaAsse"));
                 Assert.Equal(31, x.Height);
+                // Col tipo di quota destra di partenza la riga torna con nome e quote
+                Assert.True(Campo<TableLayoutPanel>(x, "pnlQuotePiccole").Visible);
             }
         }
 
