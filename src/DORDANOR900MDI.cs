@@ -155,26 +155,16 @@ namespace QuabeLix
         }
 
         /// <summary>
-        /// Every show or hide adds text: a newline when the last line is unterminated, otherwise
-        /// a backspace, and then takes the focus.
+        /// Every show or hide ends an unterminated last line with a newline, adds nothing else,
+        /// scrolls to the caret and takes the focus.
         /// </summary>
         private void rtbMDI_VisibleChanged(object sender, EventArgs e)
         {
-            if (this.rtbMDI.Text.Length <= 0)
-            {
-                this.rtbMDI.AppendText("\x08");
-                this.rtbMDI.ScrollToCaret();
-            }
-            else if (this.rtbMDI.Text[this.rtbMDI.Text.Length - 1] != '\n')
+            if (this.rtbMDI.Text.Length > 0 && this.rtbMDI.Text[this.rtbMDI.Text.Length - 1] != '\n')
             {
                 this.rtbMDI.AppendText("\n");
-                this.rtbMDI.ScrollToCaret();
             }
-            else
-            {
-                this.rtbMDI.AppendText("\x08");
-                this.rtbMDI.ScrollToCaret();
-            }
+            this.rtbMDI.ScrollToCaret();
             this.rtbMDI.Focus();
             ECS900DebugConsole.ECS900ConsoleDebugWriteLine("Oggetto " + base.Name + " ha richiesto il Focus()");
         }

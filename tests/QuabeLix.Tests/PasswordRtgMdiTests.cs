@@ -219,8 +219,11 @@ namespace QuabeLix.Tests
             Form host = FormCon(m);
             Assert.True(m.Visible);
             RichTextBox rtb = Campo<RichTextBox>(m, "rtbMDI");
-            // Mostrata vuota, la casella riceve un backspace
-            Assert.Equal("\b", rtb.Text);
+            // La riga scritta nella casella appena mostrata arriva al CNC tale e quale
+            rtb.AppendText("G0 X10 Y20\n");
+            Invoca(m, "rtbMDI_KeyUp", rtb, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(new[] { "G0 X10 Y20" }, Module1.RigheMDIRicevute);
+            Module1.RigheMDIRicevute.Clear();
 
             rtb.Text = "G0 X10\nG1 Y5\n";
             rtb.SelectionStart = rtb.TextLength;
